@@ -1,0 +1,20 @@
+using Pelmevia.Common.Interface;
+
+namespace Pelmevia.MobileAsset.Common
+{
+    [MobileApi]
+    public enum DataType : short
+    {
+        Text = 1,
+        Number = 2,
+        Money = 3,
+        Bool = 4,
+        DateTime = 5,
+        Date = 6,
+        Time = 7,
+        PickList = 8,
+        Lookup = 9,
+        Operator = 10,
+        ExtendedText = 11
+    }
+}

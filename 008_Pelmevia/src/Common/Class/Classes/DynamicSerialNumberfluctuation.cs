@@ -1,0 +1,11 @@
+namespace Pelmevia.Common.Class.Classes
+{
+    /// <summary>
+    /// Decrementing takes 2 implicitly, and 0 is not a named member.
+    /// </summary>
+    public enum DynamicSerialNumberfluctuation
+    {
+        Incrementing = 1,
+        Decrementing
+    }
+}

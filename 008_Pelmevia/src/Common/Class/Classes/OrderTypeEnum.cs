@@ -1,0 +1,31 @@
+namespace Pelmevia.Common.Class.Classes
+{
+    public enum OrderTypeEnum
+    {
+        NoOrder = 0,
+        PurchaseOrder = 1,
+        SalesOrder = 2,
+        /// <summary>
+        /// Value 3 is not assigned.
+        /// </summary>
+        PackOrder = 4,
+        RMA = 5,
+        WorkOrder = 6,
+        ProcessOrder = 7,
+        PickPackShipOrder = 8,
+        MoveOrder = 9,
+        MaintenanceOrder = 10,
+        /// <summary>
+        /// A template type is its base order type plus 1000.
+        /// </summary>
+        SchedulingTemplateOrderTypeIdMinOffset = 1000, // This starts the focused order type ID for setting up the schedule templates
+        /// <summary>
+        /// WorkOrder 6 plus 1000 gives 1006.
+        /// </summary>
+        WorkOrderTemplate = (WorkOrder + SchedulingTemplateOrderTypeIdMinOffset),
+        /// <summary>
+        /// MaintenanceOrder 10 plus 1000 gives 1010.
+        /// </summary>
+        MaintenanceOrderTemplate = (MaintenanceOrder + SchedulingTemplateOrderTypeIdMinOffset)
+    }
+}

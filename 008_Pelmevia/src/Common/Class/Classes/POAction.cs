@@ -1,0 +1,26 @@
+namespace Pelmevia.Common.Class.Classes
+{
+    public enum POAction
+    {
+        /// <summary>
+        /// NoAction is 0 and has no Description attribute.
+        /// </summary>
+        NoAction = 0,
+        [System.ComponentModel.Description("ORDER_STATUS_PO_ACTION_SAVE")]
+        Save = 1,
+        [System.ComponentModel.Description("ORDER_STATUS_PO_ACTION_SAVE_SEND")]
+        SaveSend = 2,
+        [System.ComponentModel.Description("ORDER_STATUS_PO_ACTION_SAVE_CLOSE")]
+        SaveClose = 3,
+        [System.ComponentModel.Description("ORDER_STATUS_PO_ACTION_CANCEL")]
+        Cancel = 4,
+        [System.ComponentModel.Description("ORDER_STATUS_PO_ACTION_CANCEL_VENDOR")]
+        CancelVendor = 5,
+        [System.ComponentModel.Description("ORDER_STATUS_PO_ACTION_CLOSE_CREATE_BACK_ORDER")]
+        CloseCreateBO = 6, 
+        [System.ComponentModel.Description("ORDER_STATUS_PO_ACTION_DELETE")]
+        Delete = 7,
+        [System.ComponentModel.Description("ORDER_STATUS_PO_ACTION_CANCEL_CUSTOMER")]
+        CancelCustomer = 8,
+    }
+}

@@ -1,0 +1,13 @@
+namespace Pelmevia.Common.Interface
+{
+    
+    /// <summary>
+    /// Hook invoked when a message is received.
+    /// </summary>
+    public interface IReceiveProcessing
+    {
+        void OnReceive();
+
+    }
+
+}

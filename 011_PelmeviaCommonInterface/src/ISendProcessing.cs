@@ -1,0 +1,11 @@
+namespace Pelmevia.Common.Interface
+{
+    /// <summary>
+    /// Hook invoked when a message is sent.
+    /// </summary>
+    public interface ISendProcessing
+    {
+        void OnSend();
+    }
+
+}

@@ -1,0 +1,15 @@
+using Kendo.DynamicLinq;
+using Newtonsoft.Json;
+using System.ComponentModel.DataAnnotations;
+using Pelmevia.Common.Class;
+using Pelmevia.Common.ExtensionMethods;
+
+namespace Pelmevia.MobileAsset.DTO.Admin
+{
+    /// <summary>
+    /// Empty response placeholder for the log request.
+    /// </summary>
+    public class LogResponseModel
+    {
+    }
+}

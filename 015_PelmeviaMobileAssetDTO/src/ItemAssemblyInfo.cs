@@ -1,0 +1,70 @@
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+
+namespace Pelmevia.MobileAsset.DTO
+{
+    [Pelmevia.Common.Interface.MobileApi]
+    public class ItemAssemblyInfo
+    {
+        public long RowNumber { get; set; }
+
+        public string ItemNumber { get; set; }
+
+        public string AlternateItemNumber { get; set; }
+
+        public string ItemDescription { get; set; }
+
+        public string CategoryDescription { get; set; }
+
+        public string ManufacturerName { get; set; }
+
+        public int CheckOutLengthMinutes { get; set; }
+
+        public string StockingUnit { get; set; }
+
+        public string SalesUnit { get; set; }
+
+        public decimal Cost { get; set; }
+
+        public decimal SalesPrice { get; set; }
+
+        public decimal ListPrice { get; set; }
+
+        public CostMethodEnum CostMethod { get; set; }
+
+        public decimal AverageCost { get; set; }
+
+        public string TaxCode { get; set; }
+
+        public ItemAttachmentInfo AttachmentInfo { get; set; }
+
+        public ItemTrackbyInfo TrackbyInfo { get; set; }
+
+        public ItemDimensionInfo DimensionInfo { get; set; }
+
+        public List<ItemPrices> ItemPrices { get; set; }
+
+        public List<ItemLocationSettings> ItemLocationSettings { get; set; }
+
+        public List<ItemBillOfMaterials> ItemBillOfMaterials { get; set; }
+
+        public List<DcfValueInfo> CustomFields { get; set; }
+
+        public ItemAssemblyInfo()
+        {
+            AttachmentInfo = new ItemAttachmentInfo();
+            TrackbyInfo = new ItemTrackbyInfo();
+            DimensionInfo = new ItemDimensionInfo();
+            ItemBillOfMaterials = new List<ItemBillOfMaterials>();
+            ItemPrices = new List<DTO.ItemPrices>();
+            ItemLocationSettings = new List<ItemLocationSettings>();
+            CustomFields = new List<DcfValueInfo>();
+            AttachmentInfo.AttachmentsToAdd = new List<string>();
+            AttachmentInfo.AttachmentsToDelete = new List<string>();
+
+            if(AttachmentInfo.AttachmentNames != null) {
+                AttachmentInfo.HasAttachment = true;
+            }
+        }
+    }
+}

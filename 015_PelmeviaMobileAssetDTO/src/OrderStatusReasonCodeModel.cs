@@ -1,0 +1,8 @@
+namespace Pelmevia.MobileAsset.DTO
+{
+    public class OrderStatusReasonCodeModel
+    {
+        public int OrderStatusReasonCodeId { get; set; }
+        public string OrderStatusReasonCode { get; set; }
+    }
+}

@@ -1,0 +1,937 @@
+using System;
+namespace Pelmevia.MobileAsset.Model
+{
+	#region Usings
+	#endregion Usings
+		/// <summary>
+		/// One row of pick order detail: order header, costs, status, customer, supplier,
+		/// locations, sites, line quantities, item data, units and addresses. Every date property
+		/// stores UTC, and every other value column is nullable so a row with missing parts can
+		/// still be held.
+		/// </summary>
+		public class WtSpNewsfeedICPickOrderInfoForCreationResult
+		{
+					#region Constructors
+					#endregion Constructors
+			#region Public Properties
+					/// <summary>
+					/// Nullable, like the other key columns here. Null means the row carried no
+					/// value, so callers must check HasValue before using it as a key.
+					/// </summary>
+					public int? OrderId
+					{
+						get;
+						set;
+					}
+
+					public string OrderNumber
+					{
+						get;
+						set;
+					}
+		
+					#region DateStarted
+					/// <summary>
+					/// If the setter never runs, this keeps default(DateTime): DateTime.MinValue
+					/// with Kind Unspecified. It is not tagged Utc.
+					/// </summary>
+					DateTime _fldDateStarted;
+					/// <summary>
+					/// DateTime is not nullable, so this property cannot hold a missing date. A row
+					/// with no start date cannot be told apart from one that sets
+					/// DateTime.MinValue.
+					/// </summary>
+					public DateTime DateStarted
+					{
+						get
+						{
+									return _fldDateStarted;
+						}
+						set
+						{
+							// A value with Kind Unspecified is taken to be UTC already and is only
+							// re-tagged, with no shift. For example, 10:00 Unspecified is stored
+							// as 10:00 Utc. A Local value is converted with the machine's time
+							// zone, so 10:00 Local at UTC+2 becomes 08:00 Utc. A Utc value is
+							// stored unchanged. Changing this order would shift dates that arrive
+							// Unspecified.
+							_fldDateStarted = (value.Kind == DateTimeKind.Unspecified ? DateTime.SpecifyKind(value, DateTimeKind.Utc) : value.ToUniversalTime());;
+						}
+					} 
+					#endregion DateStarted
+		
+					#region DateDue
+					DateTime _fldDateDue;
+					public DateTime DateDue
+					{
+						get
+						{
+									return _fldDateDue;
+						}
+						set
+						{
+							// Same rule as DateStarted: Unspecified is re-tagged as Utc, and Local
+							// is converted using the host's time zone.
+							_fldDateDue = (value.Kind == DateTimeKind.Unspecified ? DateTime.SpecifyKind(value, DateTimeKind.Utc) : value.ToUniversalTime());;
+						}
+					} 
+					#endregion DateDue
+		
+					#region DateComplete
+					DateTime _fldDateComplete;
+					public DateTime DateComplete
+					{
+						get
+						{
+									return _fldDateComplete;
+						}
+						set
+						{
+							// Same normalisation. A date not yet complete can only show up here as
+							// a sentinel value, because this type cannot hold null.
+							_fldDateComplete = (value.Kind == DateTimeKind.Unspecified ? DateTime.SpecifyKind(value, DateTimeKind.Utc) : value.ToUniversalTime());;
+						}
+					} 
+					#endregion DateComplete
+		
+					#region CreateDate
+					DateTime _fldCreateDate;
+					public DateTime CreateDate
+					{
+						get
+						{
+									return _fldCreateDate;
+						}
+						set
+						{
+							// Same normalisation. Comparing this with a Local DateTime.Now gives
+							// wrong gaps; compare against DateTime.UtcNow.
+							_fldCreateDate = (value.Kind == DateTimeKind.Unspecified ? DateTime.SpecifyKind(value, DateTimeKind.Utc) : value.ToUniversalTime());;
+						}
+					} 
+					#endregion CreateDate
+		
+					#region LastUpdatedDate
+					DateTime _fldLastUpdatedDate;
+					public DateTime LastUpdatedDate
+					{
+						get
+						{
+									return _fldLastUpdatedDate;
+						}
+						set
+						{
+							// Same normalisation. This holds UTC whatever Kind the caller passed
+							// in.
+							_fldLastUpdatedDate = (value.Kind == DateTimeKind.Unspecified ? DateTime.SpecifyKind(value, DateTimeKind.Utc) : value.ToUniversalTime());;
+						}
+					} 
+					#endregion LastUpdatedDate
+		
+					public string ReferenceNumber
+					{
+						get;
+						set;
+					}
+		
+					public bool? IsDropShip
+					{
+						get;
+						set;
+					}
+		
+					public string DescriptionText
+					{
+						get;
+						set;
+					}
+		
+					public decimal? DiscountAmount
+					{
+						get;
+						set;
+					}
+		
+					public decimal? ShippingCost
+					{
+						get;
+						set;
+					}
+		
+					public decimal? HandlingCost
+					{
+						get;
+						set;
+					}
+		
+					public decimal? TaxCost
+					{
+						get;
+						set;
+					}
+		
+					/// <summary>
+					/// Stored as returned; nothing here sums the cost parts. A null TotalCost does
+					/// not mean zero, so treat it apart from 0m.
+					/// </summary>
+					public decimal? TotalCost
+					{
+						get;
+						set;
+					}
+		
+					public decimal? GrandTotalCost
+					{
+						get;
+						set;
+					}
+		
+					public string OrderTypeText
+					{
+						get;
+						set;
+					}
+		
+					public string OrderTypeTextLangLabel
+					{
+						get;
+						set;
+					}
+		
+					public int? OrderStatusId
+					{
+						get;
+						set;
+					}
+		
+					public string OrderStatusText
+					{
+						get;
+						set;
+					}
+		
+					public string OrderStatusTextLangLabel
+					{
+						get;
+						set;
+					}
+		
+					public string ReasonCodeText
+					{
+						get;
+						set;
+					}
+		
+					public string ReasonCodeTextLangLabel
+					{
+						get;
+						set;
+					}
+		
+					public string OrderSourceText
+					{
+						get;
+						set;
+					}
+		
+					public string OrderSourceTextLabel
+					{
+						get;
+						set;
+					}
+		
+					public string OrderPriorityText
+					{
+						get;
+						set;
+					}
+		
+					public string OrderPriorityTextLabel
+					{
+						get;
+						set;
+					}
+		
+					public int? PrioritySequence
+					{
+						get;
+						set;
+					}
+		
+					public string AssignedUserFirstName
+					{
+						get;
+						set;
+					}
+		
+					public string AssignedUserLastName
+					{
+						get;
+						set;
+					}
+		
+					public string CustomerCompanyName
+					{
+						get;
+						set;
+					}
+		
+					public string CustomerContactEmail
+					{
+						get;
+						set;
+					}
+		
+					public string CustomerContactFirstName
+					{
+						get;
+						set;
+					}
+		
+					public string CustomerContactLastName
+					{
+						get;
+						set;
+					}
+		
+					public string CustomerDepartment
+					{
+						get;
+						set;
+					}
+		
+					public string CustomerEmail
+					{
+						get;
+						set;
+					}
+		
+					public string CustomerFirstName
+					{
+						get;
+						set;
+					}
+		
+					public string CustomerLastName
+					{
+						get;
+						set;
+					}
+		
+					public string CustomerNumber
+					{
+						get;
+						set;
+					}
+		
+					public string CustomerWebsite
+					{
+						get;
+						set;
+					}
+		
+					public int? CustomerId
+					{
+						get;
+						set;
+					}
+		
+					public string SupplierEmail
+					{
+						get;
+						set;
+					}
+		
+					public int? SupplierId
+					{
+						get;
+						set;
+					}
+		
+					public string SupplierName
+					{
+						get;
+						set;
+					}
+		
+					public string SupplierNumber
+					{
+						get;
+						set;
+					}
+		
+					public string SupplierWebsite
+					{
+						get;
+						set;
+					}
+		
+					public string ShipMethodText
+					{
+						get;
+						set;
+					}
+		
+					public string ShipMethodTextLangLabel
+					{
+						get;
+						set;
+					}
+		
+					public string ShipperName
+					{
+						get;
+						set;
+					}
+		
+					public string PayMethodText
+					{
+						get;
+						set;
+					}
+		
+					public string PayMethodTextLangLabel
+					{
+						get;
+						set;
+					}
+		
+					public string LocationCode
+					{
+						get;
+						set;
+					}
+		
+					public decimal? LocationDepth
+					{
+						get;
+						set;
+					}
+		
+					public string LocationDescription
+					{
+						get;
+						set;
+					}
+		
+					public decimal? LocationHeight
+					{
+						get;
+						set;
+					}
+		
+					public decimal? LocationMaxVolume
+					{
+						get;
+						set;
+					}
+		
+					public decimal? LocationMaxWeight
+					{
+						get;
+						set;
+					}
+		
+					/// <summary>
+					/// An int here, not a bool. Its values are kept as returned and are not checked
+					/// in this class.
+					/// </summary>
+					public int? LocationSaleable
+					{
+						get;
+						set;
+					}
+		
+					public decimal? LocationSequence
+					{
+						get;
+						set;
+					}
+		
+					public decimal? LocationVolume
+					{
+						get;
+						set;
+					}
+		
+					public decimal? LocationWidth
+					{
+						get;
+						set;
+					}
+		
+					public int? LocationId
+					{
+						get;
+						set;
+					}
+		
+					public string SiteDescription
+					{
+						get;
+						set;
+					}
+		
+					public string SiteName
+					{
+						get;
+						set;
+					}
+		
+					public int? SiteId
+					{
+						get;
+						set;
+					}
+		
+					public int? OrderLineId
+					{
+						get;
+						set;
+					}
+		
+					/// <summary>
+					/// The quantities are independent nullables, and this class keeps no relation
+					/// between them. For example, a complete quantity above the requested one is
+					/// not rejected.
+					/// </summary>
+					public decimal? QuantityAdjusted
+					{
+						get;
+						set;
+					}
+		
+					public decimal? QuantityRequested
+					{
+						get;
+						set;
+					}
+		
+					public decimal? QuantityComplete
+					{
+						get;
+						set;
+					}
+		
+					public decimal? QuantityInvoiced
+					{
+						get;
+						set;
+					}
+		
+					public decimal? ItemPrice
+					{
+						get;
+						set;
+					}
+		
+					public decimal? LineShippingCost
+					{
+						get;
+						set;
+					}
+		
+					public decimal? LineHandlingCost
+					{
+						get;
+						set;
+					}
+		
+					public decimal? LineTaxCost
+					{
+						get;
+						set;
+					}
+		
+					public decimal? TotalLineCost
+					{
+						get;
+						set;
+					}
+		
+					public bool? LineIsDropShip
+					{
+						get;
+						set;
+					}
+		
+					public decimal? LineDiscountAmount
+					{
+						get;
+						set;
+					}
+		
+					public string LineDescriptionText
+					{
+						get;
+						set;
+					}
+		
+					public string SupplierSku
+					{
+						get;
+						set;
+					}
+		
+					public int? AssetId
+					{
+						get;
+						set;
+					}
+		
+					public string ItemNumber
+					{
+						get;
+						set;
+					}
+		
+					public string ItemDescription
+					{
+						get;
+						set;
+					}
+		
+					/// <summary>
+					/// short? as returned. This class does not check or map the values.
+					/// </summary>
+					public short? ItemRecordStatus
+					{
+						get;
+						set;
+					}
+		
+					public string ItemAlterNumber
+					{
+						get;
+						set;
+					}
+		
+					public decimal? ItemListPrice
+					{
+						get;
+						set;
+					}
+		
+					public decimal? ItemSalesPrice
+					{
+						get;
+						set;
+					}
+		
+					public bool? ItemUseSubitemCost
+					{
+						get;
+						set;
+					}
+		
+					public decimal? ItemWidth
+					{
+						get;
+						set;
+					}
+		
+					public decimal? ItemHeight
+					{
+						get;
+						set;
+					}
+		
+					public decimal? ItemLength
+					{
+						get;
+						set;
+					}
+		
+					public decimal? ItemWeight
+					{
+						get;
+						set;
+					}
+		
+					public int? CategoryId
+					{
+						get;
+						set;
+					}
+		
+					public string LineOrderStatusText
+					{
+						get;
+						set;
+					}
+		
+					public string LineOrderStatusTextLangLabel
+					{
+						get;
+						set;
+					}
+		
+					public string LineOrderStatusReasonCodeText
+					{
+						get;
+						set;
+					}
+		
+					public string LineOrderStatusReasonCodeTextLangLabel
+					{
+						get;
+						set;
+					}
+		
+					public string UomAbbreviation
+					{
+						get;
+						set;
+					}
+		
+					public bool? UomDiscrete
+					{
+						get;
+						set;
+					}
+		
+					public string UomName
+					{
+						get;
+						set;
+					}
+		
+					/// <summary>
+					/// The From* columns describe one location and site, and the To* columns
+					/// describe another. Each group may be null as a whole when the row has no such
+					/// location.
+					/// </summary>
+					public string FromLocationCode
+					{
+						get;
+						set;
+					}
+		
+					public decimal? FromLocationDepth
+					{
+						get;
+						set;
+					}
+		
+					public string FromLocationDescription
+					{
+						get;
+						set;
+					}
+		
+					public decimal? FromLocationHeight
+					{
+						get;
+						set;
+					}
+		
+					public decimal? FromLocationMaxVolume
+					{
+						get;
+						set;
+					}
+		
+					public decimal? FromLocationMaxWeight
+					{
+						get;
+						set;
+					}
+		
+					public int? FromLocationSaleable
+					{
+						get;
+						set;
+					}
+		
+					public decimal? FromLocationSequence
+					{
+						get;
+						set;
+					}
+		
+					public decimal? FromLocationVolume
+					{
+						get;
+						set;
+					}
+		
+					public decimal? FromLocationWidth
+					{
+						get;
+						set;
+					}
+		
+					public int? FromLocationId
+					{
+						get;
+						set;
+					}
+		
+					public string FromSiteDescription
+					{
+						get;
+						set;
+					}
+		
+					/// <summary>
+					/// The property name repeats "Site", unlike ToSiteName. Mappings by column name
+					/// must use this spelling exactly.
+					/// </summary>
+					public string FromSiteSiteName
+					{
+						get;
+						set;
+					}
+		
+					public int? FromSiteId
+					{
+						get;
+						set;
+					}
+		
+					public string ToLocationCode
+					{
+						get;
+						set;
+					}
+		
+					public decimal? ToLocationDepth
+					{
+						get;
+						set;
+					}
+		
+					public string ToLocationDescription
+					{
+						get;
+						set;
+					}
+		
+					public decimal? ToLocationHeight
+					{
+						get;
+						set;
+					}
+		
+					public decimal? ToLocationMaxVolume
+					{
+						get;
+						set;
+					}
+		
+					public decimal? ToLocationMaxWeight
+					{
+						get;
+						set;
+					}
+		
+					public int? ToLocationSaleable
+					{
+						get;
+						set;
+					}
+		
+					public decimal? ToLocationSequence
+					{
+						get;
+						set;
+					}
+		
+					public decimal? ToLocationVolume
+					{
+						get;
+						set;
+					}
+		
+					public decimal? ToLocationWidth
+					{
+						get;
+						set;
+					}
+		
+					public int? ToLocationId
+					{
+						get;
+						set;
+					}
+		
+					public string ToSiteDescription
+					{
+						get;
+						set;
+					}
+		
+					public string ToSiteName
+					{
+						get;
+						set;
+					}
+		
+					public int? ToSiteId
+					{
+						get;
+						set;
+					}
+		
+					public string SupplierContactNameFirst
+					{
+						get;
+						set;
+					}
+		
+					public string SupplierContactNameLast
+					{
+						get;
+						set;
+					}
+		
+					public string SupplierContactPhone
+					{
+						get;
+						set;
+					}
+		
+					public string SupplierContactEmail
+					{
+						get;
+						set;
+					}
+		
+					public string SupplierContactCompany
+					{
+						get;
+						set;
+					}
+		
+					public string SupplierContactDepartment
+					{
+						get;
+						set;
+					}
+		
+					public string SupplierAddress
+					{
+						get;
+						set;
+					}
+		
+					public string ShipToAddress
+					{
+						get;
+						set;
+					}
+		
+					public string BillToAddress
+					{
+						get;
+						set;
+					}
+		
+					public string NoteText
+					{
+						get;
+						set;
+					}
+			#endregion Public Properties
+		}
+}

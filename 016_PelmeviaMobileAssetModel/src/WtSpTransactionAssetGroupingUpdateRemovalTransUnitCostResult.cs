@@ -1,0 +1,101 @@
+// This is a generated file and should not be modified directly
+
+namespace Pelmevia.MobileAsset.Model
+{
+	/// <summary>
+	/// Row returned by the removal unit cost maintenance procedure; carries the summed product,
+	/// quantity and derived unit cost alongside the transaction columns.
+	/// </summary>
+	public class WtSpTransactionAssetGroupingUpdateRemovalTransUnitCostResult
+	{
+		#region Properties
+
+		public string AssetTransHistAction { get; set; }
+		/// <summary>
+		/// Nullable decimals: a sum over no rows comes back null, not zero, so callers must handle
+		/// null before using these.
+		/// </summary>
+		public System.Nullable<decimal> XxSumProduct { get; set; }
+		public System.Nullable<decimal> XxSumQty { get; set; }
+		public System.Nullable<decimal> XxRemovalUnitCost { get; set; }
+		public int AssetTransactionId { get; set; }
+		public System.Nullable<int> AssetTransactionLocationKeyId { get; set; }
+		public System.Nullable<int> AssetTransactionCostKeyId { get; set; }
+		public int TransTypeNo { get; set; }
+
+		/// <summary>
+		/// Entry date and transaction date are required and always normalized to UTC on set;
+		/// materialization goes through these setters.
+		/// </summary>
+		private System.DateTime _fldAssetTransEntryDate;
+		public System.DateTime AssetTransEntryDate
+		{
+			get { return _fldAssetTransEntryDate; }
+			set
+			{
+				// Unspecified values are relabeled UTC with no shift; Local values are converted.
+				// Example: 14:30 Local at UTC-5 is stored as 19:30 UTC.
+				_fldAssetTransEntryDate = (value.Kind == System.DateTimeKind.Unspecified) ? System.DateTime.SpecifyKind(value, System.DateTimeKind.Utc) : value.ToUniversalTime();
+			}
+		}
+
+		private System.DateTime _fldAssetTransDate;
+		public System.DateTime AssetTransDate
+		{
+			get { return _fldAssetTransDate; }
+			set
+			{
+				_fldAssetTransDate = (value.Kind == System.DateTimeKind.Unspecified) ? System.DateTime.SpecifyKind(value, System.DateTimeKind.Utc) : value.ToUniversalTime();
+			}
+		}
+
+		/// <summary>
+		/// Acquired date is optional; null stays null and any present value is normalized to UTC
+		/// like the other dates.
+		/// </summary>
+		private System.Nullable<System.DateTime> _fldAssetTransDateAcquired;
+		public System.Nullable<System.DateTime> AssetTransDateAcquired
+		{
+			get { return _fldAssetTransDateAcquired; }
+			set
+			{
+				_fldAssetTransDateAcquired = (null == value) ? value : ((value.Value.Kind == System.DateTimeKind.Unspecified) ? System.DateTime.SpecifyKind(value.Value, System.DateTimeKind.Utc) : value.Value.ToUniversalTime());
+			}
+		}
+		public System.Guid UserId { get; set; }
+		public System.Nullable<int> ConditionId { get; set; }
+		public System.Nullable<decimal> AssetTransQuantity { get; set; }
+		public System.Nullable<decimal> AssetTransCost { get; set; }
+		public string AssetTransRecordSource { get; set; }
+		public System.Nullable<decimal> AssetTransCurrentQty { get; set; }
+		public string AssetTransSerialNumber { get; set; }
+		public System.Nullable<long> AssetTransBatchNo { get; set; }
+		public string AssetTransReceiptNum { get; set; }
+		public System.Nullable<int> AssetTransOtherAssetId { get; set; }
+		public System.Nullable<int> AssetTransOtherTransId { get; set; }
+		public System.Nullable<int> OrderId { get; set; }
+		/// <summary>
+		/// Explicit backing field with default zero; behaves as a plain auto property.
+		/// </summary>
+		private short _fldApplicationId = default;
+		public short ApplicationId
+		{
+			get { return _fldApplicationId; }
+			set { _fldApplicationId = value; }
+		}
+		public System.Nullable<int> AssetTransAdjustTypeId { get; set; }
+		public System.Nullable<int> AssetTransAdjustReasonId { get; set; }
+		public string AssetTransAdjustTransCode { get; set; }
+		public System.Nullable<int> ReasonId { get; set; }
+		public System.Nullable<int> ResponsiblePartyId { get; set; }
+		public System.Nullable<int> AssetTransSupplierId { get; set; }
+		public System.Nullable<int> AssetTransCustomerId { get; set; }
+		public System.Nullable<int> AssetTransOrdinalSeq { get; set; }
+		public System.Nullable<int> OrderLineId { get; set; }
+		public System.Nullable<int> AssetTransEmployeeId { get; set; }
+		public System.Nullable<int> AlternateCaptureUomId { get; set; }
+
+        #endregion
+
+	}
+}

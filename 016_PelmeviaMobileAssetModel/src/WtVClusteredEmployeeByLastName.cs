@@ -1,0 +1,60 @@
+using System;
+using Pelmevia.Common.Interface;
+
+namespace Pelmevia.MobileAsset.Model
+{
+    /// <summary>
+    /// Employee row shape that carries an owning application id.
+    /// </summary>
+    public class WtVClusteredEmployeeByLastName : IPelmeviaEntity, IPelmeviaApplicationId
+    {
+        private DateTime? _fldUserLastLoginDate;
+        public virtual WtApplicationId GetApplicationId() { return (WtApplicationId)ApplicationId; }
+        /// <summary>
+        /// The application id is only assigned while it is still 0, and None is ignored, so once a
+        /// record has an owner a later call cannot move it.
+        /// </summary>
+        public virtual void SetApplicationId(WtApplicationId newValue) { if (newValue != WtApplicationId.None && ApplicationId == 0) ApplicationId = (short)(int)newValue; }
+        
+        public int EmployeeId { get; set; }
+        public string EmployeeFirstName { get; set; }
+        public string EmployeeLastName { get; set; }
+        public string EmployeeNumber { get; set; }
+        public string EmployeeMiddleName { get; set; }
+        public string EmployeeTitle { get; set; }
+        public int? ManagerId { get; set; }
+        public Guid? EmployeeUserId { get; set; }
+        public int DepartmentId { get; set; }
+        public int? SiteId { get; set; }
+        private short _fldApplicationId = 0;
+        public short ApplicationId { get { return _fldApplicationId; } set { _fldApplicationId = value; } }
+        public string EmployeeEmail { get; set; }
+        public bool? ApplicationAccessFl { get; set; }
+        public bool? EmpHourly { get; set; }
+        public string Status { get; set; }
+        /// <summary>
+        /// An Unspecified kind is taken to already be UTC and is only relabelled; Local values are
+        /// converted. A null value stays null.
+        /// </summary>
+        public DateTime? UserLastLoginDate
+        {
+            get { return _fldUserLastLoginDate; }
+            // Example: a database value of 08:00 with Unspecified kind is stored as 08:00 UTC,
+            // while 08:00 Local at UTC+2 becomes 06:00 UTC.
+            set { _fldUserLastLoginDate = value == null ? (DateTime?)null : (value.Value.Kind == DateTimeKind.Unspecified ? DateTime.SpecifyKind(value.Value, DateTimeKind.Utc) : value.Value.ToUniversalTime()); }
+        }
+
+        public string UserLogon { get; set; }
+        public string DepartmentCode { get; set; }
+        public string DepartmentName { get; set; }
+        public string SiteName { get; set; }
+        public string RoleName { get; set; }
+        public int RoleId { get; set; }
+        public string UserRecordStatusDescription { get; set; }
+        public string StName { get; set; }
+        public string OvertimeRulesName { get; set; }
+
+
+        public WtVClusteredEmployeeByLastName() {}
+    }
+}

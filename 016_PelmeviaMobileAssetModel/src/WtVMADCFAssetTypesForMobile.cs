@@ -1,0 +1,13 @@
+namespace Pelmevia.MobileAsset.Model;
+
+using Common.Interface;
+
+/// <summary>
+/// Link row that pairs a custom field with an asset type.
+/// </summary>
+public class WtVMADCFAssetTypesForMobile : IPelmeviaEntity
+{
+    public long RowNumber { get; set; }
+    public int DcfId { get; set; }
+    public int AssetTypeId { get; set; }
+}

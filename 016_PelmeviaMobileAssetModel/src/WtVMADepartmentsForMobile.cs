@@ -1,0 +1,15 @@
+namespace Pelmevia.MobileAsset.Model;
+
+using Common.Interface;
+
+/// <summary>
+/// Department entry sent to the device.
+/// </summary>
+public class WtVMADepartmentsForMobile : IPelmeviaEntity
+{
+    public long DepartmentRowNumber { get; set; }
+    public int DepartmentId { get; set; }
+    public string DepartmentCode { get; set; }
+    public string DepartmentName { get; set; }
+    public int SyncStatus { get; set; }
+}

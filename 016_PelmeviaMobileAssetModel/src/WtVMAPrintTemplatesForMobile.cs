@@ -1,0 +1,13 @@
+namespace Pelmevia.MobileAsset.Model;
+
+using Common.Interface;
+/// <summary>
+/// Print template that is held as a string.
+/// </summary>
+public class WtVMAPrintTemplatesForMobile : IPelmeviaEntity
+{
+    public int PrintTemplateId { get; set; }
+    public int XmlConfigType { get; set; }
+    public string PrintTemplateName { get; set; }
+    public string PrintTemplate { get; set; }
+}
