@@ -35,8 +35,8 @@ namespace Pelmevia.MobileAsset.Common
 
         public static WtFormId ConvertFormNameToEnum(string sFormName)
         {
-            // A null, empty or unknown form name gives WtFormId.None.
-            return ParseEnumValueString(sFormName, WtFormId.None);
+            // A null, empty or unknown form name gives WtFormId.Unknown.
+            return ParseEnumValueString(sFormName, WtFormId.Unknown);
         }
 
         public static WtLanguage ConvertLanguageNameToEnum(string sLanguageName)
@@ -65,9 +65,9 @@ namespace Pelmevia.MobileAsset.Common
             }
 
             var result = WtLanguage.Invariant;
-            // Null, empty, unknown names and WtLanguage.None all map to Invariant. This method
+            // Null, empty, unknown names and WtLanguage.Unknown all map to Invariant. This method
             // never returns None.
-            if ( !sLanguageName.IsNullOrEmpty() && _convertLanguageNameToEnumDictionary.TryGetValue(sLanguageName, out result) && result != WtLanguage.None )
+            if ( !sLanguageName.IsNullOrEmpty() && _convertLanguageNameToEnumDictionary.TryGetValue(sLanguageName, out result) && result != WtLanguage.Unknown )
             {
                 return result;
             }

@@ -96,7 +96,7 @@ namespace ActiveDirectoryLDSExtractionTool
                     _succeedLogger = new PelmeviaMultiInstanceLogger();
                     // The size argument is 1024 * 1024 * 30 = 31,457,280 bytes, the same as the
                     // error logger uses. This logger accepts every level.
-                    _succeedLogger.Init(logPath, EPelmeviaLogLevel.All, 1024 * 1024 * 30, 20, "Northwind.GoogleMerge", "localhost");
+                    _succeedLogger.Init(logPath, EPelmeviaLogLevel.AllMask, 1024 * 1024 * 30, 20, "Northwind.GoogleMerge", "localhost");
 
                 }
 
@@ -126,7 +126,7 @@ namespace ActiveDirectoryLDSExtractionTool
                     var logPath = Path.Combine(loggerDirectory, "Northwind.CSVImportError.log");
 
                     _errorLogger = new PelmeviaMultiInstanceLogger();
-                    _errorLogger.Init(logPath, EPelmeviaLogLevel.Error, 1024 * 1024 * 30, 20, "Northwind.GoogleMerge", "localhost");
+                    _errorLogger.Init(logPath, EPelmeviaLogLevel.ERROR, 1024 * 1024 * 30, 20, "Northwind.GoogleMerge", "localhost");
                 }
 
 
@@ -234,7 +234,7 @@ namespace ActiveDirectoryLDSExtractionTool
                                         }
                                         else
                                         {
-                                            ErrorLogger.Log(EPelmeviaLogLevel.Error, $"columns are not selected or named correctly in your import mapping configuration. Please make sure if at least one of those columns has been considered in your import mapping.");
+                                            ErrorLogger.Log(EPelmeviaLogLevel.ERROR, $"columns are not selected or named correctly in your import mapping configuration. Please make sure if at least one of those columns has been considered in your import mapping.");
 
                                         }
                                     }
@@ -243,7 +243,7 @@ namespace ActiveDirectoryLDSExtractionTool
                                 catch (Exception ex)
                                 {
                                     string exception = ex?.InnerException?.Message ?? ex?.Message;
-                                    ErrorLogger.Log(EPelmeviaLogLevel.Error, exception);
+                                    ErrorLogger.Log(EPelmeviaLogLevel.ERROR, exception);
                                     string loggerDirectory = ApplicationIniFile.Default["LoggerDirectory", "CSVImport"] ?? "";
                                     loggerDirectory = Environment.ExpandEnvironmentVariables(loggerDirectory);
                                     Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + loggerDirectory);
@@ -254,7 +254,7 @@ namespace ActiveDirectoryLDSExtractionTool
                             //check existance of assettag/assetserialnumber
                             if (pairs.Count > 0 && (!pairs.ContainsKey("AssetTag") && !pairs.ContainsKey("AssetSerialNumber")) || pairs.Count == 0)
                             {
-                                ErrorLogger.Log(EPelmeviaLogLevel.Error, $"Key column (AssetTag or SerialNumber or any other column name which represents them) is not selected in your import mapping configuration. Please make sure if at least one of those columns has been considered in your import mapping.");
+                                ErrorLogger.Log(EPelmeviaLogLevel.ERROR, $"Key column (AssetTag or SerialNumber or any other column name which represents them) is not selected in your import mapping configuration. Please make sure if at least one of those columns has been considered in your import mapping.");
                                 string loggerDirectory = ConfigMgr["LoggerDirectory", "CSVImport"] ?? "";
                                 loggerDirectory = Environment.ExpandEnvironmentVariables(loggerDirectory);
                                 Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + loggerDirectory);
@@ -317,15 +317,15 @@ namespace ActiveDirectoryLDSExtractionTool
                 {
                     EPelmeviaLogLevel logLevel;
                     {
-                        logLevel = EPelmeviaLogLevel.Off;
+                        logLevel = EPelmeviaLogLevel.OFF;
 
                         // A result with HasError sends every message to the error log. Otherwise
                         // each message is logged as a success.
-                        logLevel = resultUpdate != null && resultUpdate.HasError ? EPelmeviaLogLevel.Error : EPelmeviaLogLevel.All;
+                        logLevel = resultUpdate != null && resultUpdate.HasError ? EPelmeviaLogLevel.ERROR : EPelmeviaLogLevel.AllMask;
                     }
                     foreach (var message in resultUpdate?.Messages)
                     {
-                        if (logLevel == EPelmeviaLogLevel.Error)
+                        if (logLevel == EPelmeviaLogLevel.ERROR)
                         {
                             //*.log or .txt file
                             HasError = true;
@@ -337,7 +337,7 @@ namespace ActiveDirectoryLDSExtractionTool
                             // several success messages advances the count by item.Count for each
                             // one.
                             count += item.Count;
-                            SucceedLogger.LogSerializable(EPelmeviaLogLevel.All, new IdentityModel<IgnoreCaseNameValueDictionary<object>>(message));
+                            SucceedLogger.LogSerializable(EPelmeviaLogLevel.AllMask, new IdentityModel<IgnoreCaseNameValueDictionary<object>>(message));
                             Console.WriteLine($"{count.ToString()} records from {numberOfRecords.ToString()} records updated with no error.");
                         }
                     }
@@ -390,7 +390,7 @@ namespace ActiveDirectoryLDSExtractionTool
             catch (Exception ex)
             {
                 string exception = ex?.InnerException?.Message ?? ex?.Message;
-                ErrorLogger.Log(EPelmeviaLogLevel.Error, exception);
+                ErrorLogger.Log(EPelmeviaLogLevel.ERROR, exception);
                 string loggerDirectory = ApplicationIniFile.Default["LoggerDirectory", "CSVImport"] ?? "";
                 loggerDirectory = Environment.ExpandEnvironmentVariables(loggerDirectory);
                 Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + loggerDirectory);
@@ -415,7 +415,7 @@ namespace ActiveDirectoryLDSExtractionTool
             // keep the log line readable.
             csv.Configuration.BadDataFound = context =>
             {
-                ErrorLogger.Log(EPelmeviaLogLevel.Error, $"BadDataFound: Bad entry found at field {context.Field}, \n row {context.RawRow}: {context.RawRecord.Replace("\"", "'")}");
+                ErrorLogger.Log(EPelmeviaLogLevel.ERROR, $"BadDataFound: Bad entry found at field {context.Field}, \n row {context.RawRow}: {context.RawRecord.Replace("\"", "'")}");
 
                 throw new BadDataException(context, $"BadDataFound: Bad entry found at field {context.Field}, \n row {context.RawRow}: {context.RawRecord.Replace("\"", "'")}");
             };
@@ -425,7 +425,7 @@ namespace ActiveDirectoryLDSExtractionTool
             csv.Configuration.MissingFieldFound = (headerNames, index, context) =>
             {
 
-                ErrorLogger.Log(EPelmeviaLogLevel.Error, $"Field with names ['{string.Join("', '", headerNames)}'] at index '{index}' was not found. ");
+                ErrorLogger.Log(EPelmeviaLogLevel.ERROR, $"Field with names ['{string.Join("', '", headerNames)}'] at index '{index}' was not found. ");
                 throw new BadDataException(context, $"Field with names ['{string.Join("', '", headerNames)}'] at index '{index}' was not found. ");
             };
 
@@ -456,7 +456,7 @@ namespace ActiveDirectoryLDSExtractionTool
             catch (Exception ex)
             {
                 string exception = ex?.InnerException?.Message ?? ex?.Message;
-                ErrorLogger.Log(EPelmeviaLogLevel.Error, exception);
+                ErrorLogger.Log(EPelmeviaLogLevel.ERROR, exception);
                 string loggerDirectory = ApplicationIniFile.Default["LoggerDirectory", "CSVImport"] ?? "";
                 loggerDirectory = Environment.ExpandEnvironmentVariables(loggerDirectory);
                 Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + loggerDirectory);
@@ -497,14 +497,14 @@ namespace ActiveDirectoryLDSExtractionTool
                 await ReadDataToModel(sourceDirectoryFullName, numberOfRecords).ContinueWith(x => hasError = x.Result).ConfigureAwait(false);
                 if (!hasError)
                 {
-                    SucceedLogger.Log(EPelmeviaLogLevel.All, $"-----The Process Started.----");
+                    SucceedLogger.Log(EPelmeviaLogLevel.AllMask, $"-----The Process Started.----");
                     string loggerDirectory = ApplicationIniFile.Default["LoggerDirectory", "CSVImport"] ?? "";
                     loggerDirectory = Environment.ExpandEnvironmentVariables(loggerDirectory);
                     Console.WriteLine("----The Process Started----\r\n The log file(s) are stored here: " + loggerDirectory);
                 }
                 else
                 {
-                    ErrorLogger.Log(EPelmeviaLogLevel.Error, $"---The data process failed. Please check the errors.---");
+                    ErrorLogger.Log(EPelmeviaLogLevel.ERROR, $"---The data process failed. Please check the errors.---");
                     string loggerDirectory = ApplicationIniFile.Default["LoggerDirectory", "CSVImport"] ?? "";
                     loggerDirectory = Environment.ExpandEnvironmentVariables(loggerDirectory);
                     Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + loggerDirectory);
@@ -515,7 +515,7 @@ namespace ActiveDirectoryLDSExtractionTool
             catch (Exception ex)
             {
                 string exception = ex?.InnerException?.Message ?? ex?.Message;
-                ErrorLogger.Log(EPelmeviaLogLevel.Error, exception);
+                ErrorLogger.Log(EPelmeviaLogLevel.ERROR, exception);
                 string loggerDirectory = ApplicationIniFile.Default["LoggerDirectory", "CSVImport"] ?? "";
                 loggerDirectory = Environment.ExpandEnvironmentVariables(loggerDirectory);
                 Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + loggerDirectory);
@@ -656,7 +656,7 @@ namespace ActiveDirectoryLDSExtractionTool
             catch (Exception ex)
             {
                 string exception = ex?.InnerException?.Message ?? ex?.Message;
-                ErrorLogger.Log(EPelmeviaLogLevel.Error, exception);
+                ErrorLogger.Log(EPelmeviaLogLevel.ERROR, exception);
                 string loggerDirectory = ApplicationIniFile.Default["LoggerDirectory", "CSVImport"] ?? "";
                 loggerDirectory = Environment.ExpandEnvironmentVariables(loggerDirectory);
                 Console.WriteLine($"An error has occurred.\r\n The log file(s) are stored here: " + loggerDirectory);
@@ -759,7 +759,7 @@ namespace ActiveDirectoryLDSExtractionTool
             catch (Exception ex)
             {
                 string exception = ex?.InnerException?.Message ?? ex?.Message;
-                ErrorLogger.Log(EPelmeviaLogLevel.Error, exception);
+                ErrorLogger.Log(EPelmeviaLogLevel.ERROR, exception);
                 string loggerDirectory = ApplicationIniFile.Default["LoggerDirectory", "CSVImport"] ?? "";
                 loggerDirectory = Environment.ExpandEnvironmentVariables(loggerDirectory);
                 Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + loggerDirectory);
@@ -826,7 +826,7 @@ namespace ActiveDirectoryLDSExtractionTool
                 }
                 else
                 {
-                    ErrorLogger.Log(EPelmeviaLogLevel.Error, $"MetaData API is failed. {response.StatusCode}{response.ReasonPhrase}");
+                    ErrorLogger.Log(EPelmeviaLogLevel.ERROR, $"MetaData API is failed. {response.StatusCode}{response.ReasonPhrase}");
                     string loggerDirectory = ApplicationIniFile.Default["LoggerDirectory", "CSVImport"] ?? "";
                     loggerDirectory = Environment.ExpandEnvironmentVariables(loggerDirectory);
                     Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + loggerDirectory);
@@ -837,7 +837,7 @@ namespace ActiveDirectoryLDSExtractionTool
             catch (Exception ex)
             {
                 string exception = ex?.InnerException?.Message ?? ex?.Message;
-                ErrorLogger.Log(EPelmeviaLogLevel.Error, exception);
+                ErrorLogger.Log(EPelmeviaLogLevel.ERROR, exception);
                 string loggerDirectory = ApplicationIniFile.Default["LoggerDirectory", "CSVImport"] ?? "";
                 loggerDirectory = Environment.ExpandEnvironmentVariables(loggerDirectory);
                 Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + loggerDirectory);
@@ -937,7 +937,7 @@ namespace ActiveDirectoryLDSExtractionTool
                                         }
                                         else
                                         {
-                                            ErrorLogger.Log(EPelmeviaLogLevel.Error, $"columns are not selected or named correctly in your import mapping configuration. Please make sure if at least one of those columns has been considered in your import mapping.");
+                                            ErrorLogger.Log(EPelmeviaLogLevel.ERROR, $"columns are not selected or named correctly in your import mapping configuration. Please make sure if at least one of those columns has been considered in your import mapping.");
 
                                         }
                                     }
@@ -945,7 +945,7 @@ namespace ActiveDirectoryLDSExtractionTool
                                 //check existance of assettag/assetserialnumber
                                 if (pairs.Count > 0 && (!pairs.ContainsKey("AssetTag") && !pairs.ContainsKey("AssetSerialNumber")) || pairs.Count == 0)
                                 {
-                                    ErrorLogger.Log(EPelmeviaLogLevel.Error, $"Key column (AssetTag or SerialNumber or any other column name which represents them) is not selected in your import mapping configuration. Please make sure if at least one of those columns has been considered in your import mapping.");
+                                    ErrorLogger.Log(EPelmeviaLogLevel.ERROR, $"Key column (AssetTag or SerialNumber or any other column name which represents them) is not selected in your import mapping configuration. Please make sure if at least one of those columns has been considered in your import mapping.");
                                     string loggerDirectory = ConfigMgr["LoggerDirectory", "CSVImport"] ?? "";
                                     loggerDirectory = Environment.ExpandEnvironmentVariables(loggerDirectory);
                                     Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + loggerDirectory);
@@ -999,13 +999,13 @@ namespace ActiveDirectoryLDSExtractionTool
                         {
                             EPelmeviaLogLevel logLevel;
                             {
-                                logLevel = EPelmeviaLogLevel.Off;
+                                logLevel = EPelmeviaLogLevel.OFF;
 
-                                logLevel = resultUpdate != null && resultUpdate.HasError ? EPelmeviaLogLevel.Error : EPelmeviaLogLevel.All;
+                                logLevel = resultUpdate != null && resultUpdate.HasError ? EPelmeviaLogLevel.ERROR : EPelmeviaLogLevel.AllMask;
                             }
                             foreach (var message in resultUpdate?.Messages)
                             {
-                                if (logLevel == EPelmeviaLogLevel.Error)
+                                if (logLevel == EPelmeviaLogLevel.ERROR)
                                 {
                                     //*.log or .txt file
                                     HasError = true;
@@ -1015,7 +1015,7 @@ namespace ActiveDirectoryLDSExtractionTool
                                 {
                                     // Added once per success message, as in ReadDataToMappedModel.
                                     count += subList.Count;
-                                    SucceedLogger.LogSerializable(EPelmeviaLogLevel.All, new IdentityModel<IgnoreCaseNameValueDictionary<object>>(message));
+                                    SucceedLogger.LogSerializable(EPelmeviaLogLevel.AllMask, new IdentityModel<IgnoreCaseNameValueDictionary<object>>(message));
                                     Console.WriteLine($"{count.ToString()} records from {numberOfRecords.ToString()} records updated with no error.");
                                 }
                             }
@@ -1045,7 +1045,7 @@ namespace ActiveDirectoryLDSExtractionTool
             catch (Exception ex)
             {
                 string exception = ex?.InnerException?.Message ?? ex?.Message;
-                ErrorLogger.Log(EPelmeviaLogLevel.Error, exception);
+                ErrorLogger.Log(EPelmeviaLogLevel.ERROR, exception);
                 string loggerDirectory = ApplicationIniFile.Default["LoggerDirectory", "CSVImport"] ?? "";
                 loggerDirectory = Environment.ExpandEnvironmentVariables(loggerDirectory);
                 Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + loggerDirectory);
@@ -1076,13 +1076,13 @@ namespace ActiveDirectoryLDSExtractionTool
                     {
                         EPelmeviaLogLevel logLevel;
                         {
-                            logLevel = EPelmeviaLogLevel.Off;
+                            logLevel = EPelmeviaLogLevel.OFF;
 
-                            logLevel = resultUpdate != null && resultUpdate.HasError ? EPelmeviaLogLevel.Error : EPelmeviaLogLevel.All;
+                            logLevel = resultUpdate != null && resultUpdate.HasError ? EPelmeviaLogLevel.ERROR : EPelmeviaLogLevel.AllMask;
                         }
                         foreach (var res in resultUpdate?.Messages)
                         {
-                            if (logLevel == EPelmeviaLogLevel.Error)
+                            if (logLevel == EPelmeviaLogLevel.ERROR)
                             {
                                 //*.log or .txt file
                                 HasError = true;
@@ -1095,7 +1095,7 @@ namespace ActiveDirectoryLDSExtractionTool
                                 // ReadDataToModel, so the progress shown continues from the main
                                 // run.
                                 count += subList.Count;
-                                SucceedLogger.LogSerializable(EPelmeviaLogLevel.All, new IdentityModel<IgnoreCaseNameValueDictionary<object>>(res));
+                                SucceedLogger.LogSerializable(EPelmeviaLogLevel.AllMask, new IdentityModel<IgnoreCaseNameValueDictionary<object>>(res));
                                 Console.WriteLine($"{count.ToString()} records from {totalLineCount.ToString()} records updated with no error.");
                             }
                         }
@@ -1128,7 +1128,7 @@ namespace ActiveDirectoryLDSExtractionTool
                     if (currentRetry >= retryCount)
                     {
                         string exception = ex?.InnerException?.Message ?? ex?.Message;
-                        ErrorLogger.Log(EPelmeviaLogLevel.Error, exception);
+                        ErrorLogger.Log(EPelmeviaLogLevel.ERROR, exception);
                         string loggerDirectory = ApplicationIniFile.Default["LoggerDirectory", "CSVImport"] ?? "";
                         loggerDirectory = Environment.ExpandEnvironmentVariables(loggerDirectory);
                         Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + loggerDirectory);

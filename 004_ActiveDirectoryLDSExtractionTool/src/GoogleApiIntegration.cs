@@ -63,7 +63,7 @@ namespace ActiveDirectoryLDSExtractionTool
                     _succeedLogger = new PelmeviaMultiInstanceLogger();
                     // The success log keeps every level, with 30 MB files and 20 rotated files.
                     // The error log below keeps only errors.
-                    _succeedLogger.Init(logFile, EPelmeviaLogLevel.All, 30 * 1024 * 1024, 20, "Northwind.GoogleMerge", "localhost");
+                    _succeedLogger.Init(logFile, EPelmeviaLogLevel.AllMask, 30 * 1024 * 1024, 20, "Northwind.GoogleMerge", "localhost");
                 }
                 return _succeedLogger;
             }
@@ -81,7 +81,7 @@ namespace ActiveDirectoryLDSExtractionTool
                     logDirectory = Environment.ExpandEnvironmentVariables(Path.Combine(logDirectory, "AssetImport-" + DateTime.Now.ToString("yyyy-MM-dd")));
                     var logFile = Path.Combine(logDirectory, "Northwind.GoogleImportError.log");
                     _errorLogger = new PelmeviaMultiInstanceLogger();
-                    _errorLogger.Init(logFile, EPelmeviaLogLevel.Error, 30 * 1024 * 1024, 20, "Northwind.GoogleMerge", "localhost");
+                    _errorLogger.Init(logFile, EPelmeviaLogLevel.ERROR, 30 * 1024 * 1024, 20, "Northwind.GoogleMerge", "localhost");
                 }
                 return _errorLogger;
             }
@@ -124,7 +124,7 @@ namespace ActiveDirectoryLDSExtractionTool
                 GoogleCredential credential;
                 if (!string.IsNullOrEmpty(credentialsFilePath) && File.Exists(credentialsFilePath))
                 {
-                    GoogleApiIntegration.SucceedLogger.Log(EPelmeviaLogLevel.All, "------------------------Generate Access Token Started.-----------------------");
+                    GoogleApiIntegration.SucceedLogger.Log(EPelmeviaLogLevel.AllMask, "------------------------Generate Access Token Started.-----------------------");
                     using (var stream = new FileStream(credentialsFilePath, FileMode.Open, FileAccess.Read))
                     {
                         // Domain-wide delegation: the service account acts as the configured admin
@@ -138,7 +138,7 @@ namespace ActiveDirectoryLDSExtractionTool
                 }
                 else
                 {
-                    GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, "Google Json file is not existed through the given file directory. Please check it in config file.");
+                    GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, "Google Json file is not existed through the given file directory. Please check it in config file.");
                     var errorDirectory = ApplicationIniFile.Default["LoggerDirectory", "GoogleImport"] ?? "";
                     errorDirectory = Environment.ExpandEnvironmentVariables(errorDirectory);
                     Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + errorDirectory);
@@ -148,7 +148,7 @@ namespace ActiveDirectoryLDSExtractionTool
             }
             catch (Exception ex)
             {
-                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, "There is an exception in generating the access token for google" + ex?.Message?.ToString());
+                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, "There is an exception in generating the access token for google" + ex?.Message?.ToString());
                 var errorDirectory = ApplicationIniFile.Default["LoggerDirectory", "GoogleImport"] ?? "";
                 errorDirectory = Environment.ExpandEnvironmentVariables(errorDirectory);
                 Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + errorDirectory);
@@ -158,14 +158,14 @@ namespace ActiveDirectoryLDSExtractionTool
             // Google API with an empty bearer value.
             if (accessToken == string.Empty)
             {
-                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, "generating access token failed. Please make sure that your scopes or credentials for google is right.");
+                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, "generating access token failed. Please make sure that your scopes or credentials for google is right.");
                 var errorDirectory = ApplicationIniFile.Default["LoggerDirectory", "GoogleImport"] ?? "";
                 errorDirectory = Environment.ExpandEnvironmentVariables(errorDirectory);
                 Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + errorDirectory);
                 Console.WriteLine("\npress any key to exit the process...");
             }
             else
-                GoogleApiIntegration.SucceedLogger.Log(EPelmeviaLogLevel.All, "------------------------Generate Access Token Finished Successfully.-----------------------");
+                GoogleApiIntegration.SucceedLogger.Log(EPelmeviaLogLevel.AllMask, "------------------------Generate Access Token Finished Successfully.-----------------------");
             return accessToken;
         }
 
@@ -192,7 +192,7 @@ namespace ActiveDirectoryLDSExtractionTool
             }
             catch (Exception ex)
             {
-                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, ex?.InnerException?.Message ?? ex?.Message);
+                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, ex?.InnerException?.Message ?? ex?.Message);
                 var errorDirectory = ApplicationIniFile.Default["LoggerDirectory", "GoogleImport"] ?? "";
                 errorDirectory = Environment.ExpandEnvironmentVariables(errorDirectory);
                 Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + errorDirectory);
@@ -243,7 +243,7 @@ namespace ActiveDirectoryLDSExtractionTool
             {
                 try
                 {
-                    GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, "---Triming value for csv file failed.---" + ex.ToString());
+                    GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, "---Triming value for csv file failed.---" + ex.ToString());
                     Console.WriteLine("\npress any key to exit the process...");
                 }
                 catch
@@ -314,7 +314,7 @@ namespace ActiveDirectoryLDSExtractionTool
             {
                 try
                 {
-                    GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, "---one of your values in config file is not well-formed.---" + ex.ToString());
+                    GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, "---one of your values in config file is not well-formed.---" + ex.ToString());
                 }
                 catch
                 { }
@@ -338,13 +338,13 @@ namespace ActiveDirectoryLDSExtractionTool
             csv.Configuration.BadDataFound = context =>
             {
                 var message = string.Format("BadDataFound: Bad entry found at field {0}, \n row {1}: {2}", context.Field, context.RawRow, context.RawRecord.Replace("\"", "'"));
-                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, message);
+                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, message);
                 throw new BadDataException(context, message);
             };
             csv.Configuration.MissingFieldFound = (headerNames, index, context) =>
             {
                 var message = string.Format("Field with names ['{0}'] at index '{1}' was not found. ", string.Join("', '", headerNames), index);
-                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, message);
+                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, message);
                 throw new BadDataException(context, message);
             };
             return csv;
@@ -422,8 +422,8 @@ namespace ActiveDirectoryLDSExtractionTool
             }
             catch (Exception ex)
             {
-                PublicApiHelper.Logger.Log(EPelmeviaLogLevel.Error, "---Load data to csv file failed.---" + ex.ToString());
-                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, ex?.InnerException?.Message ?? ex?.Message);
+                PublicApiHelper.Logger.Log(EPelmeviaLogLevel.ERROR, "---Load data to csv file failed.---" + ex.ToString());
+                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, ex?.InnerException?.Message ?? ex?.Message);
                 var errorDirectory = ApplicationIniFile.Default["LoggerDirectory", "GoogleImport"] ?? "";
                 errorDirectory = Environment.ExpandEnvironmentVariables(errorDirectory);
                 Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + errorDirectory);
@@ -467,13 +467,13 @@ namespace ActiveDirectoryLDSExtractionTool
                 };
                 mResult = JsonConvert.DeserializeObject<List<Dictionary<string, object>>>(ja.ToString(), settings);
                 if (mResult.Count == 0)
-                    GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, "The retrieved list is empty.");
+                    GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, "The retrieved list is empty.");
                 else
-                    GoogleApiIntegration.SucceedLogger.LogSerializable(EPelmeviaLogLevel.All, "The google Api data has been retrieved successfully. " + new { mResult }.ToString());
+                    GoogleApiIntegration.SucceedLogger.LogSerializable(EPelmeviaLogLevel.AllMask, "The google Api data has been retrieved successfully. " + new { mResult }.ToString());
             }
             catch (Exception ex)
             {
-                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, ex?.InnerException?.Message ?? ex?.Message);
+                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, ex?.InnerException?.Message ?? ex?.Message);
                 var errorDirectory = ApplicationIniFile.Default["LoggerDirectory", "GoogleImport"] ?? "";
                 errorDirectory = Environment.ExpandEnvironmentVariables(errorDirectory);
                 Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + errorDirectory);
@@ -531,7 +531,7 @@ namespace ActiveDirectoryLDSExtractionTool
             }
             catch (Exception ex)
             {
-                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, ex?.InnerException?.Message ?? ex?.Message);
+                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, ex?.InnerException?.Message ?? ex?.Message);
                 var errorDirectory = ApplicationIniFile.Default["LoggerDirectory", "GoogleImport"] ?? "";
                 errorDirectory = Environment.ExpandEnvironmentVariables(errorDirectory);
                 Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + errorDirectory);
@@ -594,14 +594,14 @@ namespace ActiveDirectoryLDSExtractionTool
             }
             catch (Exception ex)
             {
-                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, ex?.InnerException?.Message ?? ex?.Message);
+                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, ex?.InnerException?.Message ?? ex?.Message);
                 var errorDirectory = ApplicationIniFile.Default["LoggerDirectory", "GoogleImport"] ?? "";
                 errorDirectory = Environment.ExpandEnvironmentVariables(errorDirectory);
                 Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + errorDirectory);
                 Console.WriteLine("\npress any key to exit the process...");
             }
             if (mResult.Count > 0)
-                GoogleApiIntegration.SucceedLogger.Log(EPelmeviaLogLevel.All, "The API list has been retrieved successfully.");
+                GoogleApiIntegration.SucceedLogger.Log(EPelmeviaLogLevel.AllMask, "The API list has been retrieved successfully.");
             return mResult;
 
         }
@@ -648,7 +648,7 @@ namespace ActiveDirectoryLDSExtractionTool
             }
             catch (Exception ex)
             {
-                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, ex?.InnerException?.Message ?? ex?.Message);
+                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, ex?.InnerException?.Message ?? ex?.Message);
                 var errorDirectory = ApplicationIniFile.Default["LoggerDirectory", "GoogleImport"] ?? "";
                 errorDirectory = Environment.ExpandEnvironmentVariables(errorDirectory);
                 Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + errorDirectory);
@@ -686,11 +686,11 @@ namespace ActiveDirectoryLDSExtractionTool
                 };
                 dataTable = JsonConvert.DeserializeObject<DataTable>(ja.ToString(), settings);
                 if (dataTable.Rows.Count == 0)
-                    GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, "No data has been serialized from api response");
+                    GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, "No data has been serialized from api response");
             }
             catch (Exception ex)
             {
-                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, ex?.InnerException?.Message ?? ex?.Message);
+                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, ex?.InnerException?.Message ?? ex?.Message);
                 var errorDirectory = ApplicationIniFile.Default["LoggerDirectory", "GoogleImport"] ?? "";
                 errorDirectory = Environment.ExpandEnvironmentVariables(errorDirectory);
                 Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + errorDirectory);
@@ -754,12 +754,12 @@ namespace ActiveDirectoryLDSExtractionTool
                                         if (dr[iFields] != null && myKey != null && !namedValues.ContainsKey(myKey))
                                             namedValues.Add(myKey, dr[iFields]);
                                         else
-                                            GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, "columns are not selected or named correctly in your import mapping configuration. Please make sure if at least one of those columns has been considered in your import mapping.");
+                                            GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, "columns are not selected or named correctly in your import mapping configuration. Please make sure if at least one of those columns has been considered in your import mapping.");
                                     }
                                 }
                                 if ((namedValues.Count > 0 && !namedValues.ContainsKey("AssetTag") && !namedValues.ContainsKey("AssetSerialNumber")) || namedValues.Count == 0)
                                 {
-                                    GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, "Key column (AssetTag or SerialNumber or any other column name which represents them) is not selected in your import mapping configuration. Please make sure if at least one of those columns has been considered in your import mapping.");
+                                    GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, "Key column (AssetTag or SerialNumber or any other column name which represents them) is not selected in your import mapping configuration. Please make sure if at least one of those columns has been considered in your import mapping.");
                                     var errorDirectory = GoogleApiIntegration.ConfigMgr["LoggerDirectory", "GoogleImport"] ?? "";
                                     errorDirectory = Environment.ExpandEnvironmentVariables(errorDirectory);
                                     Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + errorDirectory);
@@ -813,10 +813,10 @@ namespace ActiveDirectoryLDSExtractionTool
 
                     if (result != null && result.HasMessage)
                     {
-                        EPelmeviaLogLevel logLevel = result != null && result.HasError ? EPelmeviaLogLevel.Error : EPelmeviaLogLevel.All;
+                        EPelmeviaLogLevel logLevel = result != null && result.HasError ? EPelmeviaLogLevel.ERROR : EPelmeviaLogLevel.AllMask;
                         foreach (IgnoreCaseNameValueDictionary<Object> msg in result?.Messages)
                         {
-                            if (logLevel == EPelmeviaLogLevel.Error)
+                            if (logLevel == EPelmeviaLogLevel.ERROR)
                             {
                                 hasError = true;
                                 GoogleApiIntegration.ErrorLogger.LogSerializable(logLevel, msg);
@@ -824,7 +824,7 @@ namespace ActiveDirectoryLDSExtractionTool
                             else
                             {
                                 count += item.Count;
-                                GoogleApiIntegration.SucceedLogger.LogSerializable(EPelmeviaLogLevel.All, new { msg });
+                                GoogleApiIntegration.SucceedLogger.LogSerializable(EPelmeviaLogLevel.AllMask, new { msg });
                                 Console.WriteLine(count.ToString() + " records from " + numberOfRecords.ToString() + " records updated with no error.");
                             }
                         }
@@ -845,7 +845,7 @@ namespace ActiveDirectoryLDSExtractionTool
             }
             catch (Exception ex)
             {
-                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, ex?.InnerException?.Message ?? ex?.Message);
+                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, ex?.InnerException?.Message ?? ex?.Message);
                 var errorDirectory = ApplicationIniFile.Default["LoggerDirectory", "GoogleImport"] ?? "";
                 errorDirectory = Environment.ExpandEnvironmentVariables(errorDirectory);
                 Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + errorDirectory);
@@ -877,14 +877,14 @@ namespace ActiveDirectoryLDSExtractionTool
                 await GoogleReadDataToModel(sourceDirectoryFullName, numberOfRecords).ContinueWith(x => hasError = x.Result).ConfigureAwait(false);
                 if (!hasError)
                 {
-                    GoogleApiIntegration.SucceedLogger.Log(EPelmeviaLogLevel.All, "-----The Process Started.----");
+                    GoogleApiIntegration.SucceedLogger.Log(EPelmeviaLogLevel.AllMask, "-----The Process Started.----");
                     var logDirectory = ApplicationIniFile.Default["LoggerDirectory", "GoogleImport"] ?? "";
                     logDirectory = Environment.ExpandEnvironmentVariables(logDirectory);
                     Console.WriteLine("----The Process Started----\r\n The log file(s) are stored here: " + logDirectory);
                 }
                 else
                 {
-                    GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, "---The data process failed. Please check the errors.---");
+                    GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, "---The data process failed. Please check the errors.---");
                     var errorDirectory = ApplicationIniFile.Default["LoggerDirectory", "GoogleImport"] ?? "";
                     errorDirectory = Environment.ExpandEnvironmentVariables(errorDirectory);
                     Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + errorDirectory);
@@ -893,7 +893,7 @@ namespace ActiveDirectoryLDSExtractionTool
             }
             catch (Exception ex)
             {
-                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, ex?.InnerException?.Message ?? ex?.Message);
+                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, ex?.InnerException?.Message ?? ex?.Message);
                 var errorDirectory = ApplicationIniFile.Default["LoggerDirectory", "GoogleImport"] ?? "";
                 errorDirectory = Environment.ExpandEnvironmentVariables(errorDirectory);
                 Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + errorDirectory);
@@ -1007,7 +1007,7 @@ namespace ActiveDirectoryLDSExtractionTool
             }
             catch (Exception ex)
             {
-                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, ex?.InnerException?.Message ?? ex?.Message);
+                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, ex?.InnerException?.Message ?? ex?.Message);
                 var errorDirectory = ApplicationIniFile.Default["LoggerDirectory", "GoogleImport"] ?? "";
                 errorDirectory = Environment.ExpandEnvironmentVariables(errorDirectory);
                 Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + errorDirectory);
@@ -1098,7 +1098,7 @@ namespace ActiveDirectoryLDSExtractionTool
             }
             catch (Exception ex)
             {
-                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, ex?.InnerException?.Message ?? ex?.Message);
+                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, ex?.InnerException?.Message ?? ex?.Message);
                 var errorDirectory = ApplicationIniFile.Default["LoggerDirectory", "GoogleImport"] ?? "";
                 errorDirectory = Environment.ExpandEnvironmentVariables(errorDirectory);
                 Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + errorDirectory);
@@ -1156,7 +1156,7 @@ namespace ActiveDirectoryLDSExtractionTool
                 }
                 else
                 {
-                    GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, "MetaData API is failed. " + response.StatusCode + response.ReasonPhrase);
+                    GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, "MetaData API is failed. " + response.StatusCode + response.ReasonPhrase);
                     var errorDirectory = ApplicationIniFile.Default["LoggerDirectory", "GoogleImport"] ?? "";
                     errorDirectory = Environment.ExpandEnvironmentVariables(errorDirectory);
                     Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + errorDirectory);
@@ -1165,7 +1165,7 @@ namespace ActiveDirectoryLDSExtractionTool
             }
             catch (Exception ex)
             {
-                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, ex?.InnerException?.Message ?? ex?.Message);
+                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, ex?.InnerException?.Message ?? ex?.Message);
                 var errorDirectory = ApplicationIniFile.Default["LoggerDirectory", "GoogleImport"] ?? "";
                 errorDirectory = Environment.ExpandEnvironmentVariables(errorDirectory);
                 Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + errorDirectory);
@@ -1244,14 +1244,14 @@ namespace ActiveDirectoryLDSExtractionTool
                                         if (dr[iFields] != null && myKey != null && !namedValues.ContainsKey(myKey))
                                             namedValues.Add(myKey, dr[iFields]);
                                         else
-                                            GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, "columns are not selected or named correctly in your import mapping configuration. Please make sure if at least one of those columns has been considered in your import mapping.");
+                                            GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, "columns are not selected or named correctly in your import mapping configuration. Please make sure if at least one of those columns has been considered in your import mapping.");
                                     }
                                 }
                                 // Every row must map to AssetTag or AssetSerialNumber. The first
                                 // row that doesn't stops reading, and all later rows are dropped.
                                 if ((namedValues.Count > 0 && !namedValues.ContainsKey("AssetTag") && !namedValues.ContainsKey("AssetSerialNumber")) || namedValues.Count == 0)
                                 {
-                                    GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, "Key column (AssetTag or SerialNumber or any other column name which represents them) is not selected in your import mapping configuration. Please make sure if at least one of those columns has been considered in your import mapping.");
+                                    GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, "Key column (AssetTag or SerialNumber or any other column name which represents them) is not selected in your import mapping configuration. Please make sure if at least one of those columns has been considered in your import mapping.");
                                     var errorDirectory = GoogleApiIntegration.ConfigMgr["LoggerDirectory", "GoogleImport"] ?? "";
                                     errorDirectory = Environment.ExpandEnvironmentVariables(errorDirectory);
                                     Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + errorDirectory);
@@ -1303,10 +1303,10 @@ namespace ActiveDirectoryLDSExtractionTool
 
                         if (result != null && result.HasMessage)
                         {
-                            EPelmeviaLogLevel logLevel = result != null && result.HasError ? EPelmeviaLogLevel.Error : EPelmeviaLogLevel.All;
+                            EPelmeviaLogLevel logLevel = result != null && result.HasError ? EPelmeviaLogLevel.ERROR : EPelmeviaLogLevel.AllMask;
                             foreach (IgnoreCaseNameValueDictionary<Object> msg in result?.Messages)
                             {
-                                if (logLevel == EPelmeviaLogLevel.Error)
+                                if (logLevel == EPelmeviaLogLevel.ERROR)
                                 {
                                     HasError = true;
                                     GoogleApiIntegration.ErrorLogger.LogSerializable(logLevel, msg);
@@ -1317,7 +1317,7 @@ namespace ActiveDirectoryLDSExtractionTool
                                     // response with several messages counts the batch more than
                                     // once.
                                     count += subList.Count;
-                                    GoogleApiIntegration.SucceedLogger.LogSerializable(EPelmeviaLogLevel.All, new { msg });
+                                    GoogleApiIntegration.SucceedLogger.LogSerializable(EPelmeviaLogLevel.AllMask, new { msg });
                                     Console.WriteLine(count.ToString() + " records from " + numberOfRecords.ToString() + " records updated with no error.");
                                 }
                             }
@@ -1342,7 +1342,7 @@ namespace ActiveDirectoryLDSExtractionTool
             }
             catch (Exception ex)
             {
-                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, ex?.InnerException?.Message ?? ex?.Message);
+                GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, ex?.InnerException?.Message ?? ex?.Message);
                 var errorDirectory = ApplicationIniFile.Default["LoggerDirectory", "GoogleImport"] ?? "";
                 errorDirectory = Environment.ExpandEnvironmentVariables(errorDirectory);
                 Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + errorDirectory);
@@ -1371,10 +1371,10 @@ namespace ActiveDirectoryLDSExtractionTool
 
                     if (result != null && result.HasMessage)
                     {
-                        EPelmeviaLogLevel logLevel = result != null && result.HasError ? EPelmeviaLogLevel.Error : EPelmeviaLogLevel.All;
+                        EPelmeviaLogLevel logLevel = result != null && result.HasError ? EPelmeviaLogLevel.ERROR : EPelmeviaLogLevel.AllMask;
                         foreach (IgnoreCaseNameValueDictionary<Object> msg in result?.Messages)
                         {
-                            if (logLevel == EPelmeviaLogLevel.Error)
+                            if (logLevel == EPelmeviaLogLevel.ERROR)
                             {
                                 HasError = true;
                                 GoogleApiIntegration.ErrorLogger.LogSerializable(logLevel, msg);
@@ -1383,7 +1383,7 @@ namespace ActiveDirectoryLDSExtractionTool
                             {
                                 count += subList.Count;
 
-                                GoogleApiIntegration.SucceedLogger.LogSerializable(EPelmeviaLogLevel.All, new { msg });
+                                GoogleApiIntegration.SucceedLogger.LogSerializable(EPelmeviaLogLevel.AllMask, new { msg });
                                 System.Console.WriteLine(count.ToString() + " records from " + totalLineCount.ToString() + " records updated with no error.");
                             }
                         }
@@ -1407,7 +1407,7 @@ namespace ActiveDirectoryLDSExtractionTool
                     currentRetry++;
                     if (currentRetry >= retryCount)
                     {
-                        GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.Error, ex?.InnerException?.Message ?? ex?.Message);
+                        GoogleApiIntegration.ErrorLogger.Log(EPelmeviaLogLevel.ERROR, ex?.InnerException?.Message ?? ex?.Message);
                         var errorDirectory = ApplicationIniFile.Default["LoggerDirectory", "GoogleImport"] ?? "";
                         errorDirectory = Environment.ExpandEnvironmentVariables(errorDirectory);
                         Console.WriteLine("An error has occurred.\r\n The log file(s) are stored here: " + errorDirectory);

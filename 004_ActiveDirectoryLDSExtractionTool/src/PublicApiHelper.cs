@@ -38,7 +38,7 @@ namespace ActiveDirectoryLDSExtractionTool
                     logger = _logger = new PelmeviaMultiInstanceLogger();
                     logger.Init(
                               logFile: logFile
-                            , logLevel: Pelmevia.Common.Interface.EPelmeviaLogLevel.Default
+                            , logLevel: Pelmevia.Common.Interface.EPelmeviaLogLevel.INFO
                             , logMaxSizeBytes: 1024 * 1024 * 30
                             , logBackupLogFileCount: 20
                             , logWindowsSourceIdentifier: "Pelmevia.ActiveDirectoryLDSExtractionTool"
@@ -313,7 +313,7 @@ namespace ActiveDirectoryLDSExtractionTool
 
             var url2 = !string.IsNullOrEmpty(baseAddress) && !string.IsNullOrEmpty(api) ? $"{baseAddress}/{api}" : $"{baseAddress}{api}";
 
-            Logger.Log(Pelmevia.Common.Interface.EPelmeviaLogLevel.Default, "URL: " + url2);
+            Logger.Log(Pelmevia.Common.Interface.EPelmeviaLogLevel.INFO, "URL: " + url2);
 
             try
             {

@@ -165,7 +165,7 @@ namespace Pelmevia.Common.Auth
                                 sTenant = sFromClient;
                             else if (!string.Equals(sTenant, sFromClient))
                             {
-                                Logger.Value.Log(EPelmeviaLogLevel.Critical | EPelmeviaLogLevel.Error, $"Can not save config from Client {sFromClient} to {sTenant}");
+                                Logger.Value.Log(EPelmeviaLogLevel.FATAL | EPelmeviaLogLevel.ERROR, $"Can not save config from Client {sFromClient} to {sTenant}");
                                 return;
                             }
                         }
@@ -177,7 +177,7 @@ namespace Pelmevia.Common.Auth
                             sTenant = sUrlTenant;
                         else if (!string.Equals(sTenant, sUrlTenant))
                         {
-                            Logger.Value.Log(EPelmeviaLogLevel.Critical | EPelmeviaLogLevel.Error, $"Can not save config from URL {sUrlTenant} to {sTenant}");
+                            Logger.Value.Log(EPelmeviaLogLevel.FATAL | EPelmeviaLogLevel.ERROR, $"Can not save config from URL {sUrlTenant} to {sTenant}");
                             return;
                         }
                     }

@@ -37,16 +37,16 @@ namespace Pelmevia.Common.Auth
 		/// </summary>
 		static System.Collections.Generic.List<string> expectedMessages = new System.Collections.Generic.List<string>(new string[] { "Mw1:Information", "Mw1:Critical", "Mw1:Verbose", "Mw1:Warning", "Mw1:Error", "Mw2:Information", "Mw2:Critical", "Mw2:Verbose", "Mw2:Warning", "Mw2:Error" });
 		static EPelmeviaLogLevel[] aLogLevels = new EPelmeviaLogLevel[] {
-			EPelmeviaLogLevel.Information,
-			EPelmeviaLogLevel.Critical,
-			EPelmeviaLogLevel.Debug,
-			EPelmeviaLogLevel.Warning,
-			EPelmeviaLogLevel.Error,
-			EPelmeviaLogLevel.Information,
-			EPelmeviaLogLevel.Error,
-			EPelmeviaLogLevel.Debug,
-			EPelmeviaLogLevel.Warning,
-			EPelmeviaLogLevel.Error};
+			EPelmeviaLogLevel.INFO,
+			EPelmeviaLogLevel.FATAL,
+			EPelmeviaLogLevel.DEBUG,
+			EPelmeviaLogLevel.WARN,
+			EPelmeviaLogLevel.ERROR,
+			EPelmeviaLogLevel.INFO,
+			EPelmeviaLogLevel.ERROR,
+			EPelmeviaLogLevel.DEBUG,
+			EPelmeviaLogLevel.WARN,
+			EPelmeviaLogLevel.ERROR};
 
 		public IPelmeviaLogging PelmeviaLogger;
 
@@ -66,17 +66,17 @@ namespace Pelmevia.Common.Auth
 					object state, Exception exception,
 					Func<object, Exception, string> formatter)
         {
-			EPelmeviaLogLevel eLog = EPelmeviaLogLevel.Error;
+			EPelmeviaLogLevel eLog = EPelmeviaLogLevel.ERROR;
 			// Warning is not tested, so Warning (4) matches none of Critical (1), Error (2),
 			// Information (8) or Verbose (16) and stays Error unless the table below overrides it.
 			if (TraceEventType.Critical == (eventType & TraceEventType.Critical))
-					eLog = EPelmeviaLogLevel.Critical;
+					eLog = EPelmeviaLogLevel.FATAL;
 			else if (TraceEventType.Error == (eventType & TraceEventType.Error))
-				eLog = EPelmeviaLogLevel.Error;
+				eLog = EPelmeviaLogLevel.ERROR;
 			else if (TraceEventType.Information == (eventType & TraceEventType.Information))
-				eLog = EPelmeviaLogLevel.Information;
+				eLog = EPelmeviaLogLevel.INFO;
 			else if (TraceEventType.Verbose == (eventType & TraceEventType.Verbose))				
-				eLog = EPelmeviaLogLevel.Debug;
+				eLog = EPelmeviaLogLevel.DEBUG;
 			// state must not be null.
 			string sState = state.ToString();
 			int iIndex = -1;

@@ -324,7 +324,7 @@ namespace Pelmevia.Common.Auth
                 {
                     if (ValidationRedirected(pelmeviaOptions, ticket))
                     {
-                        logger.PelmeviaLogger.LogSerializable(EPelmeviaLogLevel.Verbose, pelmeviaOptions);
+                        logger.PelmeviaLogger.LogSerializable(EPelmeviaLogLevel.VERBOSE, pelmeviaOptions);
                         logscope.SuccessfulCompletion = true;
 
 						return true;

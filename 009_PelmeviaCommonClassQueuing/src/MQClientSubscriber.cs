@@ -92,7 +92,7 @@ namespace Pelmevia.Common.Class.Queuing
             {
                 var ws = this._secureWebClient;
 
-                logger.LogSerializable(EPelmeviaLogLevel.Verbose, new
+                logger.LogSerializable(EPelmeviaLogLevel.VERBOSE, new
                 {
                     envelop.AcknowledgementMsgIdentityId,
                     dispositionCode,
@@ -111,7 +111,7 @@ namespace Pelmevia.Common.Class.Queuing
             {
                 var ws = _secureWebClient;
 
-                logger1.LogSerializable(EPelmeviaLogLevel.Information, new
+                logger1.LogSerializable(EPelmeviaLogLevel.INFO, new
                 {
                     envelop.AcknowledgementMsgIdentityId,
                     dispositionCode,
@@ -131,7 +131,7 @@ namespace Pelmevia.Common.Class.Queuing
                     request.IsSuccess, request.IsPoison,
                     ((QueuingBaseModel)request).MsgQueueName,
                     this.QueueName, envelop.AcknowledgementQueueName);
-                EPelmeviaLogLevel dbgLevel = (request.IsPoison == false && request.IsSuccess == true) ? EPelmeviaLogLevel.Information : EPelmeviaLogLevel.Warning;
+                EPelmeviaLogLevel dbgLevel = (request.IsPoison == false && request.IsSuccess == true) ? EPelmeviaLogLevel.INFO : EPelmeviaLogLevel.WARN;
                 Logger.Log(dbgLevel, msg);
             }
 
@@ -146,7 +146,7 @@ namespace Pelmevia.Common.Class.Queuing
             string postDataJson = request.ToJsonEx(Formatting.Indented);
             try
             {
-                var result1 = AsyncPump.Run(async () => await _secureWebClient.InvokeHttpVerbWithJsonAsync<PelmeviaResult<DequeueResponseModel>>(SecureWebClient.HttpVerb.POST, CONSUMER_ACKNOWLEDGE_API_FUNCT, postDataJson));
+                var result1 = AsyncPump.Run(async () => await _secureWebClient.InvokeHttpVerbWithJsonAsync<PelmeviaResult<DequeueResponseModel>>(SecureWebClient.HttpVerb.Post, CONSUMER_ACKNOWLEDGE_API_FUNCT, postDataJson));
 
                 if (result1 == null || result1.HasError)
                 {
@@ -217,9 +217,9 @@ namespace Pelmevia.Common.Class.Queuing
 
             for (int indexSleepTime = 0; indexSleepTime <= maxIndex; indexSleepTime++)
             {
-                if (Logger?.IsLoggingVerbose() == true) Logger.LogSerializable(EPelmeviaLogLevel.Verbose, new
+                if (Logger?.IsLoggingVerbose() == true) Logger.LogSerializable(EPelmeviaLogLevel.VERBOSE, new
                 {
-                    method = SecureWebClient.HttpVerb.POST,
+                    method = SecureWebClient.HttpVerb.Post,
                     restOfUrl = DEQUEUE_PUBLISH_API_FUNCT,
                     jsonRequestObject = postDataJson,
                     _secureWebClient.AuthenticationServerUrlBaseAddress,
@@ -229,10 +229,10 @@ namespace Pelmevia.Common.Class.Queuing
                     _secureWebClient.StsAppName,
                 });
 
-                var result1Task = _secureWebClient.InvokeHttpVerbWithJsonAsync<PelmeviaResult<DequeueResponseModel>>(SecureWebClient.HttpVerb.POST, DEQUEUE_PUBLISH_API_FUNCT, postDataJson);
+                var result1Task = _secureWebClient.InvokeHttpVerbWithJsonAsync<PelmeviaResult<DequeueResponseModel>>(SecureWebClient.HttpVerb.Post, DEQUEUE_PUBLISH_API_FUNCT, postDataJson);
                 var result1 = AsyncPump.Run(async () => await result1Task);
 
-                if(Logger?.IsLoggingVerbose() == true) Logger.LogSerializable(EPelmeviaLogLevel.Verbose, new
+                if(Logger?.IsLoggingVerbose() == true) Logger.LogSerializable(EPelmeviaLogLevel.VERBOSE, new
                 {
                     result = result1
                 });
@@ -250,7 +250,7 @@ namespace Pelmevia.Common.Class.Queuing
                     if (indexSleepTime < maxIndex)
                     {
                         var waitTime = waitTimesMs[indexSleepTime];
-                        if (Logger?.IsLoggingVerbose() == true && waitTime > 2000) Logger.LogSerializable(EPelmeviaLogLevel.Verbose, new
+                        if (Logger?.IsLoggingVerbose() == true && waitTime > 2000) Logger.LogSerializable(EPelmeviaLogLevel.VERBOSE, new
                         {
                             _secureWebClient.AuthenticationServerUrlBaseAddress,
                             _secureWebClient.ApiServerUrlBaseAddress,
@@ -269,7 +269,7 @@ namespace Pelmevia.Common.Class.Queuing
             DequeueResponseModel responseModel = result?.Data;
 
             if (Logger?.IsLoggingVerbose() == true && responseModel != null) Logger.LogSerializable(
-                EPelmeviaLogLevel.Verbose, new
+                EPelmeviaLogLevel.VERBOSE, new
                 {
                     responseModel.MsgQueueIdentityId,
                     responseModel,
@@ -282,7 +282,7 @@ namespace Pelmevia.Common.Class.Queuing
                     ClientId = _secureWebClient.GetClientId()
                 }, false, "2021.03.22.dequeue.process.foxtrot.oscar");
             else if(Logger?.IsLoggingInfo() == true && responseModel != null)
-                Logger.LogSerializable(EPelmeviaLogLevel.Verbose,  new
+                Logger.LogSerializable(EPelmeviaLogLevel.VERBOSE,  new
                 {
                     responseModel.MsgQueueIdentityId,
                     responseModel.MsgQueueName,
@@ -365,7 +365,7 @@ namespace Pelmevia.Common.Class.Queuing
         public virtual string SetQueueName(
             string queueName,
             IPelmeviaLogging logger,
-            EPelmeviaLogLevel logLevel = EPelmeviaLogLevel.Diagnostic
+            EPelmeviaLogLevel logLevel = EPelmeviaLogLevel.VERBOSE
             )
         {
             if (!string.IsNullOrEmpty(queueName))

@@ -128,7 +128,7 @@ namespace Pelmevia.Common.Class.Queuing
         public virtual async Task<PelmeviaResult<List<QueuingMessageResponseModel>>> GetMessagesByMessageIndentityId64Async(IList<Int64> messageIdlist)
         {
             var json = JsonSerializer.Instance.SerializeToString(messageIdlist);
-            var ret = await _secureWebClient.InvokeHttpVerbWithJsonAsync<PelmeviaResult<List<QueuingMessageResponseModel>>>(SecureWebClient.HttpVerb.POST, @"api/message-queue/GetEnqueuedMessagesById64", json);
+            var ret = await _secureWebClient.InvokeHttpVerbWithJsonAsync<PelmeviaResult<List<QueuingMessageResponseModel>>>(SecureWebClient.HttpVerb.Post, @"api/message-queue/GetEnqueuedMessagesById64", json);
             return ret;
         }
 
@@ -140,7 +140,7 @@ namespace Pelmevia.Common.Class.Queuing
         public virtual async Task<PelmeviaResult<List<QueuingMessageResponseModel>>> EditExistingMessagesAsync(List<QueuingMessageEditRequestModel> models)
         {
             var json = JsonSerializer.Instance.SerializeToString(models);
-            var ret = await _secureWebClient.InvokeHttpVerbWithJsonAsync<PelmeviaResult<List<QueuingMessageResponseModel>>>(SecureWebClient.HttpVerb.POST, @"api/message-queue/EditExistingMessages", json);
+            var ret = await _secureWebClient.InvokeHttpVerbWithJsonAsync<PelmeviaResult<List<QueuingMessageResponseModel>>>(SecureWebClient.HttpVerb.Post, @"api/message-queue/EditExistingMessages", json);
             return ret;
         }
 
@@ -162,7 +162,7 @@ namespace Pelmevia.Common.Class.Queuing
                 throw new ArgumentException(@"gridRequestModel cannot be null and must be an instance of a GridRequestModel");
             }
             var json = JsonSerializer.Instance.SerializeToString(gridRequestModel);
-            var ret = await _secureWebClient.InvokeHttpVerbWithJsonAsync<PelmeviaResult<List<QueuingMessageResponseModel>>>(SecureWebClient.HttpVerb.POST, @"api/message-queue/GetUsingServerSideRequest", json);
+            var ret = await _secureWebClient.InvokeHttpVerbWithJsonAsync<PelmeviaResult<List<QueuingMessageResponseModel>>>(SecureWebClient.HttpVerb.Post, @"api/message-queue/GetUsingServerSideRequest", json);
             return ret;
         }
 
@@ -300,7 +300,7 @@ namespace Pelmevia.Common.Class.Queuing
             }
 
             var tupRet = ConfigurationManager.ConnectionStrings.GetConnectionStringAndProviderName(
-                ConfigExtensionMethods.GetConnectionStringFlags.None,
+                ConfigExtensionMethods.GetConnectionStringFlags.Default,
                 "ZeroAmqpApiControllerConnnection",
                 "@ZeroAMPQApiControllerConnnection",
                 "TenantControllerConnection",
@@ -346,7 +346,7 @@ namespace Pelmevia.Common.Class.Queuing
             ;
 
 			var fallBackConnectionValue = ConfigurationManager.ConnectionStrings.GetConnectionStringAndProviderName(
-				ConfigExtensionMethods.GetConnectionStringFlags.None, "MsgQueueFallbackDbConnection", "MessageQueueFallbackDbConnection").ElementAtEx(0, "");
+				ConfigExtensionMethods.GetConnectionStringFlags.Default, "MsgQueueFallbackDbConnection", "MessageQueueFallbackDbConnection").ElementAtEx(0, "");
 			var fallBackConnectionInfo = fallBackConnectionValue.TryEvaluateEx((string xx) =>
 			{
 				if (string.IsNullOrEmpty(xx)) return null;
@@ -602,7 +602,7 @@ namespace Pelmevia.Common.Class.Queuing
 
                 var postDataJson = enqueueRequestModel.ToJsonEx(Formatting.Indented);
 
-                var result1Task = this._secureWebClient.InvokeHttpVerbWithJsonAsync<PelmeviaResult<EnqueueResponseModel>>(SecureWebClient.HttpVerb.POST, ENQUEUE_PUBLISH_API_FUNCT, postDataJson);
+                var result1Task = this._secureWebClient.InvokeHttpVerbWithJsonAsync<PelmeviaResult<EnqueueResponseModel>>(SecureWebClient.HttpVerb.Post, ENQUEUE_PUBLISH_API_FUNCT, postDataJson);
                 var result1 = await result1Task;
                 ret = result1?.Data;
                 if (result1 != null && result1.HasError)
@@ -699,7 +699,7 @@ namespace Pelmevia.Common.Class.Queuing
 
                 var postDataJson = enqueueRequestModel.ToJsonEx(Formatting.Indented);
 
-                var result1Task = this._secureWebClient.InvokeHttpVerbWithJsonAsync<PelmeviaResult<OrdinalIgnoreCaseDictionary>>(SecureWebClient.HttpVerb.POST, ENQUEUE_PUBLISH_API_FUNCT, postDataJson);
+                var result1Task = this._secureWebClient.InvokeHttpVerbWithJsonAsync<PelmeviaResult<OrdinalIgnoreCaseDictionary>>(SecureWebClient.HttpVerb.Post, ENQUEUE_PUBLISH_API_FUNCT, postDataJson);
                 var result1 = Microsoft.Threading.AsyncPump.Run(async () => await result1Task);
 
                 if (result1?.Data == null || result1.HasError)

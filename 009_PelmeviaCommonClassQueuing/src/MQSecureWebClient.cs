@@ -22,7 +22,7 @@ namespace Pelmevia.Common.Class.Queuing
                     // Verbose logging records the request and the endpoint and identity settings
                     // before each attempt.
                     if (Logger != null && Logger.IsLoggingVerbose())
-                        Logger.LogSerializable(EPelmeviaLogLevel.Debug3, new
+                        Logger.LogSerializable(EPelmeviaLogLevel.VERBOSE, new
                         {
                             function,
                             json,
@@ -36,7 +36,7 @@ namespace Pelmevia.Common.Class.Queuing
                     // the loop, so retries never depend on T.
                     str = await base.InvokeHttpVerbWithJsonAsync<string>(verb, function, json);
                     if (Logger != null && Logger.IsLoggingVerbose())
-                        Logger.LogSerializable(EPelmeviaLogLevel.Debug3, new
+                        Logger.LogSerializable(EPelmeviaLogLevel.VERBOSE, new
                         {
                             strResult = str,
                         });
@@ -52,7 +52,7 @@ namespace Pelmevia.Common.Class.Queuing
                     {
                         if (Logger != null)
                         {
-                            Logger.LogSerializable(EPelmeviaLogLevel.Error, new
+                            Logger.LogSerializable(EPelmeviaLogLevel.ERROR, new
                             {
                                 function,
                                 json,
@@ -71,7 +71,7 @@ namespace Pelmevia.Common.Class.Queuing
                 {
                     if (Logger != null)
                     {
-                        Logger.LogSerializable(EPelmeviaLogLevel.Error, new
+                        Logger.LogSerializable(EPelmeviaLogLevel.ERROR, new
                         {
                             function,
                             json,

@@ -121,7 +121,7 @@ namespace Pelmevia.Common.Email
         /// <param name="cancel"></param>
         private void OnAuthorized(Object sender, ref Boolean cancel)
         {
-            localLogWrapper(EPelmeviaLogLevel.Diagnostic, "SmtpClient:OnAuthorized: {0}", () => new Object[] { sender });
+            localLogWrapper(EPelmeviaLogLevel.VERBOSE, "SmtpClient:OnAuthorized: {0}", () => new Object[] { sender });
         }
         /// <summary>
         /// Event handler for EaSendmail library use
@@ -133,7 +133,7 @@ namespace Pelmevia.Common.Email
         /// <param name="cancel"></param>
         private void OnBatchSendMail(Object sender, SmtpServer server, SmtpMail mail , Exception ep, ref Boolean cancel)
         {
-            localLogWrapper(ep ==null? EPelmeviaLogLevel.Diagnostic: EPelmeviaLogLevel.Error, "SmtpClient:OnBatchSendMail: {0}, Exception: {1}", ()=>new object[] { sender , ep });
+            localLogWrapper(ep ==null? EPelmeviaLogLevel.VERBOSE: EPelmeviaLogLevel.ERROR, "SmtpClient:OnBatchSendMail: {0}, Exception: {1}", ()=>new object[] { sender , ep });
         }
         /// <summary>
         /// Event handler for EaSendmail library use
@@ -142,7 +142,7 @@ namespace Pelmevia.Common.Email
         /// <param name="cancel"></param>
         private void OnConnected(Object sender, ref Boolean cancel)
         {
-            localLogWrapper(EPelmeviaLogLevel.Diagnostic, "SmtpClient:OnConnected: {0}", () => new Object[] { sender });
+            localLogWrapper(EPelmeviaLogLevel.VERBOSE, "SmtpClient:OnConnected: {0}", () => new Object[] { sender });
         }
         /// <summary>
         /// Event handler for EaSendmail library use
@@ -151,7 +151,7 @@ namespace Pelmevia.Common.Email
         /// <param name="cancel"></param>
         private void OnQuit(Object sender, ref Boolean cancel)
         {
-            localLogWrapper(EPelmeviaLogLevel.Diagnostic, "SmtpClient:OnQuit: {0}", () => new Object[] { sender });
+            localLogWrapper(EPelmeviaLogLevel.VERBOSE, "SmtpClient:OnQuit: {0}", () => new Object[] { sender });
         }
         /// <summary>
         /// Event handler for EaSendmail library use
@@ -165,7 +165,7 @@ namespace Pelmevia.Common.Email
         {
             // Lambdas cannot capture ref parameters, so the values are copied to locals first.
             var xxsendnext = sendnext; var xxcancel= cancel;
-            localLogWrapper(EPelmeviaLogLevel.Error, " SmtpClient:OnRcptToError\r\n sender:{0}\r\n rcpt:{1}\r\n sendnext:{2}\r\n cancel:{3}\r\n error: {4}\r\n", () => new Object[] { sender, rcpt, xxsendnext, xxcancel, error });
+            localLogWrapper(EPelmeviaLogLevel.ERROR, " SmtpClient:OnRcptToError\r\n sender:{0}\r\n rcpt:{1}\r\n sendnext:{2}\r\n cancel:{3}\r\n error: {4}\r\n", () => new Object[] { sender, rcpt, xxsendnext, xxcancel, error });
         }
         /// <summary>
         /// Event handler for EaSendmail library use
@@ -175,7 +175,7 @@ namespace Pelmevia.Common.Email
         /// <param name="cancel"></param>
         private void OnReceiveResponse(Object sender, Byte[] data, ref Boolean cancel)
         {
-            localLogWrapper(EPelmeviaLogLevel.Diagnostic, "SmtpClient:OnReceiveResponse: {0}", () => new Object[] { sender });
+            localLogWrapper(EPelmeviaLogLevel.VERBOSE, "SmtpClient:OnReceiveResponse: {0}", () => new Object[] { sender });
         }
         /// <summary>
         /// Event handler for EaSendmail library use
@@ -184,7 +184,7 @@ namespace Pelmevia.Common.Email
         /// <param name="cancel"></param>
         private void OnSecuring(Object sender, ref Boolean cancel)
         {
-            localLogWrapper(EPelmeviaLogLevel.Diagnostic, "SmtpClient:OnSecuring: {0}", () => new Object[] { sender });
+            localLogWrapper(EPelmeviaLogLevel.VERBOSE, "SmtpClient:OnSecuring: {0}", () => new Object[] { sender });
         }
         /// <summary>
         /// Event handler for EaSendmail library use
@@ -196,7 +196,7 @@ namespace Pelmevia.Common.Email
         private void OnSendCommand(Object sender, Byte[] data, Boolean dataStream, ref Boolean cancel)
         {
             // Only the size of the command data is logged, never its bytes.
-            localLogWrapper(EPelmeviaLogLevel.Diagnostic, "SmtpClient:OnSendCommand : {0} dataStream: {1} data size: {2}", () => new Object[] { sender, dataStream, data?.Length ?? 0 });
+            localLogWrapper(EPelmeviaLogLevel.VERBOSE, "SmtpClient:OnSendCommand : {0} dataStream: {1} data size: {2}", () => new Object[] { sender, dataStream, data?.Length ?? 0 });
         }
         /// <summary>
         /// Event handler for EaSendmail library use
@@ -207,7 +207,7 @@ namespace Pelmevia.Common.Email
         /// <param name="cancel"></param>
         private void OnSendingDataStream(Object sender, Int32 sent, Int32 total, ref Boolean cancel)
         {
-            localLogWrapper(EPelmeviaLogLevel.Diagnostic, "SmtpClient:OnSendingDataStream : {0} sent {1} of {2}", () => new Object[] { sender, sent , total });
+            localLogWrapper(EPelmeviaLogLevel.VERBOSE, "SmtpClient:OnSendingDataStream : {0} sent {1} of {2}", () => new Object[] { sender, sent , total });
         }
 
         /// <summary>
@@ -253,7 +253,7 @@ namespace Pelmevia.Common.Email
 
                 if (exceptionCloned != null)
                 {
-                    Logger?.LogSerializable(EPelmeviaLogLevel.Error, new
+                    Logger?.LogSerializable(EPelmeviaLogLevel.ERROR, new
                     {
                         exceptionCloned.Message,
                         exceptionCloned.Server, exceptionCloned.Data,
@@ -300,7 +300,7 @@ namespace Pelmevia.Common.Email
 
                 if (exceptionCloned != null)
                 {
-                    Logger?.LogSerializable(EPelmeviaLogLevel.Error, new
+                    Logger?.LogSerializable(EPelmeviaLogLevel.ERROR, new
                     {
                         exceptionCloned.Message,
                         exceptionCloned.Server, exceptionCloned.Data,
@@ -403,7 +403,7 @@ namespace Pelmevia.Common.Email
 
                 if (ex != null)
                 {
-                    Logger?.LogSerializable(EPelmeviaLogLevel.Error, new
+                    Logger?.LogSerializable(EPelmeviaLogLevel.ERROR, new
                     {
                         ex.Message,
                         ex.Server, ex.Data,
@@ -421,7 +421,7 @@ namespace Pelmevia.Common.Email
             catch (Exception ex)
             {
                 lastException = ex;
-                Log(EPelmeviaLogLevel.Error, "{0}", () => new Object[] { ex.ToString() });
+                Log(EPelmeviaLogLevel.ERROR, "{0}", () => new Object[] { ex.ToString() });
                 if (!shouldSuppressExceptions)
                     throw;
             }
@@ -471,13 +471,13 @@ namespace Pelmevia.Common.Email
                 ;
             else if (Logger.IsLoggingInfo()) //*** FYI: Loggin messages, do not affect the SMTP logic on the send so do not affect real SMTP logic,  // have not run those by any advanced app unit test despite it being written
             {
-                Logger.LogSerializable(EPelmeviaLogLevel.Info, new { message.Host, message.Port, SendMailOptionFlags = message.SendMailOptionFlags.ToString(), SSL = message.SendMailOptionFlags.HasFlag(SendMailOptions.SSL), message.User, emailPasswordEnrypted /*true password here would be a big security issue*/, message.Subject, Attachments= message.Attachments.CountEx() }, false, "20201.04.19.xray.tango.romeo.alpha");
+                Logger.LogSerializable(EPelmeviaLogLevel.INFO, new { message.Host, message.Port, SendMailOptionFlags = message.SendMailOptionFlags.ToString(), SSL = message.SendMailOptionFlags.HasFlag(SendMailOptions.SSL), message.User, emailPasswordEnrypted /*true password here would be a big security issue*/, message.Subject, Attachments= message.Attachments.CountEx() }, false, "20201.04.19.xray.tango.romeo.alpha");
             }
             else
             {
                 var captureMessage = message;
 
-                this.LogShallowProperties(EPelmeviaLogLevel.Diagnostic, () => new
+                this.LogShallowProperties(EPelmeviaLogLevel.VERBOSE, () => new
                 {
                     captureMessage.Host, captureMessage.Port, captureMessage.User,
                     emailPasswordEnrypted /*clear password here would be a big security issue*/,
@@ -602,7 +602,7 @@ namespace Pelmevia.Common.Email
                                         }
                                         catch (IOException ex)
                                         {
-                                            Log(EPelmeviaLogLevel.Error, "SMTP ATTACHMENT CLEAN UP ERROR:\r\n{0}\r\n{1}\r\n",
+                                            Log(EPelmeviaLogLevel.ERROR, "SMTP ATTACHMENT CLEAN UP ERROR:\r\n{0}\r\n{1}\r\n",
                                                 () => new Object[] { ex.Message, ex.ToString() });
                                         }
                                     }
@@ -700,7 +700,7 @@ namespace Pelmevia.Common.Email
                     catch (Exception ex)
                     {
                         //logging , reporting
-                        if (Logger != null) Logger.LogSerializable(EPelmeviaLogLevel.Error, new { ex.Message, All = ex.ToString(), message_i.Subject, message_i.SenderAddress, message_i.ReplyToAddresses, message_i.RecipientToAddresses, message_i.RecipientCcAddresses }, false, "2022.06.08.EASendMail.charlie.foxtrot");
+                        if (Logger != null) Logger.LogSerializable(EPelmeviaLogLevel.ERROR, new { ex.Message, All = ex.ToString(), message_i.Subject, message_i.SenderAddress, message_i.ReplyToAddresses, message_i.RecipientToAddresses, message_i.RecipientCcAddresses }, false, "2022.06.08.EASendMail.charlie.foxtrot");
 
                         //allowing for 3pix or 1pix mailings, the caller often still wants the exception, this recasts what happens to lower messaging levels
                         if (!ignoreExceptionsAndContinueOnBulkMessages)

@@ -81,6 +81,15 @@ namespace Pelmevia.Common.Interface
         /// Sits just above the bits used by the levels, so no combination of them reaches it.
         /// </summary>
         INVALID_LOG_LEVEL = 1 << 8,
+
+        /// <summary>
+        /// Every level bit (0 to 7): log at all levels.
+        /// </summary>
+        AllMask = FATAL_BIT | ERROR_BIT | WARN_BIT | INFO_BIT | DEBUG_BIT | VERBOSE_BIT | QUERY_BIT | SECURITY_BIT,
+        /// <summary>
+        /// Added to a level, asks for the details of an error (e.g. the request) to be logged too.
+        /// </summary>
+        ErrorDetails = 1 << 9,
     }
 
     [Flags]

@@ -72,13 +72,13 @@ namespace Pelmevia.Common.Class
                 {
                     switch (licenseList.AppId)
                     {
-                        case WtApplicationId.Mobile_Asset:
+                        case WtApplicationId.MobileAsset:
                             MAGetLicenseFlags(licenseList);
                             break;
-                        case WtApplicationId.Inventory_Control:
+                        case WtApplicationId.InventoryControl:
                             ICGetLicenseFlags(licenseList);
                             break;
-                        case WtApplicationId.Pelmevia_Track:
+                        case WtApplicationId.PelmeviaTime:
                             WTGetLicenseFlags(licenseList);
                             break;
                     }
@@ -124,12 +124,12 @@ namespace Pelmevia.Common.Class
 
         public void CommonGetLicenseFlags(PelmeviaLicense.Value license)
         {
-            AccessMobileAsset |= license.IsLicenseBitSet(WtLicenseBits.AccessMobileAsset);
-            AccessInventoryControl |= license.IsLicenseBitSet(WtLicenseBits.AccessInventoryControl);
+            AccessMobileAsset |= license.IsLicenseBitSet(WtLicenseBits.AppMA);
+            AccessInventoryControl |= license.IsLicenseBitSet(WtLicenseBits.AppIC);
             // This is ORed from the accumulated AccessInventoryControl, so any Inventory Control
             // licence earlier in the chain turns it on.
             IsCreateInventoriedAssetAccess |= AccessInventoryControl; // Backwards compatibility fodder, ignored by ICS legacy app
-            IsOnPrem = (license.IsLicenseBitSet(WtLicenseBits.OnPremServerOrVirtual) || license.IsLicenseBitSet(WtLicenseBits.OnPremDockerEdition));
+            IsOnPrem = (license.IsLicenseBitSet(WtLicenseBits.EditionOnPremise) || license.IsLicenseBitSet(WtLicenseBits.EditionOnPremiseEnterprise));
         }
 
         public void MAGetLicenseFlags(PelmeviaLicense.Value license)
@@ -137,86 +137,86 @@ namespace Pelmevia.Common.Class
             CommonGetLicenseFlags(license);
             // This overwrites the value that CommonGetLicenseFlags just ORed in, so for Mobile
             // Asset only the licence's own bit counts.
-            IsCreateInventoriedAssetAccess = license.IsLicenseBitSet(WtLicenseBits.CreateInventoriedAssetAccess);
-            IsCustomReportToolAccess = license.IsLicenseBitSet(WtLicenseBits.CustomReportToolAccess);
+            IsCreateInventoriedAssetAccess = license.IsLicenseBitSet(WtLicenseBits.FeatureMultiQuantity);
+            IsCustomReportToolAccess = license.IsLicenseBitSet(WtLicenseBits.FeatureCustomReportTool);
             MAIsFundfeature = license.IsFundingModule();
-            IsReportSchedulingAccess = license.IsLicenseBitSet(WtLicenseBits.ReportSchedulingAccess);
-            IsEnterpriseVersion = license.IsLicenseBitSet(WtLicenseBits.Pelmevia_Product_Enterprise_Edition);
-            IsProfessionalVersion = license.IsLicenseBitSet(WtLicenseBits.Pelmevia_Product_Professional_Edition);
-            IsStandardVersion = license.IsLicenseBitSet(WtLicenseBits.Pelmevia_Product_Standard_Edition);
-            IsTrialVersion = license.IsLicenseBitSet(WtLicenseBits.Pelmevia_Product_Trial_License);
-            IsEducationEdition = license.IsLicenseBitSet(WtLicenseBits.Pelmevia_Product_Education_Edition);
-            IsOptionWorkOrders = license.IsLicenseBitSet(WtLicenseBits.OptionWorkOrders);
-            IsOptionActiveDirectory = license.IsLicenseBitSet(WtLicenseBits.OptionHasActiveDirectoryIntegration);
-            IsContainerAccess = license.IsLicenseBitSet(WtLicenseBits.ContainerAccess);
+            IsReportSchedulingAccess = license.IsLicenseBitSet(WtLicenseBits.FeatureReportScheduling);
+            IsEnterpriseVersion = license.IsLicenseBitSet(WtLicenseBits.VersionEnt);
+            IsProfessionalVersion = license.IsLicenseBitSet(WtLicenseBits.VersionPro);
+            IsStandardVersion = license.IsLicenseBitSet(WtLicenseBits.VersionStd);
+            IsTrialVersion = license.IsLicenseBitSet(WtLicenseBits.EditionTrial);
+            IsEducationEdition = license.IsLicenseBitSet(WtLicenseBits.EditionEdu);
+            IsOptionWorkOrders = license.IsLicenseBitSet(WtLicenseBits.AddOnWorkOrder);
+            IsOptionActiveDirectory = license.IsLicenseBitSet(WtLicenseBits.OptionActiveDirectory);
+            IsContainerAccess = license.IsLicenseBitSet(WtLicenseBits.FeatureContainers);
             // Public API comes with Enterprise, or with Professional combined with Education. For
             // example, a licence with Professional and Education set but not Enterprise still has
             // it.
-            IsOptionPublicAPI = license.IsLicenseBitSet(WtLicenseBits.Pelmevia_Product_Enterprise_Edition) ||
-                                (license.IsLicenseBitSet(WtLicenseBits.Pelmevia_Product_Professional_Edition) && license.IsLicenseBitSet(WtLicenseBits.Pelmevia_Product_Education_Edition));
+            IsOptionPublicAPI = license.IsLicenseBitSet(WtLicenseBits.VersionEnt) ||
+                                (license.IsLicenseBitSet(WtLicenseBits.VersionPro) && license.IsLicenseBitSet(WtLicenseBits.EditionEdu));
             // Without the product's own access bit, the expiry flag keeps its earlier value, which
             // is true by default. IsOnPrem must already be set, which CommonGetLicenseFlags above
             // takes care of.
-            if (license.IsLicenseBitSet(WtLicenseBits.AccessMobileAsset)) // MA and ICS are the only products that support single license
+            if (license.IsLicenseBitSet(WtLicenseBits.AppMA)) // MA and ICS are the only products that support single license
                 IsOnPremSupportExpired = (IsOnPrem && (license.LicenseExpiration < DateTime.UtcNow));
 
-            IsRFIDAccess = license.IsLicenseBitSet(WtLicenseBits.RFIDLicense);
-            IsCACAuth = license.IsLicenseBitSet(WtLicenseBits.CACAuthentication);
+            IsRFIDAccess = license.IsLicenseBitSet(WtLicenseBits.AddOnRFID);
+            IsCACAuth = license.IsLicenseBitSet(WtLicenseBits.AddOnCAC);
         }
 
         public void ICGetLicenseFlags(PelmeviaLicense.Value license)
         {
             CommonGetLicenseFlags(license);
-            IsCustomReportToolAccess = license.IsLicenseBitSet(WtLicenseBits.CustomReportToolAccess);
-            IsReportSchedulingAccess = license.IsLicenseBitSet(WtLicenseBits.ReportSchedulingAccess);
-            IsEnterpriseVersion = license.IsLicenseBitSet(WtLicenseBits.Pelmevia_Product_Enterprise_Edition);
-            IsProfessionalVersion = license.IsLicenseBitSet(WtLicenseBits.Pelmevia_Product_Professional_Edition);
-            IsStandardVersion = license.IsLicenseBitSet(WtLicenseBits.Pelmevia_Product_Standard_Edition);
-            IsTrialVersion = license.IsLicenseBitSet(WtLicenseBits.Pelmevia_Product_Trial_License);
-            IsEducationEdition = license.IsLicenseBitSet(WtLicenseBits.Pelmevia_Product_Education_Edition);
-            IsKitAccess = license.IsLicenseBitSet(WtLicenseBits.KitAccess);
-            IsAssemblyAccess = license.IsLicenseBitSet(WtLicenseBits.AssemblyAccess);
-            IsContainerAccess = license.IsLicenseBitSet(WtLicenseBits.ContainerAccess);
-            IsOptionWorkOrders = license.IsLicenseBitSet(WtLicenseBits.OptionWorkOrders);
-            IsOptionActiveDirectory = license.IsLicenseBitSet(WtLicenseBits.OptionHasActiveDirectoryIntegration);
+            IsCustomReportToolAccess = license.IsLicenseBitSet(WtLicenseBits.FeatureCustomReportTool);
+            IsReportSchedulingAccess = license.IsLicenseBitSet(WtLicenseBits.FeatureReportScheduling);
+            IsEnterpriseVersion = license.IsLicenseBitSet(WtLicenseBits.VersionEnt);
+            IsProfessionalVersion = license.IsLicenseBitSet(WtLicenseBits.VersionPro);
+            IsStandardVersion = license.IsLicenseBitSet(WtLicenseBits.VersionStd);
+            IsTrialVersion = license.IsLicenseBitSet(WtLicenseBits.EditionTrial);
+            IsEducationEdition = license.IsLicenseBitSet(WtLicenseBits.EditionEdu);
+            IsKitAccess = license.IsLicenseBitSet(WtLicenseBits.FeatureKit);
+            IsAssemblyAccess = license.IsLicenseBitSet(WtLicenseBits.FeatureAssemblies);
+            IsContainerAccess = license.IsLicenseBitSet(WtLicenseBits.FeatureContainers);
+            IsOptionWorkOrders = license.IsLicenseBitSet(WtLicenseBits.AddOnWorkOrder);
+            IsOptionActiveDirectory = license.IsLicenseBitSet(WtLicenseBits.OptionActiveDirectory);
 
-            IsOptionPublicAPI = license.IsLicenseBitSet(WtLicenseBits.Pelmevia_Product_Enterprise_Edition) ||
-                                (license.IsLicenseBitSet(WtLicenseBits.Pelmevia_Product_Professional_Edition) && license.IsLicenseBitSet(WtLicenseBits.Pelmevia_Product_Education_Edition));
+            IsOptionPublicAPI = license.IsLicenseBitSet(WtLicenseBits.VersionEnt) ||
+                                (license.IsLicenseBitSet(WtLicenseBits.VersionPro) && license.IsLicenseBitSet(WtLicenseBits.EditionEdu));
 
             // This follows the same expiry rule as the Mobile Asset path, but it is gated on the
             // Inventory Control access bit instead.
-            if (license.IsLicenseBitSet(WtLicenseBits.AccessInventoryControl)) // MA and ICS are the only products that support single license
+            if (license.IsLicenseBitSet(WtLicenseBits.AppIC)) // MA and ICS are the only products that support single license
                 IsOnPremSupportExpired = (IsOnPrem && (license.LicenseExpiration < DateTime.UtcNow));
 
-            IsRFIDAccess = license.IsLicenseBitSet(WtLicenseBits.RFIDLicense);
-            IsCACAuth = license.IsLicenseBitSet(WtLicenseBits.CACAuthentication);
+            IsRFIDAccess = license.IsLicenseBitSet(WtLicenseBits.AddOnRFID);
+            IsCACAuth = license.IsLicenseBitSet(WtLicenseBits.AddOnCAC);
 
             IsSISIntegration = license.IsLicenseBitSet(WtLicenseBits.OptionSISIntegration);
-            IsShippingProviderIntegration = license.IsLicenseBitSet(WtLicenseBits.OptionShippingProviders);
+            IsShippingProviderIntegration = license.IsLicenseBitSet(WtLicenseBits.OptionShippingProviderIntegration);
         }
 
         public void WTGetLicenseFlags(PelmeviaLicense.Value license)
         {
             CommonGetLicenseFlags(license);
-            IsCustomReportToolAccess = license.IsLicenseBitSet(WtLicenseBits.CustomReportToolAccess);
-            IsReportSchedulingAccess = license.IsLicenseBitSet(WtLicenseBits.ReportSchedulingAccess);
-            IsEnterpriseVersion = license.IsLicenseBitSet(WtLicenseBits.Pelmevia_Product_Enterprise_Edition);
-            IsProfessionalVersion = license.IsLicenseBitSet(WtLicenseBits.Pelmevia_Product_Professional_Edition);
-            IsStandardVersion = license.IsLicenseBitSet(WtLicenseBits.Pelmevia_Product_Standard_Edition);
-            IsTrialVersion = license.IsLicenseBitSet(WtLicenseBits.Pelmevia_Product_Trial_License);
-            IsOptionActiveDirectory = license.IsLicenseBitSet(WtLicenseBits.OptionHasActiveDirectoryIntegration);
+            IsCustomReportToolAccess = license.IsLicenseBitSet(WtLicenseBits.FeatureCustomReportTool);
+            IsReportSchedulingAccess = license.IsLicenseBitSet(WtLicenseBits.FeatureReportScheduling);
+            IsEnterpriseVersion = license.IsLicenseBitSet(WtLicenseBits.VersionEnt);
+            IsProfessionalVersion = license.IsLicenseBitSet(WtLicenseBits.VersionPro);
+            IsStandardVersion = license.IsLicenseBitSet(WtLicenseBits.VersionStd);
+            IsTrialVersion = license.IsLicenseBitSet(WtLicenseBits.EditionTrial);
+            IsOptionActiveDirectory = license.IsLicenseBitSet(WtLicenseBits.OptionActiveDirectory);
 
             // For this product Public API depends only on the Enterprise bit; there is no
             // Professional-plus-Education route.
-            IsOptionPublicAPI = license.IsLicenseBitSet(WtLicenseBits.Pelmevia_Product_Enterprise_Edition);
+            IsOptionPublicAPI = license.IsLicenseBitSet(WtLicenseBits.VersionEnt);
 
             // Here the expiry flag is gated on the PelmeviaTrack access bit. Otherwise it keeps
             // its default of expired.
-            if (license.IsLicenseBitSet(WtLicenseBits.PelmeviaTrackAccess))
+            if (license.IsLicenseBitSet(WtLicenseBits.AppWT))
                 IsOnPremSupportExpired = (IsOnPrem && (license.LicenseExpiration < DateTime.UtcNow));
 
-            IsRFIDAccess = license.IsLicenseBitSet(WtLicenseBits.RFIDLicense);
-            IsCACAuth = license.IsLicenseBitSet(WtLicenseBits.CACAuthentication);
+            IsRFIDAccess = license.IsLicenseBitSet(WtLicenseBits.AddOnRFID);
+            IsCACAuth = license.IsLicenseBitSet(WtLicenseBits.AddOnCAC);
         }
     }
 }

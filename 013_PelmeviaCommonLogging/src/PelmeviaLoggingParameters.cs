@@ -57,7 +57,7 @@ namespace Pelmevia.Common.Logging
 		        if (string.IsNullOrEmpty(sValue))
 			        sValue = WtHelper.GetWebConfigAppSettingAsString("LogLevel");
 		        if (string.IsNullOrEmpty(sValue))
-			        sValue = EPelmeviaLogLevel.Info.ToString();
+			        sValue = EPelmeviaLogLevel.INFO.ToString();
 		        return sValue!;
 	        };
 
@@ -115,7 +115,7 @@ namespace Pelmevia.Common.Logging
                 var logger = new PelmeviaLoggingParameters
                 {
 	                LogFileName = pPath,
-                    LogLevel = EPelmeviaLogLevel.Trace,
+                    LogLevel = EPelmeviaLogLevel.VERBOSE,
                     LogFileSize = 1024 * 1024 * 32, //File logging max size
                     LogFileCount = 10, //Max number of lof files to keep
                     TenantId = "localhost",

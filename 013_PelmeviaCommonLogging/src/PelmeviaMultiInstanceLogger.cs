@@ -400,7 +400,7 @@ namespace Pelmevia.Common.Logging
 					msb.AppendLine(ae?.InnerException?.Message);
 					msb.AppendLine(remoteDictionaryStoreOverrideThrewException?.Message);
 
-					Log(EPelmeviaLogLevel.Info, "Error-Instance-Counter = {0}: PelmeviaMultiIntanceLogger failed to load from remote dictionary store (Redis):\r\n\t{1}\r\n{2}\r\n", () => new object[] { this._numTimesRedisExceptionOccurredDuringThisInstance, redisConnectionStringThatFailed, msb });
+					Log(EPelmeviaLogLevel.INFO, "Error-Instance-Counter = {0}: PelmeviaMultiIntanceLogger failed to load from remote dictionary store (Redis):\r\n\t{1}\r\n{2}\r\n", () => new object[] { this._numTimesRedisExceptionOccurredDuringThisInstance, redisConnectionStringThatFailed, msb });
 				}
 			}
 		}
@@ -535,16 +535,16 @@ namespace Pelmevia.Common.Logging
 
 				switch (logLevel)
 				{
-					case EPelmeviaLogLevel.Info:
+					case EPelmeviaLogLevel.INFO:
 						m_nativeLogger.Info(message);
 						break;
-					case EPelmeviaLogLevel.Warn:
+					case EPelmeviaLogLevel.WARN:
 						m_nativeLogger.Warn(message);
 						break;
-					case EPelmeviaLogLevel.Error:
+					case EPelmeviaLogLevel.ERROR:
 						m_nativeLogger.Error(message);
 						break;
-					case EPelmeviaLogLevel.Fatal:
+					case EPelmeviaLogLevel.FATAL:
 						m_nativeLogger.Fatal(message);
 						break;
 					default:
@@ -808,7 +808,7 @@ namespace Pelmevia.Common.Logging
 					}
 					catch( Exception ex)
 					{
-						this.LogSerializable(EPelmeviaLogLevel.Debug, new { ex.Message, fileInfo.Name, ex.GetType().FullName}); //not fatal
+						this.LogSerializable(EPelmeviaLogLevel.DEBUG, new { ex.Message, fileInfo.Name, ex.GetType().FullName}); //not fatal
 					}
 				}
 			}
@@ -900,7 +900,7 @@ namespace Pelmevia.Common.Logging
 				}
 				catch(Exception ex)
 				{
-					this.Log(EPelmeviaLogLevel.Error, "Create and Email Excerpt of Log as a zip file attachment failed: {0}", () => new object[] { ex.ToString() });
+					this.Log(EPelmeviaLogLevel.ERROR, "Create and Email Excerpt of Log as a zip file attachment failed: {0}", () => new object[] { ex.ToString() });
 				}
 			}
 			return tmpZipWithLogsFileInfo;
@@ -962,7 +962,7 @@ namespace Pelmevia.Common.Logging
 			// Sets the level to Debug alone, in place of the previous flags.
 			if (!this.IsLoggingDebug())
 			{
-                loggingParameters.LogLevel = EPelmeviaLogLevel.Debug;
+                loggingParameters.LogLevel = EPelmeviaLogLevel.DEBUG;
 			}
 
 			this.IgnoreLoadingLoggingParametersFromRedisDuringDebug = true;
@@ -1067,7 +1067,7 @@ namespace Pelmevia.Common.Logging
 						// overwritten from the store.
 						if (!IgnoreLoadingLoggingParametersFromRedisDuringDebug)
 						{
-							logParameters.LogLevel = logParameters.ParseLogLevel(oldLogDict["LogLevel", string.Empty].ToString(), EPelmeviaLogLevel.Error);
+							logParameters.LogLevel = logParameters.ParseLogLevel(oldLogDict["LogLevel", string.Empty].ToString(), EPelmeviaLogLevel.ERROR);
 							logParameters.LogFileCount = Convert.ToInt32(oldLogDict["LogFileCount", 15]);
 							logParameters.LogFileSize = Convert.ToInt32(oldLogDict["LogFileSize", 0x300_0000]);
 						}
@@ -1122,7 +1122,7 @@ namespace Pelmevia.Common.Logging
 
 		public virtual IPelmeviaLogging Log(Exception ex, string breadCrumb = null, [IC.CallerMemberName] string callerMethod = null, [IC.CallerFilePath] string filePath = null, [IC.CallerLineNumber] int lineNumber = 0)
 		{
-			return this.LogExceptionNest(EPelmeviaLogLevel.Error, ex, breadCrumb, callerMethod, filePath, lineNumber);
+			return this.LogExceptionNest(EPelmeviaLogLevel.ERROR, ex, breadCrumb, callerMethod, filePath, lineNumber);
 		}
 
 		public virtual IPelmeviaLogging LogSecureSensitiveConnectionString(EPelmeviaLogLevel logLevel, string connectionString, string breadCrumb = null, [IC.CallerMemberName] string callerMethod = null, [IC.CallerFilePath] string filePath = null, [IC.CallerLineNumber] int lineNumber = 0)

@@ -320,7 +320,7 @@ namespace Pelmevia.Common.Logging
         {
             // Exceptions default to Error level, but since LogExceptionNest writes nothing, this
             // call has no output either.
-            return this.LogExceptionNest(EPelmeviaLogLevel.Error, ex, breadCrumb, callerMethod, filePath, lineNumber);
+            return this.LogExceptionNest(EPelmeviaLogLevel.ERROR, ex, breadCrumb, callerMethod, filePath, lineNumber);
         }
 
         /// <summary>

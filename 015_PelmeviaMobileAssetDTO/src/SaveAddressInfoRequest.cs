@@ -41,7 +41,7 @@ namespace Pelmevia.MobileAsset.DTO
 
         public SaveCustomerAddressRequest()
         {
-            base.FormId = WtFormId.CUSTOMER_FORM;
+            base.FormId = WtFormId.Customer;
             this.PrimaryNumber = this.CustomerNo;
         }
     }
@@ -66,7 +66,7 @@ namespace Pelmevia.MobileAsset.DTO
 
         public SaveEmployeeAddressRequest()
         {
-            base.FormId = WtFormId.EMPLOYEE_FORM;
+            base.FormId = WtFormId.Employee;
             this.PrimaryNumber = this.EmployeeNumber;
         }
     }
@@ -91,7 +91,7 @@ namespace Pelmevia.MobileAsset.DTO
 
         public SaveVenodrAddressRequest()
         {
-            base.FormId = WtFormId.VENDOR_FORM;
+            base.FormId = WtFormId.Supplier;
             this.PrimaryNumber = this.VendorNumber;
         }
     }
@@ -117,7 +117,7 @@ namespace Pelmevia.MobileAsset.DTO
 
         public SaveManufacturerAddressRequest()
         {
-            base.FormId = WtFormId.MANUFACTURERS;
+            base.FormId = WtFormId.Manufacturer;
             this.PrimaryNumber = this.ManufacturerName;
         }
     }

@@ -125,7 +125,7 @@ namespace Pelmevia.MobileAsset.Model
         {
             // A null ApplicationId reads as Undefined, so callers always get an enum value and
             // never need a null check.
-            return (Pelmevia.Common.Interface.WtApplicationId) (this.ApplicationId ?? (short)global::Pelmevia.Common.Interface.WtApplicationId.Undefined);
+            return (Pelmevia.Common.Interface.WtApplicationId) (this.ApplicationId ?? (short)global::Pelmevia.Common.Interface.WtApplicationId.None);
         }
 
         /// <summary>
@@ -138,7 +138,7 @@ namespace Pelmevia.MobileAsset.Model
             // equals Undefined, and passing Undefined is ignored. A null ApplicationId does not
             // compare equal to Undefined, so this method leaves it unchanged. Assigning the
             // ApplicationId property directly skips this guard.
-            if(newValue != Pelmevia.Common.Interface.WtApplicationId.Undefined && this.ApplicationId == (int)global::Pelmevia.Common.Interface.WtApplicationId.Undefined)
+            if(newValue != Pelmevia.Common.Interface.WtApplicationId.None && this.ApplicationId == (int)global::Pelmevia.Common.Interface.WtApplicationId.None)
                 ApplicationId = (short)newValue;
         }
 
@@ -146,7 +146,7 @@ namespace Pelmevia.MobileAsset.Model
         /// Starting at Undefined rather than null lets a newly built order accept its first
         /// SetApplicationId call.
         /// </summary>
-        private System.Nullable<System.Int16> _fldApplicationId = (short)global::Pelmevia.Common.Interface.WtApplicationId.Undefined;
+        private System.Nullable<System.Int16> _fldApplicationId = (short)global::Pelmevia.Common.Interface.WtApplicationId.None;
 
         /// <summary>
         /// Id only forwards to OrderId. Excluding it from XML keeps the key from being serialized

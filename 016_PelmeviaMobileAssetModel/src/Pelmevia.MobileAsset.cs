@@ -136,7 +136,7 @@ namespace Pelmevia.MobileAsset.Model
         {
             // Both conditions must hold. For example, stored 0 and new 3 gives 3; stored 3 and new
             // 5 keeps 3; stored 0 and EmptyDefaultValue keeps 0.
-            if (newValue != Pelmevia.Common.Interface.WtApplicationId.EmptyDefaultValue && ApplicationId == 0) ApplicationId = (short)newValue;
+            if (newValue != Pelmevia.Common.Interface.WtApplicationId.None && ApplicationId == 0) ApplicationId = (short)newValue;
         }
 
         /// <summary>
@@ -410,7 +410,7 @@ namespace Pelmevia.MobileAsset.Model
         /// </summary>
         public virtual void SetApplicationId(Pelmevia.Common.Interface.WtApplicationId newValue)
         {
-            if (newValue != Pelmevia.Common.Interface.WtApplicationId.EmptyDefaultValue && ApplicationId == 0) ApplicationId = (short)newValue;
+            if (newValue != Pelmevia.Common.Interface.WtApplicationId.None && ApplicationId == 0) ApplicationId = (short)newValue;
         }
 
         public short ApplicationId { get { return _fldApplicationId; } set { _fldApplicationId = value; } }
@@ -622,7 +622,7 @@ namespace Pelmevia.MobileAsset.Model
         /// </summary>
         public virtual void SetApplicationId(Pelmevia.Common.Interface.WtApplicationId newValue)
         {
-            if (newValue != Pelmevia.Common.Interface.WtApplicationId.EmptyDefaultValue && ApplicationId == 0) ApplicationId = (short)newValue;
+            if (newValue != Pelmevia.Common.Interface.WtApplicationId.None && ApplicationId == 0) ApplicationId = (short)newValue;
         }
 
         /// <summary>

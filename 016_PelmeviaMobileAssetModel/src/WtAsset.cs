@@ -65,7 +65,7 @@ namespace Pelmevia.MobileAsset.Model
       {
          // A later call with a different non-Unknown id is ignored, and passing Unknown never
          // resets a value that is already set.
-         if (newValue != WtApplicationId.Unknown && ApplicationId == (Int16)WtApplicationId.Unknown)
+         if (newValue != WtApplicationId.None && ApplicationId == (Int16)WtApplicationId.None)
          {
             ApplicationId = (Int16)newValue;
          }

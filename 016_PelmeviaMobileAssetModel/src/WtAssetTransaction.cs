@@ -211,7 +211,7 @@ namespace Pelmevia.MobileAsset.Model
         /// </summary>
         public virtual void SetApplicationId(WtApplicationId newValue)
         {
-            if (newValue != WtApplicationId.Empty)
+            if (newValue != WtApplicationId.None)
                 if (this.ApplicationId == 0)
                     this.ApplicationId = (Int16)newValue;
         }

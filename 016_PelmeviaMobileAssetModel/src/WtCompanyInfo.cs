@@ -20,7 +20,7 @@ namespace Pelmevia.MobileAsset.Model {
     public class WtCompanyInfo : IPelmeviaEntity, IPelmeviaApplicationId {
         public virtual WtApplicationId GetApplicationId() => (WtApplicationId)ApplicationId;
         public virtual void SetApplicationId(WtApplicationId newValue) {
-            if (newValue != WtApplicationId.Unknown && ApplicationId == default) 
+            if (newValue != WtApplicationId.None && ApplicationId == default) 
                 ApplicationId = (short)newValue;
         }
         public int CompanyId { get; set; }

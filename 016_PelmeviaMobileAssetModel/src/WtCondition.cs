@@ -26,7 +26,7 @@ namespace Pelmevia.MobileAsset.Model {
         public int ConditionId { get; set; }
         public virtual WtApplicationId GetApplicationId() => (WtApplicationId)ApplicationId;
         public virtual void SetApplicationId(WtApplicationId newValue) {
-            if (newValue != WtApplicationId.Unknown && ApplicationId == default) 
+            if (newValue != WtApplicationId.None && ApplicationId == default) 
                 ApplicationId = (short)newValue;
         }
         private short _fldApplicationId = default;

@@ -55,8 +55,8 @@ namespace Pelmevia.MobileAsset.Model
         /// This setter writes only while the id is still Undefined and the new value is not
         /// Undefined. A second call with a different id is ignored.
         /// </summary>
-        public virtual void SetApplicationId(WtApplicationId newValue) { if (newValue != WtApplicationId.Undefined && this.ApplicationId == (int)WtApplicationId.Undefined) this.ApplicationId = (short)newValue; }
-        private short _fldApplicationId = (short)WtApplicationId.Undefined;
+        public virtual void SetApplicationId(WtApplicationId newValue) { if (newValue != WtApplicationId.None && this.ApplicationId == (int)WtApplicationId.None) this.ApplicationId = (short)newValue; }
+        private short _fldApplicationId = (short)WtApplicationId.None;
 
         /// <summary>
         /// The collections start empty rather than null, so navigation properties can be enumerated

@@ -52,9 +52,9 @@ namespace Pelmevia.MobileAsset.Model
             return DCFOriginatingId;
         }
 
-        private short _fldApplicationId = (short)WtApplicationId.Undefined;
+        private short _fldApplicationId = (short)WtApplicationId.None;
         public virtual WtApplicationId GetApplicationId() { return (WtApplicationId)this.ApplicationId; }
-        public virtual void SetApplicationId(WtApplicationId newValue) { if (newValue != WtApplicationId.Undefined && this.ApplicationId == (int)WtApplicationId.Undefined) this.ApplicationId = (short)newValue; }
+        public virtual void SetApplicationId(WtApplicationId newValue) { if (newValue != WtApplicationId.None && this.ApplicationId == (int)WtApplicationId.None) this.ApplicationId = (short)newValue; }
 
         public WtDCF()
         {

@@ -25,8 +25,8 @@ namespace Pelmevia.MobileAsset.Model
         /// This assigns only when the current id is still Undefined and the new one is defined, so
         /// a first valid id cannot be overwritten.
         /// </summary>
-        public virtual void SetApplicationId(WtApplicationId newValue) { if (newValue != WtApplicationId.Undefined && this.ApplicationId == (int)WtApplicationId.Undefined) this.ApplicationId = (short)newValue; }
-        private short _fldApplicationId = (short)WtApplicationId.Undefined;
+        public virtual void SetApplicationId(WtApplicationId newValue) { if (newValue != WtApplicationId.None && this.ApplicationId == (int)WtApplicationId.None) this.ApplicationId = (short)newValue; }
+        private short _fldApplicationId = (short)WtApplicationId.None;
 
         [XmlIgnore]
         public virtual int Id

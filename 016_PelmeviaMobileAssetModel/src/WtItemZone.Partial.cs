@@ -61,7 +61,7 @@ namespace Pelmevia.MobileAsset.Model
         {
             // The application id is written only once: a value other than zero is never
             // overwritten, and InvalidOrUnknown is never stored.
-            if ((newValue != WtApplicationId.InvalidOrUnknown) && (this.ApplicationId == 0))
+            if ((newValue != WtApplicationId.None) && (this.ApplicationId == 0))
                 this.ApplicationId = (Int16)newValue;
         }
 

@@ -16,7 +16,7 @@ namespace Pelmevia.MobileAsset.Model
         {
             // Assigns the application only while it is still zero and the new value is not
             // InvalidOrUnknown, so an existing assignment is never replaced.
-            if ((newValue != WtApplicationId.InvalidOrUnknown) && (this.ApplicationId == 0))
+            if ((newValue != WtApplicationId.None) && (this.ApplicationId == 0))
                 this.ApplicationId = (Int16)newValue;
         }
 

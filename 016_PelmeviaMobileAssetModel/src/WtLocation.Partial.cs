@@ -37,7 +37,7 @@ namespace Pelmevia.MobileAsset.Model
         {
             // Sets the application once: it is ignored when a value is already present or when the
             // new value is InvalidOrUnknown.
-            if ((newValue != WtApplicationId.InvalidOrUnknown) && (this.ApplicationId == 0))
+            if ((newValue != WtApplicationId.None) && (this.ApplicationId == 0))
                 this.ApplicationId = (Int16)newValue;
         }
 

@@ -83,7 +83,7 @@ namespace Pelmevia.MobileAsset.Model
         public virtual void SetApplicationId(WtApplicationId newValue)
         {
             // Write-once: a nonzero application id is kept, and InvalidOrUnknown is never written.
-            if ((newValue != WtApplicationId.InvalidOrUnknown) && (this.ApplicationId == 0))
+            if ((newValue != WtApplicationId.None) && (this.ApplicationId == 0))
                 this.ApplicationId = (Int16)newValue;
         }
     }

@@ -17,7 +17,7 @@ namespace Pelmevia.MobileAsset.Model
         {
             // Only the first non-Core application id is kept; later calls and Core never overwrite
             // it.
-            if (newValue != WtApplicationId.Core && ApplicationId == 0)
+            if (newValue != WtApplicationId.None && ApplicationId == 0)
                 ApplicationId = (short)newValue;
         }
 

@@ -28,7 +28,7 @@ namespace Pelmevia.MobileAsset.Model
         {
             // Null and 0 both count as unset, so an entity loaded with either value still accepts
             // its first real application id.
-            if (newValue != WtApplicationId.UnknownApplication && (ApplicationId == null || ApplicationId == 0))
+            if (newValue != WtApplicationId.None && (ApplicationId == null || ApplicationId == 0))
                 ApplicationId = (short) newValue;
         }
 
@@ -62,7 +62,7 @@ namespace Pelmevia.MobileAsset.Model
         /// Starts as UnknownApplication rather than null, so a new task already holds a value and
         /// only SetApplicationId's zero or null test decides whether it can be replaced.
         /// </summary>
-        private short? _fldApplicationId = (short)WtApplicationId.UnknownApplication;
+        private short? _fldApplicationId = (short)WtApplicationId.None;
         public short? ApplicationId
         {
             get { return _fldApplicationId; }

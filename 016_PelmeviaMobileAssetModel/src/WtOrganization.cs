@@ -28,7 +28,7 @@ namespace Pelmevia.MobileAsset.Model
         public virtual void SetApplicationId(WtApplicationId newValue)
         {
             // Unlike order line tasks, this id is not nullable, so only 0 counts as unset.
-            if (newValue != WtApplicationId.UnknownApplication && ApplicationId == 0)
+            if (newValue != WtApplicationId.None && ApplicationId == 0)
                 ApplicationId = (short) newValue;
         }
 

@@ -25,7 +25,7 @@ namespace Pelmevia.MobileAsset.Model
         /// </summary>
         public virtual void SetApplicationId(WtApplicationId newValue)
         {
-            if (newValue != WtApplicationId.Undefined && ApplicationId == (short)WtApplicationId.Undefined) ApplicationId = (short)newValue;
+            if (newValue != WtApplicationId.None && ApplicationId == (short)WtApplicationId.None) ApplicationId = (short)newValue;
         }
         [XmlIgnore]
         public virtual int Id { get { return PayPeriodApprovalId; } set { PayPeriodApprovalId = value; } }
@@ -69,7 +69,7 @@ namespace Pelmevia.MobileAsset.Model
         /// <summary>
         /// Starts as Undefined so the first SetApplicationId call with a defined value is accepted.
         /// </summary>
-        short _fldApplicationId = (short)WtApplicationId.Undefined;
+        short _fldApplicationId = (short)WtApplicationId.None;
         public short ApplicationId { get { return _fldApplicationId; } set { _fldApplicationId = value; } }
         /// <summary>
         /// Three user navigations are distinguished only by their numeric suffix, not by role.

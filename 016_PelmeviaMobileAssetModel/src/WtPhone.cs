@@ -21,7 +21,7 @@ namespace Pelmevia.MobileAsset.Model
         /// </summary>
         public virtual void SetApplicationId(WtApplicationId newValue)
         {
-            if (newValue != WtApplicationId.Undefined && ApplicationId == (short)WtApplicationId.Undefined) ApplicationId = (short)newValue;
+            if (newValue != WtApplicationId.None && ApplicationId == (short)WtApplicationId.None) ApplicationId = (short)newValue;
         }
         [XmlIgnore]
         public virtual int Id { get { return PhoneId; } set { PhoneId = value; } }
@@ -34,7 +34,7 @@ namespace Pelmevia.MobileAsset.Model
         /// <summary>
         /// Defaults to Undefined so SetApplicationId can assign it once.
         /// </summary>
-        short _fldApplicationId = (short)WtApplicationId.Undefined;
+        short _fldApplicationId = (short)WtApplicationId.None;
         public short ApplicationId { get { return _fldApplicationId; } set { _fldApplicationId = value; } }
         public virtual WtPhoneType PhoneType { get; set; }
     }

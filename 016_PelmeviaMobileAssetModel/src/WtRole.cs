@@ -52,7 +52,7 @@ namespace Pelmevia.MobileAsset.Model
         /// </summary>
         public virtual void SetApplicationId(WtApplicationId newValue)
         {
-            if (newValue != WtApplicationId.Generic && ApplicationId == 0)
+            if (newValue != WtApplicationId.None && ApplicationId == 0)
 				ApplicationId = (short)newValue;
         }
 		#endregion

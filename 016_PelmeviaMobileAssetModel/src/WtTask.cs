@@ -24,7 +24,7 @@ namespace Pelmevia.MobileAsset.Model
 		/// </summary>
 		public virtual void SetApplicationId(WtApplicationId newValue)
 		{
-			if (newValue != WtApplicationId.BaseRedundant)
+			if (newValue != WtApplicationId.None)
 				if (ApplicationId == 0)
 					ApplicationId = (short)newValue;
 		}

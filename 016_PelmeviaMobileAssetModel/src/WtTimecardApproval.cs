@@ -16,7 +16,7 @@ public  class WtTimecardApproval : IPelmeviaEntity, IDatabaseSingleKeyIdentity, 
     /// non-DEFAULT value later calls leave it unchanged.
     /// </summary>
     public virtual void SetApplicationId(WtApplicationId newValue) {
-	if(newValue != WtApplicationId.DEFAULT && ApplicationId == (short)WtApplicationId.DEFAULT)
+	if(newValue != WtApplicationId.None && ApplicationId == (short)WtApplicationId.None)
 	    ApplicationId = (short)newValue;
     }
 #endregion

@@ -25,7 +25,7 @@ namespace Pelmevia.MobileAsset.Model
         /// </summary>
         public virtual void SetApplicationId(WtApplicationId newValue)
         {
-            if (newValue != WtApplicationId.WT_APPLICATION_ID_UNKNOWN && ApplicationId == 0)
+            if (newValue != WtApplicationId.None && ApplicationId == 0)
                 ApplicationId = (short)(int)newValue;
         }
 

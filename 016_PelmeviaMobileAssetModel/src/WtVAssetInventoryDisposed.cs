@@ -28,7 +28,7 @@ namespace Pelmevia.MobileAsset.Model
         {
             // A null id does not equal 0, so a row loaded with a null id is never overwritten by
             // this method.
-            if (newValue != WtApplicationId.WT_APPLICATION_ID_UNKNOWN && ApplicationId == 0)
+            if (newValue != WtApplicationId.None && ApplicationId == 0)
                 ApplicationId = (short)(int)newValue;
         }
 

@@ -46,7 +46,7 @@ namespace Pelmevia.MobileAsset.Model
         /// </summary>
         public virtual WtApplicationId GetApplicationId()
         {
-            return ApplicationId == null ? WtApplicationId.GlobalValue : (WtApplicationId)ApplicationId;
+            return ApplicationId == null ? WtApplicationId.None : (WtApplicationId)ApplicationId;
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace Pelmevia.MobileAsset.Model
         /// </summary>
         public virtual void SetApplicationId(WtApplicationId newValue)
         {
-            if (newValue != WtApplicationId.GlobalValue && ApplicationId == (short)WtApplicationId.GlobalValue)
+            if (newValue != WtApplicationId.None && ApplicationId == (short)WtApplicationId.None)
                 ApplicationId = (short)newValue;
         }
         #endregion

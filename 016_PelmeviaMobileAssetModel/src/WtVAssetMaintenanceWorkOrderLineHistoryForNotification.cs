@@ -17,7 +17,7 @@ namespace Pelmevia.MobileAsset.Model
         /// The application id is set only once: an undefined value is ignored, and once
         /// ApplicationId is non-zero later calls leave it unchanged, so the first defined id wins.
         /// </summary>
-        public virtual void SetApplicationId(WtApplicationId newValue) { if (newValue != WtApplicationId.AppId_Undefined && this.ApplicationId == 0) this.ApplicationId = (short)newValue; }
+        public virtual void SetApplicationId(WtApplicationId newValue) { if (newValue != WtApplicationId.None && this.ApplicationId == 0) this.ApplicationId = (short)newValue; }
 
         //maintenance tasks do not have line ids
 

@@ -63,7 +63,7 @@ namespace Pelmevia.MobileAsset.Model
          // The id is write-once: it changes only while the current value is Unknown and the new
          // value is not. For example, setting A and then B leaves A, and passing Unknown never
          // clears a value that is already set.
-         if (newValue != WtApplicationId.Unknown && ApplicationId == (Int16)WtApplicationId.Unknown)
+         if (newValue != WtApplicationId.None && ApplicationId == (Int16)WtApplicationId.None)
          {
             ApplicationId = (Int16)newValue;
          }

@@ -16,7 +16,7 @@ namespace Pelmevia.MobileAsset.Model
         /// The application id is set only once: an undefined value is ignored, and only an
         /// ApplicationId still at 0 is overwritten.
         /// </summary>
-        public virtual void SetApplicationId(WtApplicationId newValue) { if (newValue != WtApplicationId.AppId_Undefined && this.ApplicationId == 0) this.ApplicationId = (short) newValue; }
+        public virtual void SetApplicationId(WtApplicationId newValue) { if (newValue != WtApplicationId.None && this.ApplicationId == 0) this.ApplicationId = (short) newValue; }
 
         /// <summary>
         /// The data of the ApplicationId column is placed into this field

@@ -106,7 +106,7 @@ namespace Pelmevia.MobileAsset.Model {
 		/// so later calls cannot overwrite the creating application.
 		/// </summary>
 		public virtual void SetApplicationId(WtApplicationId newValue) {
-			if (newValue != WtApplicationId.notSet) {
+			if (newValue != WtApplicationId.None) {
 				// After ApplicationId is nonzero, further calls do nothing, including calls with a
 				// different application.
 				if (this.ApplicationId == 0) this.ApplicationId = (Int16)newValue;

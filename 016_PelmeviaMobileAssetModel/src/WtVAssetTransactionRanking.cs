@@ -70,7 +70,7 @@ namespace Pelmevia.MobileAsset.Model {
 		/// Write-once: this takes effect only while ApplicationId is 0 and newValue is not notSet.
 		/// </summary>
 		public virtual void SetApplicationId(WtApplicationId newValue) {
-			if (newValue != WtApplicationId.notSet) {
+			if (newValue != WtApplicationId.None) {
 				if (this.ApplicationId == 0) this.ApplicationId = (Int16)newValue;
 			}
 		}

@@ -120,7 +120,7 @@ namespace Pelmevia.MobileAsset.Model {
 		/// Write-once: this sets ApplicationId only while it is 0, and ignores notSet.
 		/// </summary>
 		public virtual void SetApplicationId(WtApplicationId newValue) {
-			if (newValue != WtApplicationId.notSet) {
+			if (newValue != WtApplicationId.None) {
 				if (this.ApplicationId == 0) this.ApplicationId = (Int16)newValue;
 			}
 		}

@@ -19,7 +19,7 @@ namespace Pelmevia.MobileAsset.Model
         /// ApplicationId is still 0. Later calls, and any call with Undefined, leave the current
         /// value unchanged. The public ApplicationId setter bypasses this rule.
         /// </summary>
-        public virtual void SetApplicationId(WtApplicationId newValue) { if ((newValue != WtApplicationId.Undefined) && (ApplicationId == 0)) ApplicationId = (short)newValue; }
+        public virtual void SetApplicationId(WtApplicationId newValue) { if ((newValue != WtApplicationId.None) && (ApplicationId == 0)) ApplicationId = (short)newValue; }
         public bool? IsNestedSubGroupCalculation { get; set; }
         public int AssetTransTrackbyIdAsContainerId { get; set; }
         public int? TrackbyQtyGroupId { get; set; }

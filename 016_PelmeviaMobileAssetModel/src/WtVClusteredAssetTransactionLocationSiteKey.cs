@@ -14,7 +14,7 @@ namespace Pelmevia.MobileAsset.Model
         /// One-time assignment rule: a non-Undefined value is taken only while ApplicationId is 0,
         /// and after that the value stays fixed through this method.
         /// </summary>
-        public virtual void SetApplicationId(WtApplicationId newValue) { if ((newValue != WtApplicationId.Undefined) && (ApplicationId == 0)) ApplicationId = (short)newValue; }
+        public virtual void SetApplicationId(WtApplicationId newValue) { if ((newValue != WtApplicationId.None) && (ApplicationId == 0)) ApplicationId = (short)newValue; }
         public int AssetTransactionLocationKeyId { get; set; }
         public int AssetId { get; set; }
         public int TopLevelSiteId { get; set; }

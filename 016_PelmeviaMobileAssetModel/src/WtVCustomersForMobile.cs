@@ -7,7 +7,7 @@ namespace Pelmevia.MobileAsset.Model
     /// </summary>
     public class WtVCustomersForMobile : IPelmeviaEntity, IPelmeviaApplicationId
     {
-        private short _fldApplicationId = (short)WtApplicationId.Undefined;
+        private short _fldApplicationId = (short)WtApplicationId.None;
         public WtVCustomersForMobile() { }
 
         #region *** fields ***
@@ -57,7 +57,7 @@ namespace Pelmevia.MobileAsset.Model
         /// This assigns only while the id is still Undefined. The row constructor never sets
         /// ApplicationId, so it stays Undefined until this is called.
         /// </summary>
-        public virtual void SetApplicationId(WtApplicationId newValue) { if (newValue != WtApplicationId.Undefined && this.ApplicationId == (int)WtApplicationId.Undefined) this.ApplicationId = (short)newValue; }
+        public virtual void SetApplicationId(WtApplicationId newValue) { if (newValue != WtApplicationId.None && this.ApplicationId == (int)WtApplicationId.None) this.ApplicationId = (short)newValue; }
 
         #endregion implementations
 

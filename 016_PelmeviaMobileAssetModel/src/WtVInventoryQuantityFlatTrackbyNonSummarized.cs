@@ -24,7 +24,7 @@ namespace Pelmevia.MobileAsset.Model
 		/// Writes only once. It sets the value only while the current value equals Unknown and the
 		/// new value is not Unknown, so a later call never overwrites an assigned application.
 		/// </summary>
-		public virtual void SetApplicationId(Pelmevia.Common.Interface.WtApplicationId newValue) { if (newValue != Pelmevia.Common.Interface.WtApplicationId.Unknown && ApplicationId == (byte)Pelmevia.Common.Interface.WtApplicationId.Unknown) ApplicationId = (short)newValue; }
+		public virtual void SetApplicationId(Pelmevia.Common.Interface.WtApplicationId newValue) { if (newValue != Pelmevia.Common.Interface.WtApplicationId.None && ApplicationId == (byte)Pelmevia.Common.Interface.WtApplicationId.None) ApplicationId = (short)newValue; }
 
 
 		#endregion

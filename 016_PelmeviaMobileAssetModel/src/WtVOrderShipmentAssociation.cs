@@ -216,14 +216,14 @@ namespace Pelmevia.MobileAsset.Model
         #region WtBusinessWorksApi
         // A null ApplicationId is reported as NotAssigned. Any other stored short is cast straight
         // to the enum even if no named member has that value.
-        public virtual WtApplicationId GetApplicationId() => (WtApplicationId) (ApplicationId ?? (short) WtApplicationId.NotAssigned);
+        public virtual WtApplicationId GetApplicationId() => (WtApplicationId) (ApplicationId ?? (short) WtApplicationId.None);
         
         // Write-once assignment: the id is set only while the current value is null or 0, so a
         // later call never overwrites an assigned application.
         public virtual void SetApplicationId(WtApplicationId newValue)
         {
             // Passing NotAssigned is ignored, so this method can never clear or reset the id.
-            if (newValue != WtApplicationId.NotAssigned && (ApplicationId ?? 0) == 0)
+            if (newValue != WtApplicationId.None && (ApplicationId ?? 0) == 0)
                 ApplicationId = (Int16) newValue;
         }
         #endregion WtBusinessWorksApi

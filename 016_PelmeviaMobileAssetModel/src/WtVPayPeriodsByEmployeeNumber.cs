@@ -130,7 +130,7 @@ namespace Pelmevia.MobileAsset.Model
         {
             // Assigns only while the stored value equals NotAssigned's numeric value and the new
             // value is not NotAssigned, so the first real id wins and later calls are ignored.
-            if (newValue != WtApplicationId.NotAssigned && ApplicationId == (short) WtApplicationId.NotAssigned)
+            if (newValue != WtApplicationId.None && ApplicationId == (short) WtApplicationId.None)
                 ApplicationId = (Int16) newValue;
         }
         #endregion WtBusinessWorksApi

@@ -53,7 +53,7 @@ namespace Pelmevia.MobileAsset.Model
         #region *** implementations ***
 
         public virtual WtApplicationId GetApplicationId() { return (WtApplicationId) this.ApplicationId; }
-        public virtual void SetApplicationId(WtApplicationId newValue) { if (newValue != WtApplicationId.Undefined && this.ApplicationId == (int) WtApplicationId.Undefined) this.ApplicationId = (short) newValue; }
+        public virtual void SetApplicationId(WtApplicationId newValue) { if (newValue != WtApplicationId.None && this.ApplicationId == (int) WtApplicationId.None) this.ApplicationId = (short) newValue; }
 
         #endregion implementations
 

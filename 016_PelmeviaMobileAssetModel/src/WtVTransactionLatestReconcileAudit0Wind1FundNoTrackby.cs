@@ -24,7 +24,7 @@ namespace Pelmevia.MobileAsset.Model
         /// </summary>
         public virtual void SetApplicationId(WtApplicationId newValue)
         {
-            if (newValue != WtApplicationId.Unspecified && this.ApplicationId == 0) this.ApplicationId = (Int16)newValue;
+            if (newValue != WtApplicationId.None && this.ApplicationId == 0) this.ApplicationId = (Int16)newValue;
         }
         #endregion
 

@@ -37,7 +37,7 @@ namespace Pelmevia.MobileAsset.Model
         public virtual void SetApplicationId(WtApplicationId newValue)
         {
             // Pelmevia Application ID is a System Constant.
-            if (newValue != WtApplicationId.Unknown && this.ApplicationId == 0) this.ApplicationId = (short) newValue;
+            if (newValue != WtApplicationId.None && this.ApplicationId == 0) this.ApplicationId = (short) newValue;
         }
         
         /// <summary>

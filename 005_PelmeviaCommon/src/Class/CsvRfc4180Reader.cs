@@ -17,7 +17,7 @@ namespace Pelmevia.Common.Class {
 
 #region CSV Reader
 
-	[TestCoverage(By = "asmith", Date = "2016/05/15", Coverage = CoverageFlag.UnitTested, Notes = "See sample test driver at bottom of file")]
+	[TestCoverage(By = "asmith", Date = "2016/05/15", Coverage = CoverageFlag.SomeTesting, Notes = "See sample test driver at bottom of file")]
 	public class CsvRfc4180Reader : CsvRfc4180ReadFormatter, IDisposable {
 		// https://tools.ietf.org/html/rfc4180 appears to have rejected 0x7F, DEL
 		public static char[] DefaultTrimControlWhitespaceCharset { get; set; } = new char[] { ' ', '\t', '\r', '\n', '\u0007', '\u0008', '\u000C', '\u000B', '\u0000', '\u00FF' };

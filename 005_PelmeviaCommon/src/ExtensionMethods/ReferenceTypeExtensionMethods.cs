@@ -353,7 +353,7 @@ namespace Pelmevia.Common.ExtensionMethods
                                                                          int logThresholdInclusiveCount = 0,
                                                                          TimeSpan? timeSpanWarningLogLevel = null,
                                                                          EPelmeviaLogLevel thresholdWarningLogLevel = EPelmeviaLogLevel.WARN,
-                                                                         EPelmeviaLogLevel debugTraceLogLevel = EPelmeviaLogLevel.TRACE,
+                                                                         EPelmeviaLogLevel debugTraceLogLevel = EPelmeviaLogLevel.VERBOSE,
                                                                          [CallerMemberName] string callerMethod = null,
                                                                          [CallerFilePath] string filePath = null,
                                                                          [CallerLineNumber] int lineNumber = 0) {
@@ -380,7 +380,7 @@ namespace Pelmevia.Common.ExtensionMethods
                                                         int logThresholdInclusiveCount = 0,
                                                         TimeSpan? timeSpanWarningLogLevel = null,
                                                         EPelmeviaLogLevel thresholdWarningLogLevel = EPelmeviaLogLevel.WARN,
-                                                        EPelmeviaLogLevel debugTraceLogLevel = EPelmeviaLogLevel.TRACE,
+                                                        EPelmeviaLogLevel debugTraceLogLevel = EPelmeviaLogLevel.VERBOSE,
                                                         [CallerMemberName] string callerMethod = null,
                                                         [CallerFilePath] string filePath = null,
                                                         [CallerLineNumber] int lineNumber = 0) {
@@ -422,7 +422,7 @@ namespace Pelmevia.Common.ExtensionMethods
                 // Also supposedly, you cannot catch an oom by catching OutOfMemoryException
                 // because its raised natively by the runtime and somehow bypasses the catch
                 // clause... I don't know, what I do know is, we need to log this query.
-                logger.LogSerializable(EPelmeviaLogLevel.Error,
+                logger.LogSerializable(EPelmeviaLogLevel.ERROR,
                                        logBag,
                                        false,
                                        "2022.08.18.tango.lima.echo.foxtrot",

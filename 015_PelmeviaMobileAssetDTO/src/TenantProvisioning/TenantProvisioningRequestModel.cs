@@ -100,19 +100,19 @@ namespace Pelmevia.MobileAsset.DTO.TenantProvisioning
 			{
 				ret = WtApplicationId.None;	
 			}
-			else if (bits.Contains(WtLicenseBits.MobileAsset))
+			else if (bits.Contains(WtLicenseBits.AppMA))
 			{
 				ret = WtApplicationId.MobileAsset;
 			}
-			else if (bits.Contains(WtLicenseBits.InventoryControl))
+			else if (bits.Contains(WtLicenseBits.AppIC))
 			{
 				ret = WtApplicationId.InventoryControl;
 			}
-			else if (bits.Contains(WtLicenseBits.PelmeviaTime))
+			else if (bits.Contains(WtLicenseBits.AppWT))
 			{
 				ret = WtApplicationId.PelmeviaTime;
 			}
-			else if (bits.Contains(WtLicenseBits.PackageTracker))
+			else if (bits.Contains(WtLicenseBits.AppPackageTracker))
 			{
 				ret = WtApplicationId.PackageTracker;
 			}

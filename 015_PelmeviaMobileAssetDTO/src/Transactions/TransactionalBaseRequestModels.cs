@@ -189,7 +189,7 @@ namespace Pelmevia.MobileAsset.DTO.Transactions
             // default, is not ok.
             switch( this._resultCode )
             {
-                case WtResultCode.NoError_Ok :
+                case WtResultCode.Success :
                 case WtResultCode.AtTransactions_Other :
                 case WtResultCode.NoError_2Period :
                 case WtResultCode.NoError_WarnWithMessage : { return ( true ); }

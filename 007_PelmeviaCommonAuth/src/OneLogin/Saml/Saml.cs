@@ -140,7 +140,7 @@ namespace OneLogin.Saml
 
                         if (log != null)
                         {
-                            EPelmeviaLogLevel eLL = (bSignatureValid==true) ? EPelmeviaLogLevel.Info : EPelmeviaLogLevel.Error;
+                            EPelmeviaLogLevel eLL = (bSignatureValid==true) ? EPelmeviaLogLevel.INFO : EPelmeviaLogLevel.ERROR;
                             log.Log(eLL, string.Format("SAML.Response:IsValidSignature  bSignatureValid  = {0}",bSignatureValid));
                             log.Log(eLL, "SAML.Response:IsValidSignature  sLocalKey        = " + sLocalKey);
                             log.Log(eLL, "SAML.Response:IsValidSignature  sResponseKey     = " + sResponseKey);
@@ -157,14 +157,14 @@ namespace OneLogin.Saml
                     catch (Exception ex)
                     {
                         if (log != null)
-                            log.LogException(EPelmeviaLogLevel.Fatal, ex);
+                            log.LogException(EPelmeviaLogLevel.FATAL, ex);
                     }
                 }
             }
             catch (Exception ex)
             {
                 if (log != null)
-                    log.LogException(EPelmeviaLogLevel.Fatal, ex);
+                    log.LogException(EPelmeviaLogLevel.FATAL, ex);
             }
             if (log != null)
                 log.Error("SAML.Response:IsValidSignature Certificate validation Failure");

@@ -280,7 +280,7 @@ namespace Pelmevia.Common.Class
             T claim;
             if ( claims == null ) {
                 sTenant = sAppName = String.Empty;
-                if ( logger != null ) logger.Log( EPelmeviaLogLevel.Error, "Invalid Access token - GetClaimedTenant: null == claims", () => new object[0] ); else Debug.Assert( true, "Invalid Access token - GetClaimedTenant: null == claims" );
+                if ( logger != null ) logger.Log( EPelmeviaLogLevel.ERROR, "Invalid Access token - GetClaimedTenant: null == claims", () => new object[0] ); else Debug.Assert( true, "Invalid Access token - GetClaimedTenant: null == claims" );
             } else {
                 if ( ( claims.TryGetValue( "client_id", out claim ) && ( ( sClient = fn( claim ) ).Split( new [] { '_' }, 2, StringSplitOptions.None ) is var sClaims ) && sClaims.Length == 2 ) ) //May be URLEncoded as a result of WtHelper.TenantIdent
                 {
@@ -290,11 +290,11 @@ namespace Pelmevia.Common.Class
                   {
                     sTenant = fn( claim ); //May be URLEncoded as a result of WtHelper.TenantIdent
                     var sLogTenant = sTenant; //A ref parameter cannot be captured by the lambda below
-                    if ( logger != null ) logger.Log( EPelmeviaLogLevel.Error, "Client ID '{0}' did not clearly specify (App and Tenant), Using Tenant Claim:'{1}'", () => new object[] { sClient, sLogTenant } ); else Debug.Assert( true, string.Format( "Client ID '{0}' did not clearly specify (App and Tenant), Using Tenant Claim:'{1}'", sClient, sLogTenant ) );
+                    if ( logger != null ) logger.Log( EPelmeviaLogLevel.ERROR, "Client ID '{0}' did not clearly specify (App and Tenant), Using Tenant Claim:'{1}'", () => new object[] { sClient, sLogTenant } ); else Debug.Assert( true, string.Format( "Client ID '{0}' did not clearly specify (App and Tenant), Using Tenant Claim:'{1}'", sClient, sLogTenant ) );
                     sAppName = WtHelper.GetWebConfigAppSettingAsString( "AppName" ); //Give it your best shot with the client app
                 } else {
                     sAppName = sTenant = String.Empty;
-                    if ( logger != null ) logger.Log( EPelmeviaLogLevel.Error, "Client ID or Tenant Id required for access, Got Claims:{0} ", () => new object[] { ObjectDumper.Dump( claims ) } ); else Debug.Assert( true, String.Format( "Client ID or Tenant Id required for access, Got Claims:{0} ", ObjectDumper.Dump( claims ) ) );
+                    if ( logger != null ) logger.Log( EPelmeviaLogLevel.ERROR, "Client ID or Tenant Id required for access, Got Claims:{0} ", () => new object[] { ObjectDumper.Dump( claims ) } ); else Debug.Assert( true, String.Format( "Client ID or Tenant Id required for access, Got Claims:{0} ", ObjectDumper.Dump( claims ) ) );
                 }
             }
             return ( !string.IsNullOrEmpty( sTenant ) && !string.IsNullOrEmpty( sAppName ) );

@@ -1553,7 +1553,7 @@ namespace Pelmevia.Common.Class
             return this;
         }
 
-        [TestCoverage(By = "devuser", Date = "2016/05/14", Coverage = CoverageFlag.Critical, Notes = "if this fails then SQL, grid will fail")]
+        [TestCoverage(By = "devuser", Date = "2016/05/14", Coverage = CoverageFlag.ExtensivelyTested, Notes = "if this fails then SQL, grid will fail")]
         public virtual LinqPredicateBuilder IsExactMatchToAny(string propName, object[] values)
         {
             // A single DateTime with a client zone matches the day window. Otherwise the values
@@ -2352,7 +2352,7 @@ namespace Pelmevia.Common.Class
             _currentExpressions.Add(comparison);
             if (logger != null && logger.IsLoggingVerbose())
             {
-                logger.Log(EPelmeviaLogLevel.Verbose, comparison.ToString());
+                logger.Log(EPelmeviaLogLevel.VERBOSE, comparison.ToString());
             }
             EndCompoundClause();
             return this;
@@ -2375,7 +2375,7 @@ namespace Pelmevia.Common.Class
             sw.Stop();
             if (logger != null)
             {
-                var level = sw.ElapsedMilliseconds >= 2500L ? EPelmeviaLogLevel.Warning : EPelmeviaLogLevel.Debug;
+                var level = sw.ElapsedMilliseconds >= 2500L ? EPelmeviaLogLevel.WARN : EPelmeviaLogLevel.DEBUG;
                 logger.LogSerializable(level, new { Sql = query1.ToString(), Elapsed = sw.Elapsed, Count = listX.Count }, false, "2022.08.05.to.list.async", callerMethod, filePath, lineNumber);
             }
             return listX;
@@ -2394,7 +2394,7 @@ namespace Pelmevia.Common.Class
             sw.Stop();
             if (logger != null)
             {
-                var level = sw.ElapsedMilliseconds >= 2500L ? EPelmeviaLogLevel.Warning : EPelmeviaLogLevel.Debug;
+                var level = sw.ElapsedMilliseconds >= 2500L ? EPelmeviaLogLevel.WARN : EPelmeviaLogLevel.DEBUG;
                 logger.LogSerializable(level, new { Sql = query1.ToString(), Elapsed = sw.Elapsed, Count = listX.Count }, false, "2022.08.05.to.list.async", callerMethod, filePath, lineNumber);
             }
             return listX;

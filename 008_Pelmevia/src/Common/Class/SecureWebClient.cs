@@ -226,13 +226,13 @@ namespace Pelmevia.Common.Class
 
         EPelmeviaLogLevel[] m_LogLevelEscalation = new EPelmeviaLogLevel[]
         {
-            EPelmeviaLogLevel.Debug, EPelmeviaLogLevel.Info, EPelmeviaLogLevel.Warning, EPelmeviaLogLevel.Error
+            EPelmeviaLogLevel.DEBUG, EPelmeviaLogLevel.INFO, EPelmeviaLogLevel.WARN, EPelmeviaLogLevel.ERROR
         };
 
         public EPelmeviaLogLevel Escalation(int i)
         {
             // Out-of-range indexes, including negatives, map to Error.
-            return (i >= 0 && i < m_LogLevelEscalation.Length ? m_LogLevelEscalation[i] : EPelmeviaLogLevel.Error);
+            return (i >= 0 && i < m_LogLevelEscalation.Length ? m_LogLevelEscalation[i] : EPelmeviaLogLevel.ERROR);
         }
 
         private bool AddImpersonateUserToClaim()
@@ -242,11 +242,11 @@ namespace Pelmevia.Common.Class
             {
                 if (Identity == null)
                 {
-                    Log(EPelmeviaLogLevel.Warning, "{0} can not be impersonated - Identity not initialised", () => new object[] { m_ImpersonateUser.ToString() });
+                    Log(EPelmeviaLogLevel.WARN, "{0} can not be impersonated - Identity not initialised", () => new object[] { m_ImpersonateUser.ToString() });
                 }
                 else if (Identity.MayImpersonate() == false)
                 {
-                    Log(EPelmeviaLogLevel.Warning, "{0} can not be impersonated - insufficient rights", () => new object[] { m_ImpersonateUser.ToString() });
+                    Log(EPelmeviaLogLevel.WARN, "{0} can not be impersonated - insufficient rights", () => new object[] { m_ImpersonateUser.ToString() });
                 }
                 else
                 {
@@ -259,7 +259,7 @@ namespace Pelmevia.Common.Class
                     impersonatingUserClaim = new Claim("Impersonate User", m_ImpersonateUser.ToString());
                     Identity.AddClaim(impersonatingUserClaim);
                     return_value = true;
-                    Log(EPelmeviaLogLevel.Debug, "Impersonating {0}", () => new object[] { m_ImpersonateUser.ToString() });
+                    Log(EPelmeviaLogLevel.DEBUG, "Impersonating {0}", () => new object[] { m_ImpersonateUser.ToString() });
                 }
             }
             else
@@ -271,7 +271,7 @@ namespace Pelmevia.Common.Class
                     {
                         Identity.RemoveClaim(impersonatingUserClaim);
                     }
-                    Log(EPelmeviaLogLevel.Debug, "No longer Impersonating anybody", () => new object[] { });
+                    Log(EPelmeviaLogLevel.DEBUG, "No longer Impersonating anybody", () => new object[] { });
                 }
             }
             return (return_value);
@@ -286,7 +286,7 @@ namespace Pelmevia.Common.Class
                 // object then throws on Remove.
                 if (obj != null && obj["roles"] != null && obj["roles"].ToString().Contains("Impersonate User") == false)
                 {
-                    Log(EPelmeviaLogLevel.Warning, "{0} can not be impersonated - insufficient rights", () => new object[] { m_ImpersonateUser.ToString() });
+                    Log(EPelmeviaLogLevel.WARN, "{0} can not be impersonated - insufficient rights", () => new object[] { m_ImpersonateUser.ToString() });
                 }
                 else
                 {
@@ -294,7 +294,7 @@ namespace Pelmevia.Common.Class
                     obj.Remove("Impersonate User");
                     obj.Add("Impersonate User", new JValue(m_ImpersonateUser.ToString()));
                     return_value = true;
-                    Log(EPelmeviaLogLevel.Info, "impersonating {0}", () => new object[] { m_ImpersonateUser.ToString() });
+                    Log(EPelmeviaLogLevel.INFO, "impersonating {0}", () => new object[] { m_ImpersonateUser.ToString() });
                 }
             }
             return return_value;
@@ -319,7 +319,7 @@ namespace Pelmevia.Common.Class
             IPelmeviaLogging log = Logger;
             if (null != log)
             {
-                Logger.Log((Func<bool>)null, EPelmeviaLogLevel.Debug, stringFormat, argsProvider);
+                Logger.Log((Func<bool>)null, EPelmeviaLogLevel.DEBUG, stringFormat, argsProvider);
             }
             return(log); // IPelmeviaLogging fluid style
         }
@@ -389,7 +389,7 @@ namespace Pelmevia.Common.Class
                 string appname     = builder["ServiceName"].EvalIfNullOrEmpty(() => StsAppName);
                 string logfile     = builder["LogFileName"].EvalIfNullOrEmpty(() => builder["LogFile"]);
                 string logType     = builder["LoggerType"].EvalIfNullOrEmpty(() => "Pelmevia.Common.Logging.PelmeviaMultiInstanceLogger, Pelmevia.Common.Logging");
-                var    logsever    = builder["LogLevel"].TryParseEnumOrNullable<EPelmeviaLogLevel>() ?? EPelmeviaLogLevel.Info;
+                var    logsever    = builder["LogLevel"].TryParseEnumOrNullable<EPelmeviaLogLevel>() ?? EPelmeviaLogLevel.INFO;
                 // Between 1 and 32767 log files, 16 by default.
                 int    filecount   = (builder.TryGetScalar<int>("LogFileCount") ?? 16).MinMax(1, Int16.MaxValue);
                 // Default file size is 16 MiB; the minimum is 720 KiB.
@@ -739,7 +739,7 @@ namespace Pelmevia.Common.Class
                 {
                     int http = (int)httpResponse.StatusCode;
                     bool isHttp300Range = http.IsBetween(300,399);
-                    Logger?.LogSerializable(EPelmeviaLogLevel.Info, new
+                    Logger?.LogSerializable(EPelmeviaLogLevel.INFO, new
                     {
                         useFallback,
                         isHttp300Range,
@@ -761,8 +761,8 @@ namespace Pelmevia.Common.Class
             catch (Exception e)
             {
                 System.Diagnostics.Debug.WriteLine(e.ToString());
-                Logger?.LogExceptionNest(EPelmeviaLogLevel.Info, e, "2022.08.24.secured.web.client.alpha.exception"); // continue to fallback:
-                Logger?.LogSerializable(EPelmeviaLogLevel.Info, new { useFallback, ApiServerFallbackUrlBaseAddress = ApiServerFallbackUrlBaseAddress.ToString() }, false, "2022.08.24.secured.web.client.bravo.exception");
+                Logger?.LogExceptionNest(EPelmeviaLogLevel.INFO, e, "2022.08.24.secured.web.client.alpha.exception"); // continue to fallback:
+                Logger?.LogSerializable(EPelmeviaLogLevel.INFO, new { useFallback, ApiServerFallbackUrlBaseAddress = ApiServerFallbackUrlBaseAddress.ToString() }, false, "2022.08.24.secured.web.client.bravo.exception");
             }
             
             // The fallback addresses are swapped in only for this one call; the disposer puts the
@@ -797,7 +797,7 @@ namespace Pelmevia.Common.Class
                 // the loop may send the request up to 3 times, refreshing the token after each
                 // 401.
                 int intAuthRefeshTokenRetryCount = 1 + AuthRefeshTokenRetryCount;
-                Log(EPelmeviaLogLevel.Debug, "SecureWebClient.InternalInvokeHttpVerbAsync: Start of client retry loop with vars: count={0} intAuthRefeshTokenRetryCount={1}",()=>new object[]{count,intAuthRefeshTokenRetryCount});
+                Log(EPelmeviaLogLevel.DEBUG, "SecureWebClient.InternalInvokeHttpVerbAsync: Start of client retry loop with vars: count={0} intAuthRefeshTokenRetryCount={1}",()=>new object[]{count,intAuthRefeshTokenRetryCount});
                 responseMessage = null;
                 do
                 {
@@ -883,7 +883,7 @@ namespace Pelmevia.Common.Class
                         {
                             // Non-401 failures are not retried here; anything at or below 300 is
                             // logged as Notice, the rest as Warning.
-                            Log((int)responseMessage.StatusCode <= 300 ? EPelmeviaLogLevel.Notice : EPelmeviaLogLevel.Warning, "Http {0} to {1}. Response message = {2} {3}", () => new object[]{responseMessage.RequestMessage.Method.ToString(),responseMessage.RequestMessage.RequestUri.ToString(),responseMessage.StatusCode, responseMessage.ReasonPhrase});
+                            Log((int)responseMessage.StatusCode <= 300 ? EPelmeviaLogLevel.INFO : EPelmeviaLogLevel.WARN, "Http {0} to {1}. Response message = {2} {3}", () => new object[]{responseMessage.RequestMessage.Method.ToString(),responseMessage.RequestMessage.RequestUri.ToString(),responseMessage.StatusCode, responseMessage.ReasonPhrase});
                             break;
                         }
                     }
@@ -959,7 +959,7 @@ namespace Pelmevia.Common.Class
                             // without it the refresh fails with false and no request is sent.
                             if (!mapClaims.TryGetValue("Refresh_token", out sRefreshToken))
                             {
-                                Log(EPelmeviaLogLevel.Debug,"Error: SecureWebClient.GetOrRefreshStsTokenAsync Refresh without a token! Claims:{0}",()=>new object[]{mapClaims.Dump()});
+                                Log(EPelmeviaLogLevel.DEBUG,"Error: SecureWebClient.GetOrRefreshStsTokenAsync Refresh without a token! Claims:{0}",()=>new object[]{mapClaims.Dump()});
                                 return false;
                             }
                             postdata = new Dictionary<string, string>()
@@ -979,7 +979,7 @@ namespace Pelmevia.Common.Class
 
                         if (AllowLoggingSensitiveInformation && Logger != null)
                         {
-                            Logger.LogSerializable(EPelmeviaLogLevel.Security, postdata);
+                            Logger.LogSerializable(EPelmeviaLogLevel.SECURITY, postdata);
                         }
                         if (null != scope)
                         {
@@ -989,14 +989,14 @@ namespace Pelmevia.Common.Class
                             client.DefaultRequestHeaders.Add("UserDodId", StsUserDodId);
                         var response = await PostAsFormUrlEncodedContentAsync(client, requestUri, postdata);
                         {
-                            Log(EPelmeviaLogLevel.Debug, "SecureWebClient token response.IsSuccessStatusCode={0}", ()=>new object[]{response.IsSuccessStatusCode});
+                            Log(EPelmeviaLogLevel.DEBUG, "SecureWebClient token response.IsSuccessStatusCode={0}", ()=>new object[]{response.IsSuccessStatusCode});
                             if (response.IsSuccessStatusCode)
                             {
                                 TokenResponse = await response.Content.ReadAsStringAsync();
 
                                 JObject stsResult = JObject.Parse(TokenResponse);
                                 if (AllowLoggingSensitiveInformation)
-                                    Log(EPelmeviaLogLevel.Security,
+                                    Log(EPelmeviaLogLevel.SECURITY,
                                         bServiceWithoutRefresh
                                             ? "SecureWebClient access_token:{0}"
                                             : "SecureWebClient access_token:{0} refresh_token:{1}", 
@@ -1012,7 +1012,7 @@ namespace Pelmevia.Common.Class
 
                                 if (Identity == null || !Identity.IsAuthenticated)
                                 {
-                                    Log(EPelmeviaLogLevel.Info, "STS responded but login denied. Response: \r\n{0}", ()=>new object[]{stsResult.Dump()});
+                                    Log(EPelmeviaLogLevel.INFO, "STS responded but login denied. Response: \r\n{0}", ()=>new object[]{stsResult.Dump()});
                                 }
                                 else
                                 {
@@ -1021,7 +1021,7 @@ namespace Pelmevia.Common.Class
                                     {
                                         foreach (Claim vclaim in Identity.Claims)
                                         {
-                                            scope.Parent.LogSerializable(EPelmeviaLogLevel.Debug, new {
+                                            scope.Parent.LogSerializable(EPelmeviaLogLevel.DEBUG, new {
                                                 vclaim.Issuer,
                                                 vclaim.OriginalIssuer,
                                                 vclaim.Subject,
@@ -1056,7 +1056,7 @@ namespace Pelmevia.Common.Class
                                 {
                                     TokenResponse = X.ToString();
                                 }
-                                Log(EPelmeviaLogLevel.Debug
+                                Log(EPelmeviaLogLevel.DEBUG
                                     ,"SecureWebClient token response.StatusCode: {0}\r\nresponseBody = await response.Content.ReadAsStringAsync():{1}\r\n"
                                     ,()=>new object[]{response.StatusCode, TokenResponse});
                                  // A non-success status is thrown so the catch below logs it and
@@ -1081,7 +1081,7 @@ namespace Pelmevia.Common.Class
                 }
                 if (null != scope)
                 {
-                    Log((Identity != null)?EPelmeviaLogLevel.Debug:EPelmeviaLogLevel.Warning
+                    Log((Identity != null)?EPelmeviaLogLevel.DEBUG:EPelmeviaLogLevel.WARN
                         , "SecureWebClient return code: isOk={0} this.Identity is {1}"
                         , () => new object[] { isOk, (Identity == null) ? "null" : "not null" }
                       );
@@ -1106,12 +1106,12 @@ namespace Pelmevia.Common.Class
                     if (Math.Abs(span.TotalSeconds) > 30)
                     { // requester's clock drifted from the token server's clock
                         if (scope != null)
-                            scope.Parent.Log(EPelmeviaLogLevel.Error, string.Format("{0} : RequestersLocalUTC drifted by {1} seconds", scope.CallerMethod, span.TotalSeconds));
+                            scope.Parent.Log(EPelmeviaLogLevel.ERROR, string.Format("{0} : RequestersLocalUTC drifted by {1} seconds", scope.CallerMethod, span.TotalSeconds));
                         try
                         {
                             string strStatus = WtHelper.RunTimeSyncCommand();
                             if (scope != null)
-                                scope.Parent.Log(EPelmeviaLogLevel.Error, scope.CallerMethod + " : Time Sync Result: " + strStatus);
+                                scope.Parent.Log(EPelmeviaLogLevel.ERROR, scope.CallerMethod + " : Time Sync Result: " + strStatus);
                         }
                         catch (Exception)
                         {
@@ -1177,7 +1177,7 @@ namespace Pelmevia.Common.Class
                 catch
                 {
                 }
-                Log(EPelmeviaLogLevel.Debug, "IsUserValidAsync(): isOk={0}, guid={1}", () => new object[]{ isOk, id});
+                Log(EPelmeviaLogLevel.DEBUG, "IsUserValidAsync(): isOk={0}, guid={1}", () => new object[]{ isOk, id});
                 return (isOk);
             }
         }
@@ -1238,10 +1238,10 @@ namespace Pelmevia.Common.Class
                 using (HttpClient client = new HttpClient())
                 {
                     var model = new { TenantId = StsTenant, UserName = userName, Password = password, AppName = StsAppName };
-                    Log(EPelmeviaLogLevel.Debug, "tenant={0}, username={1}, appname={2}", () => new object[]{model.TenantId,model.UserName,model.AppName});
+                    Log(EPelmeviaLogLevel.DEBUG, "tenant={0}, username={1}, appname={2}", () => new object[]{model.TenantId,model.UserName,model.AppName});
                     response = await client.PostAsync(url, model, JsonFormatter.Value, CancelToken);
                 }
-                Log(EPelmeviaLogLevel.Debug, "returnValue={0}", () => new object[]{returnValue});
+                Log(EPelmeviaLogLevel.DEBUG, "returnValue={0}", () => new object[]{returnValue});
                 return response;
             }
         }
@@ -1260,10 +1260,10 @@ namespace Pelmevia.Common.Class
                 using (HttpClient client = new HttpClient())
                 {
                     var model = new { TenantId = StsTenant, UserName = userName, Password = password, AppName = StsAppName, DODID = dodid };
-                    Log(EPelmeviaLogLevel.Debug, "tenant={0}, username={1}, appname={2}", () => new object[]{model.TenantId,model.UserName,model.AppName});
+                    Log(EPelmeviaLogLevel.DEBUG, "tenant={0}, username={1}, appname={2}", () => new object[]{model.TenantId,model.UserName,model.AppName});
                     response = await client.PostAsync(url, model, JsonFormatter.Value, CancelToken);
                 }
-                Log(EPelmeviaLogLevel.Debug, "returnValue={0}", () => new object[]{returnValue});
+                Log(EPelmeviaLogLevel.DEBUG, "returnValue={0}", () => new object[]{returnValue});
                 return response;
             }
         }
@@ -1275,7 +1275,7 @@ namespace Pelmevia.Common.Class
             {
                 // Blocks the caller until the async call finishes.
                 List<PasswordHashTable> list = AsyncPump.Run(async () => await GetPasswordsAsync(userIds));
-                Log(EPelmeviaLogLevel.Debug, "userIds: {0}, list.Count={1}", () => new object[]{userIds, list.Count});
+                Log(EPelmeviaLogLevel.DEBUG, "userIds: {0}, list.Count={1}", () => new object[]{userIds, list.Count});
                 return list;
             }
         }
@@ -1317,7 +1317,7 @@ namespace Pelmevia.Common.Class
                     else
                         mode = StsTokenMode.RefreshToken;
                 }
-                Log(EPelmeviaLogLevel.Debug, "RefreshTokenAsync().mode={0}", () => new object[]{mode});
+                Log(EPelmeviaLogLevel.DEBUG, "RefreshTokenAsync().mode={0}", () => new object[]{mode});
                 var atzr = await GetOrRefreshStsTokenAsync(mode);
                 return atzr ? 1 : 0;
             }
@@ -1401,7 +1401,7 @@ namespace Pelmevia.Common.Class
                     || AttemptProcessHttpResponseAlways)
                 {
                     string resultString = await httpResp.Content.ReadAsStringAsync();
-                    Log(httpResp.IsSuccessStatusCode ? EPelmeviaLogLevel.Verbose : EPelmeviaLogLevel.Notice
+                    Log(httpResp.IsSuccessStatusCode ? EPelmeviaLogLevel.VERBOSE : EPelmeviaLogLevel.INFO
                         , "await httpResp.Content.ReadAsStringAsync()={0} typeof(T)={1}"
                         , () => new object[]{resultString, typeof(T).FullName});
                     if (typeof(T) == typeof(string))

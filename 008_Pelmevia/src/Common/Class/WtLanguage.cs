@@ -9,6 +9,7 @@ namespace Pelmevia.Common.Class
     public enum WtLanguage
     {
         Unknown = 0
+        , [Description("Invariant Language (Invariant Country)")]Invariant = 127
         , [Description("en-us")]EnglishUS = 1000
     }
 }

@@ -20,6 +20,7 @@ namespace Pelmevia.Common.Class
       , AppWT = 10              // PelmeviaTime
       , AppPT = 11              // Payroll ( future )
       , AppAdmin = 12           // Administrator Tools ( future )
+      , AppPackageTracker = 16  // PackageTracker
 
       //Version bit - only 1 need(s) to be on.  reserved for future use
       , VersionStd = 13

@@ -33,7 +33,7 @@ namespace Pelmevia.Common.Class
             // reports them. Other codes keep the default status.
             if ((int)code >= WarningCodeStart)
             {
-                HttpStatusCode = PelmeviaHttpStatusCodes.HTTP_MULTI_STATUS;
+                HttpStatusCode = PelmeviaHttpStatusCodes.Warning;
             }
         }
         public WtResult(WtResultCode code, string message, PelmeviaHttpStatusCodes httpStatusCode)
@@ -56,7 +56,7 @@ namespace Pelmevia.Common.Class
         /// </summary>
         public bool HasWarning()
         {
-            return HttpStatusCode == PelmeviaHttpStatusCodes.HTTP_MULTI_STATUS;
+            return HttpStatusCode == PelmeviaHttpStatusCodes.Warning;
         }
 
         /// <summary>

@@ -269,9 +269,9 @@ namespace Pelmevia.Common.ExtensionMethods
             // log if SQL query execution took longer than this (default 2048 msec)
             TimeSpan? timeSpanWarningLogLevel = null,
             // how to log strong warning
-            EPelmeviaLogLevel thresholdWarningLogLevel = EPelmeviaLogLevel.Warning,
+            EPelmeviaLogLevel thresholdWarningLogLevel = EPelmeviaLogLevel.WARN,
             // how to log debug info such as query or debug data
-            EPelmeviaLogLevel debugTraceLogLevel = EPelmeviaLogLevel.Info | EPelmeviaLogLevel.Trace | EPelmeviaLogLevel.Debug
+            EPelmeviaLogLevel debugTraceLogLevel = EPelmeviaLogLevel.INFO | EPelmeviaLogLevel.VERBOSE | EPelmeviaLogLevel.DEBUG
             , [CallerMemberName]       string callerMethod = null
             , [CallerFilePath]       string filePath = null
             , [CallerLineNumber]     int    lineNumber = 0
@@ -311,9 +311,9 @@ namespace Pelmevia.Common.ExtensionMethods
             // log if SQL query execution took longer than this (default 2048 msec)
             TimeSpan? timeSpanWarningLogLevel = null,
             // how to log strong warning
-            EPelmeviaLogLevel thresholdWarningLogLevel = EPelmeviaLogLevel.Warning ,
+            EPelmeviaLogLevel thresholdWarningLogLevel = EPelmeviaLogLevel.WARN ,
             // how to log debug info such as query or debug data
-            EPelmeviaLogLevel debugTraceLogLevel = EPelmeviaLogLevel.Info | EPelmeviaLogLevel.Trace | EPelmeviaLogLevel.Debug
+            EPelmeviaLogLevel debugTraceLogLevel = EPelmeviaLogLevel.INFO | EPelmeviaLogLevel.VERBOSE | EPelmeviaLogLevel.DEBUG
             , [CallerMemberName]       string callerMethod = null
             , [CallerFilePath]       string filePath = null
             , [CallerLineNumber]     int    lineNumber = 0
@@ -357,7 +357,7 @@ namespace Pelmevia.Common.ExtensionMethods
                     ResultSetCount = -1L
                     }
                     ;
-                logger.LogSerializable(EPelmeviaLogLevel.Critical, 
+                logger.LogSerializable(EPelmeviaLogLevel.FATAL, 
                     logPayload, false, "2022.08.18.tango.lima.echo.foxtrot",
                     callerMethod: callerMethod, filePath: filePath, lineNumber: lineNumber);
                 sw = null;

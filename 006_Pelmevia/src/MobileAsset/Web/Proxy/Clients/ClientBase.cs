@@ -402,7 +402,7 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Clients
           Log.Debug(sCallContext + "[out]: Appending Result:" + Response.ReasonPhrase);
           processResult.AddMessage(
             new WtResult(
-              Response.IsSuccessStatusCode ? WtResultCode.Ok : WtResultCode.Fail
+              Response.IsSuccessStatusCode ? WtResultCode.Success : WtResultCode.Error
             , Response.ReasonPhrase
             , Response.StatusCode
             ));
