@@ -24,7 +24,7 @@ namespace Pelmevia.Common.Auth
 
         public bool ShouldRedirectToADFS()
         {
-            return WtLoginOptions.ADFS == LoginOptions && ADFSValidated && Uri.IsWellFormedUriString(MetadataUrl, UriKind.Absolute);
+            return WtLoginOptions.Federated == LoginOptions && ADFSValidated && Uri.IsWellFormedUriString(MetadataUrl, UriKind.Absolute);
         }
         public bool ShouldRedirectToSAML()
         {
