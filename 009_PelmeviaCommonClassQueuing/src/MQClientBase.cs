@@ -6,7 +6,6 @@ using System.IO;
 using System.Text;
 
 using Pelmevia.Common.Interface;
-using Pelmevia.Common.Class.Extensions;
 
 using RabbitMQ.Client;
 using RabbitMQ.Client.Events;
@@ -205,7 +204,7 @@ namespace Pelmevia.Common.Class.Queuing
 			// The persistent properties created here are not kept or returned, so they affect no
 			// message published later.
 			IBasicProperties properties = channel.CreateBasicProperties();
-			properties.SetPersistent( true );
+			properties.Persistent = true;
 		}
 
 		#region set by DeclareExchange(string exchangeName, MQClientExchangeType exchangeType)
@@ -307,7 +306,7 @@ namespace Pelmevia.Common.Class.Queuing
 		{
 			ConnectionFactory = new RabbitMQ.Client.ConnectionFactory()
 			{
-				Uri = uri
+				Uri = new Uri(uri)
 			};
 
 			Log( LoggerInformationLogLevel, () => new { uri } );

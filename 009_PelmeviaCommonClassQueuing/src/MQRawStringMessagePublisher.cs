@@ -3,7 +3,6 @@ using System.Net;
 using System.Xml.Serialization;
 
 using Pelmevia.Common.Class;
-using Pelmevia.Common.Class.Extensions;
 
 namespace Pelmevia.Common.Class.Queuing
 {

@@ -27,7 +27,7 @@ namespace Pelmevia.Common.Logging
 
       #region Constructors
 
-      public PelmeviaTraceLogging(PelmeviaLoggingParameters param)
+      protected PelmeviaTraceLogging(PelmeviaLoggingParameters param)
 		{
          // The given parameters become the active ones. They decide the level checks and the file
          // name shown in each message.
