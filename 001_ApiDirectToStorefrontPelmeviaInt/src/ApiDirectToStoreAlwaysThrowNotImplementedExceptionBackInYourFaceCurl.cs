@@ -5,7 +5,7 @@ using System.Security.Policy;
 using System.Threading.Tasks;
 
 using Pelmevia.Common.Class;
-using Pelmevia.Common.Class.CurlLite;
+using static Pelmevia.Common.Class.CurlLite;
 using Pelmevia.Common.Interface;
 
 namespace ApiDirectToStorefront.Pelmevia.Integration

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Pelmevia.Common.Class;
-using Pelmevia.Common.Class.CurlLite;
+using static Pelmevia.Common.Class.CurlLite;
 using Pelmevia.Common.Interface;
 
 using static Pelmevia.Common.ExtensionMethods.GettersExtensionMethods;

@@ -6,7 +6,7 @@ using System.Text;
 using System.Threading.Tasks;
 
 using Pelmevia.Common.Class;
-using Pelmevia.Common.Class.CurlLite;
+using static Pelmevia.Common.Class.CurlLite;
 using Pelmevia.Common.ExtensionMethods;
 
 using static Pelmevia.Common.Class.JsonSerializer;

@@ -1,7 +1,7 @@
 using System.Threading.Tasks;
 using Pelmevia.Common.Class;
 using Pelmevia.Common.Class.CompareLite;
-using Pelmevia.Common.Class.CurlLite;
+using static Pelmevia.Common.Class.CurlLite;
 
 namespace ApiDirectToStorefront.Pelmevia.Integration
 {

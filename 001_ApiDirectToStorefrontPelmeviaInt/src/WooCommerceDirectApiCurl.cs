@@ -85,7 +85,7 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
 			httpClient.DefaultRequestHeaders.Authorization = this._fldAuthenticationHeaderValue;
 		}
 
-		public override async Task<Pelmevia.Common.Class.CurlLite.InvocationResult>
+		public override async Task<global::Pelmevia.Common.Class.CurlLite.InvocationResult>
 			BaseInvokeAsync(
 				string httpVerb,
 				string url,

@@ -11,7 +11,7 @@ using Newtonsoft.Json;
 using Pelmevia.Common.ExtensionMethods;
 using Pelmevia.Common.Interface;
 using Pelmevia.Common.Class;
-using Pelmevia.Common.Class.CurlLite;
+using static Pelmevia.Common.Class.CurlLite;
 using System.Configuration;
 using System.Configuration.Provider;
 

@@ -1,7 +1,7 @@
 using System.Text;
 
 using Pelmevia.Common.Class;
-using Pelmevia.Common.Class.CurlLite;
+using static Pelmevia.Common.Class.CurlLite;
 
 namespace Pelmevia.MobileAsset.DTO
 {
