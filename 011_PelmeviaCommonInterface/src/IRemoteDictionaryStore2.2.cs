@@ -32,13 +32,13 @@ namespace Pelmevia.Common.Interface
 
         /// <summary>
         /// Sets the value only when the key is absent; failures come back in the tuple instead of
-        /// being thrown, along with the filter and script used.
+        /// being thrown, along with the value and key used.
         /// </summary>
-        Task<(Exception ex,
-            Boolean success,
-            String keyFilterUsed,
-            String luaScriptUsed,
-            TimeSpan keyRedisTimeToLive)>
+        Task<(Exception error,
+            Boolean isSuccess,
+            String value,
+            String key,
+            TimeSpan withRequiredKeyTimeToLive)>
         SetStringIfKeyDoesNotExist(String value, IList<Object> forKeyComponents, TimeSpan withRequiredKeyTimeToLive);
 
 

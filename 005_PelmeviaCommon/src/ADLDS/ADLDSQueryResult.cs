@@ -547,7 +547,7 @@ namespace Pelmevia.Common.ADLDS
 				if (value == 0) {
 					return null;
 				}
-				return (value & (int)ADLDSAccountControlFlags.ACCOUNTDISABLE) != 0 || (value & (int)ADLDSAccountControlFlags.LOCKOUT) != 0;
+				return (value & (int)ADLDSAccountControlFlags.ACCOUNT_DISABLE) != 0 || (value & (int)ADLDSAccountControlFlags.LOCKOUT) != 0;
 			}
 		}
 

@@ -680,7 +680,7 @@ namespace Pelmevia.Common.ADLDS
     #endregion
     #region Public static InvariantCultureIgnoreCaseDictionary<List<string>> CreateLdapImportMappingsDictionary(string text)
 
-    public static InvariantCultureIgnoreCaseDictionary<List<string>> CreateLdapImportMappingsDictionary(string text)
+    public static InvariantCultureIgnoreCaseDictionary<List<string>> CreateLdapImportMappingsDictionary(string text = null)
     	{
     			// A short value (40 characters or fewer), or one without "{", is read as a config
     			// key. Its setting is used if present, otherwise the value itself is parsed. An

@@ -552,7 +552,7 @@ namespace Pelmevia.Common.Class {
 					int colIdx = (csvPropertyNameToIndex0Mapping.TryGetValueOrDefaultEx(propDesc.Name, -1 /*DefaultNotFound*/));
 					object fieldValue = ((colIdx >= 0 && colIdx < noOfFieldValues) ? list[colIdx] : null);
 					if (fieldValue != null) {
-						fieldValue = theConverter.ConvertFromUnknownType(inputValue: fieldValue, desiredValueType: propDesc.PropertyType);
+						fieldValue = theConverter.ConvertFromUnknownType(fieldValue, propDesc.PropertyType);
 						// A null conversion result leaves the property at its default.
 						if (fieldValue != null) {
 							propDesc.SetValue(newPoco, fieldValue);

@@ -2,7 +2,7 @@ using Microsoft.Owin.Security;
 using Newtonsoft.Json.Linq;
 using Pelmevia.Common.Class.Classes;
 using Pelmevia.Common.Interface;
-using Pelmevia.Common.Interface.Operations;
+using Pelmevia.Common.Utility;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 using Pelmevia.Common.Interface;
@@ -13,13 +15,13 @@ namespace Pelmevia.Common.Class
     {
         private const string PasswordCharacters = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789!#$%*+-=?@_";
 
-        private RandomNumberGenerator _rng = RandomNumberGenerator.Create();
+        protected RandomNumberGenerator RandomProvider { get; set; } = new RNGCryptoServiceProvider();
 
         public byte[] RandomBytes(int numBytes, bool allowZeroValueBytes)
         {
             var bytes = new byte[numBytes];
-            if (allowZeroValueBytes) _rng.GetBytes(bytes);
-            else _rng.GetNonZeroBytes(bytes);
+            if (allowZeroValueBytes) RandomProvider.GetBytes(bytes);
+            else RandomProvider.GetNonZeroBytes(bytes);
             return bytes;
         }
 
@@ -60,16 +62,36 @@ namespace Pelmevia.Common.Class
             ulong value;
             do
             {
-                _rng.GetBytes(buffer);
+                RandomProvider.GetBytes(buffer);
                 value = BitConverter.ToUInt64(buffer, 0);
             } while (value >= limit);
             return inclusiveMin + (long)(value % range);
         }
 
+        /// <summary>
+        /// SHA-256 of the salt (may be null) followed by the data.
+        /// </summary>
+        public static byte[] ComputeSHA256Hash(byte[] salt, IEnumerable<byte> data)
+        {
+            using (var sha = SHA256.Create())
+            {
+                return sha.ComputeHash((salt ?? new byte[0]).Concat(data ?? new byte[0]).ToArray());
+            }
+        }
+
+        /// <summary>
+        /// SHA-256 of the salt followed by each value, all as text in the given encoding.
+        /// </summary>
+        public static byte[] ComputeSHA256Hash(Encoding encoding, string salt, IEnumerable<string> values)
+        {
+            var text = (salt ?? string.Empty) + string.Concat(values ?? new string[0]);
+            return ComputeSHA256Hash(null, encoding.GetBytes(text));
+        }
+
         public virtual void Dispose()
         {
-            _rng?.Dispose();
-            _rng = null;
+            RandomProvider?.Dispose();
+            RandomProvider = null;
         }
     }
 }

@@ -413,7 +413,7 @@ namespace Pelmevia.Common.Class
                 catch (CryptographicException)
                 {
                     //  This should be the only place where we legacy decrypt
-                    var legacy = new LegacyCryptographer();
+                    var legacy = new EntropyCryptographer();
                     retVal = legacy.Decrypt(encryptedBase64String);
                     System.Diagnostics.Debug.WriteLine("\r\n\r\n\r\n\r\n************************************ Replace legacy value and re-encrypt:\r\n" + encryptedBase64String + "\r\n\r\n");
                 }

@@ -98,7 +98,7 @@ namespace Pelmevia.Common.Class
         /// This converter is shared by every instance and every TValue closed type's static field
         /// alike, so it must not hold per-call state.
         /// </summary>
-        protected static PrimitiveScalarConverter _primeConverter = new PrimitiveScalarConverter(useFaultTolerantConversions: true);
+        protected static PrimitiveScalarConverter _primeConverter = new PrimitiveScalarConverter();
 
         public T? GetNullableScalarValue<T>(string key, params string[] alternateKeys)
             where T : struct

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Net;
 using System.Text;
 
-using Pelmevia.Common.ExtensionMethods.ValueTypeExtensionMethods;
+using static Pelmevia.Common.ExtensionMethods.ValueTypeExtensionMethods;
 using Pelmevia.Common.Utility;
 
 namespace Pelmevia.Common.Class

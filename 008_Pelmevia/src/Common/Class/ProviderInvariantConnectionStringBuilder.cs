@@ -446,7 +446,7 @@ namespace Pelmevia.Common.Class {
         if (assemblyName_etc.Length == 1) assemblyName_etc = new[] { "0", assemblyName_etc[0] };
 
         var assembly_essentialsAPI = new FileInfo(assemblyName_etc[0]).LoadAssembly();
-        theType = assembly_essentialsAPI.GetTypeEx(assemblyName_etc[1], declaredOnly: true, genericArgs: genericArgs);
+        theType = assembly_essentialsAPI.GetTypeEx(assemblyName_etc[1], false, genericArgs);
 
         if (theType != null)
         {

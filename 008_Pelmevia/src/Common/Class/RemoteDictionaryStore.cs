@@ -22,7 +22,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using Pelmevia.Common.ExtensionMethods;
 using System.Threading;
-using Pelmevia.Common.ExtensionMethods.Diagnostics;
 using System.Reflection;
 
 namespace Pelmevia.Common.Class

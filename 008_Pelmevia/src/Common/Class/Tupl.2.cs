@@ -109,6 +109,25 @@ namespace Pelmevia.Common.Class
     }
 
     /// <summary>
+    /// Tuple with seven items.
+    /// </summary>
+    [Serializable]
+    public class Tupl<T1, T2, T3, T4, T5, T6, T7> : Tupl<T1, T2, T3, T4, T5, T6>
+    {
+        public T7 Item7 { get; set; }
+        public T7 C7
+        {
+            get => Item7;
+            set => Item7 = value;
+        }
+
+        public override object[] ToArray()
+        {
+            return new object[] { Item1, Item2, Item3, Item4, Item5, Item6, Item7 };
+        }
+    }
+
+    /// <summary>
     /// 具有8个元素的元组
     /// </summary>
     [Serializable]

@@ -38,7 +38,7 @@ namespace Pelmevia.Common.ExtensionMethods
         /// default value.
         /// </summary>
         public static T ElementAtEx<T>(this IList<T> list,
-            int index0, T defaultValue)
+            int index0, T defaultValue = default)
         {
             var cnt = list != null ? list.Count : 0x0;
             index0 = index0 >= 0
@@ -560,7 +560,7 @@ namespace Pelmevia.Common.ExtensionMethods
         }
 
         public static TValue TryGetValueEx2<TKey, TValue>
-                (this IDictionary<TKey, TValue> dictionary, TKey key1, TKey key2, TValue fallbackValue)
+                (this IDictionary<TKey, TValue> dictionary, TKey key1, TKey key2, TValue fallbackValue = default)
         {
             if (dictionary == null)
                 return fallbackValue;
