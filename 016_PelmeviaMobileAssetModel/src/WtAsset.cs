@@ -44,7 +44,7 @@ namespace Pelmevia.MobileAsset.Model
       /// </summary>
       public bool? IsInventoryAsset()
       {
-         return AssetType?.AssetClassId == (int)WtAssetClass.Inventory;
+         return AssetType?.AssetClassId == (int)Common.WtAssetClassType.InventoryAsset;
       }
 
       /// <summary>
@@ -53,7 +53,7 @@ namespace Pelmevia.MobileAsset.Model
       /// </summary>
       public bool? IsFixedCapitalAsset()
       {
-         return AssetType?.AssetClassId == (int)WtAssetClass.FixedCapital;
+         return AssetType?.AssetClassId == (int)Common.WtAssetClassType.CapitalAsset;
       }
 
       #endregion

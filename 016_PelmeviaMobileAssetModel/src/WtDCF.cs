@@ -5,6 +5,7 @@ using Pelmevia.Common.Interface;
 
 namespace Pelmevia.MobileAsset.Model
 {
+    using Common = global::Pelmevia.Common;
     /// <summary>
     /// Custom field definition. DCFDataType decides how raw values are typed and whether the field
     /// expects text.

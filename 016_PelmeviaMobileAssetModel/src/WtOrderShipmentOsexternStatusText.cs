@@ -1,6 +1,6 @@
 namespace Pelmevia.MobileAsset.Model
 {
-    using Common.Interface;
+    using Pelmevia.Common.Interface;
     using System.ComponentModel.DataAnnotations;
     using System.Xml.Serialization;
 

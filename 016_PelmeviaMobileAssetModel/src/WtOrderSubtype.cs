@@ -1,6 +1,6 @@
 namespace Pelmevia.MobileAsset.Model
 {
-    using Common.Interface;
+    using Pelmevia.Common.Interface;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;

@@ -1,5 +1,5 @@
 using System;
-using ApiDirectToStoreFront;
+using ApiDirectToStorefront;
 using Pelmevia.Common.Class;
 
 namespace Pelmevia.MobileAsset.Model

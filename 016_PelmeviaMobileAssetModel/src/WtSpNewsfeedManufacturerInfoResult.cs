@@ -1,6 +1,6 @@
 using System;
 using Pelmevia.Common.Class;
-using ApiDirectToStoreFront;
+using ApiDirectToStorefront;
 
 namespace Pelmevia.MobileAsset.Model
 {

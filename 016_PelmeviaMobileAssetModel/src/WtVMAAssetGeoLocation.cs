@@ -1,7 +1,7 @@
 namespace Pelmevia.MobileAsset.Model;
 
 using System;
-using Common.Interface;
+using Pelmevia.Common.Interface;
 
 /// <summary>
 /// Where an asset was recorded, as coordinates and as a postal address. Both parts can be absent.

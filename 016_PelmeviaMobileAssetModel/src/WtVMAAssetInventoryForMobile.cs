@@ -1,7 +1,7 @@
 namespace Pelmevia.MobileAsset.Model;
 
 using System;
-using Common.Interface;
+using Pelmevia.Common.Interface;
 
 /// <summary>
 /// Quantity of one asset held at one location and container.

@@ -1,7 +1,7 @@
 namespace Pelmevia.MobileAsset.Model;
 
 using System;
-using Common.Interface;
+using Pelmevia.Common.Interface;
 
 /// <summary>
 /// Picture attached to an asset. It carries the file metadata and no image bytes.

@@ -1,7 +1,7 @@
 namespace Pelmevia.MobileAsset.Model;
 
 using System;
-using Common.Interface;
+using Pelmevia.Common.Interface;
 
 /// <summary>
 /// Time window for an audit. The window's funding and sites are held in the two link classes that

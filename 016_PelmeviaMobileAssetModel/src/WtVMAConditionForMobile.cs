@@ -1,6 +1,6 @@
 namespace Pelmevia.MobileAsset.Model;
 
-using Common.Interface;
+using Pelmevia.Common.Interface;
 /// <summary>
 /// Asset condition entry that is offered as a choice on the device.
 /// </summary>

@@ -1,6 +1,6 @@
 namespace Pelmevia.MobileAsset.Model;
 
-using Common.Interface;
+using Pelmevia.Common.Interface;
 
 /// <summary>
 /// Employee entry. Both SyncStatus and LocationId may be null here.

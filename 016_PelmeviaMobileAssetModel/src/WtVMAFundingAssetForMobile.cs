@@ -2,7 +2,7 @@ namespace Pelmevia.MobileAsset.Model;
 
 using System;
 using System.Xml.Serialization;
-using Common.Interface;
+using Pelmevia.Common.Interface;
 
 /// <summary>
 /// Pairs a funding record with an asset. Id is an alias of FundingId.

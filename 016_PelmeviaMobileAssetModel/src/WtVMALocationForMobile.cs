@@ -1,6 +1,6 @@
 namespace Pelmevia.MobileAsset.Model;
 
-using Common.Interface;
+using Pelmevia.Common.Interface;
 
 /// <summary>
 /// Location within a site, identified by its code and prefix.

@@ -1,6 +1,6 @@
 namespace Pelmevia.MobileAsset.Model;
 
-using Common.Interface;
+using Pelmevia.Common.Interface;
 /// <summary>
 /// Line of a work order for one asset. Requested and complete quantities are both non-nullable.
 /// </summary>

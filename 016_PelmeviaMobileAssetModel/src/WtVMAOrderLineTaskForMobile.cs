@@ -1,7 +1,7 @@
 namespace Pelmevia.MobileAsset.Model;
 
 using System;
-using Common.Interface;
+using Pelmevia.Common.Interface;
 
 /// <summary>
 /// Task that is scheduled against an order line.

@@ -1,6 +1,6 @@
 namespace Pelmevia.MobileAsset.Model;
 
-using Common.Interface;
+using Pelmevia.Common.Interface;
 /// <summary>
 /// Privilege of a role on a form.
 /// </summary>

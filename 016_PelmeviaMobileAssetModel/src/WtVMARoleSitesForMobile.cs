@@ -1,5 +1,5 @@
 namespace Pelmevia.MobileAsset.Model;
-using Common.Interface;
+using Pelmevia.Common.Interface;
 
 /// <summary>
 /// Link row that pairs a role with a site it may access.

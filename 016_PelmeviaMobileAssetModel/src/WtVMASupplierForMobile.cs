@@ -1,7 +1,7 @@
 namespace Pelmevia.MobileAsset.Model;
 
 using System.Xml.Serialization;
-using Common.Interface;
+using Pelmevia.Common.Interface;
 
 /// <summary>
 /// Supplier, exposed through the single-key Id interface.

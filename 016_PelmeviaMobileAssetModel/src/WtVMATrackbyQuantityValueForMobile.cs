@@ -1,7 +1,7 @@
 namespace Pelmevia.MobileAsset.Model;
 
 using System.Xml.Serialization;
-using Common.Interface;
+using Pelmevia.Common.Interface;
 
 /// <summary>
 /// Trackby quantity value. Id is an alias of AssetTransTrackbyId.

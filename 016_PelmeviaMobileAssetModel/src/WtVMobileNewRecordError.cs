@@ -1,6 +1,6 @@
 namespace Pelmevia.MobileAsset.Model;
 
-using Common.Interface;
+using Pelmevia.Common.Interface;
 /// <summary>
 /// Error report for a new record sent from a device. It holds readable names and codes in place of
 /// ids.

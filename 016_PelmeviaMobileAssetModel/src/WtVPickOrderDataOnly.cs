@@ -2,7 +2,7 @@ using System;
 using System.Data.Entity;
 using System.ComponentModel.DataAnnotations.Schema;
 using Pelmevia.Common.Interface;
-using ApiDirectToStoreFront;
+using ApiDirectToStorefront;
 
 namespace Pelmevia.MobileAsset.Model
 {

@@ -2,7 +2,7 @@ namespace Pelmevia.MobileAsset.Model
 {
     using System.Collections.Generic;
     using System.Xml.Serialization;
-    using ApiDirectToStoreFront;
+    using ApiDirectToStorefront;
     using Pelmevia.Common.Interface;
 
     /// <summary>
