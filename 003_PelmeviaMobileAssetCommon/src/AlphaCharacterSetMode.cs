@@ -22,5 +22,14 @@ namespace Pelmevia.MobileAsset.Common
 
         [Description("NUMBER_SERIES_LOWER_THEN_UPPER_CASE")]
         LowerthenUppercase = 4
+        ,
+
+        /// <summary>
+        /// The spellings 015's calculators use for the four modes above.
+        /// </summary>
+        UpperCase = Uppercase,
+        LowerCase = Lowercase,
+        UpperThenLowerCase = UpperthenLowercase,
+        LowerThenUpperCase = LowerthenUppercase
     }
 }

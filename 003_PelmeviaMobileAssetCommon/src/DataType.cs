@@ -16,5 +16,11 @@ namespace Pelmevia.MobileAsset.Common
         Lookup = 9,
         Operator = 10,
         ExtendedText = 11
+        ,
+        /// <summary>
+        /// A model's own (static) property rather than a custom field; 015 GridFilterResultModel
+        /// marks such metadata with it.
+        /// </summary>
+        Static = 0
     }
 }

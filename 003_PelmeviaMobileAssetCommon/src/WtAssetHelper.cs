@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using Pelmevia.Common.Class;
-using Pelmevia.Common.ExtensionMethods.StringBuilderExtensionMethods;
+using static Pelmevia.Common.ExtensionMethods.StringBuilderExtensionMethods;
 
 namespace Pelmevia.MobileAsset.Common
 {

@@ -2,6 +2,7 @@ using System;
 
 namespace Pelmevia.MobileAsset.DTO
 {
+    using Common = global::Pelmevia.Common;
     /// <summary>
     /// The MobileError types add to the base model the id of the uploaded record that failed and
     /// the id it is rematched to.

@@ -20,7 +20,7 @@ namespace Pelmevia.MobileAsset.DTO
 		/// Copies only the date, text and logon. A null source throws NullReferenceException on the
 		/// first read.
 		/// </summary>
-		public static explicit operator NoteInfo(Model.NoteModel v)
+		public static explicit operator NoteInfo(NoteModel v)
 		{
 			NoteInfo n = new NoteInfo();
 			n.NoteDate = v.NoteDate;

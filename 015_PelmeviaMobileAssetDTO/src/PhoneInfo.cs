@@ -44,7 +44,7 @@ namespace Pelmevia.MobileAsset.DTO
         /// <returns>
         /// The result of the conversion.
         /// </returns>
-        public static explicit operator PhoneInfo(MobileAssetMgmtService.PhoneModel v)
+        public static explicit operator PhoneInfo(PhoneModel v)
         {
             // An explicit cast from a null PhoneModel still returns a new PhoneInfo, never null.
             // Its number, extension and type name are all null.

@@ -30,7 +30,7 @@ namespace Pelmevia.MobileAsset.DTO.Transactions
         /// <summary>
         /// The license plate number is required by policy whenever a pallet is saved or converted.
         /// </summary>
-        [ModelDescription(DisplayName = "LPN Tag", Description = "Please do not press submit or send save if you have no value here...you must specify an exactly value!", DisplayOrder = 15, ModelDescriptionNoteId = Common.Enum.ModelDescriptionNoteEnum.POLICY_LICENSE_PLATE_IS_REQUIRED_ON_PALLET_SAVE_OR_CONVERSION)]
+        [ModelDescription(DisplayName = "LPN Tag", Description = "Please do not press submit or send save if you have no value here...you must specify an exactly value!", DisplayOrder = 15, ModelDescriptionNoteId = ModelDescriptionNoteEnum.POLICY_LICENSE_PLATE_IS_REQUIRED_ON_PALLET_SAVE_OR_CONVERSION)]
         public virtual string LicensePlateNumber { get; set; }
     }
 }

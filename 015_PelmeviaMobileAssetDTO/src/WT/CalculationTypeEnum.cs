@@ -14,5 +14,13 @@ namespace Pelmevia.MobileAsset.DTO.WT
         /// This is a calculation type for the building of and/or closing a pay period when overtime should not be calculated.
         /// </summary>
         None = 4
+        ,
+        /// <summary>
+        /// Automatic: the method is chosen when the period is calculated (what an unset
+        /// OvertimeRulesModel.CalculationMethod reads as). RegularHoursOnly: regular hours come
+        /// from the schedule alone (OvertimeRulesModel.ExportRegularHoursOnly).
+        /// </summary>
+        Automatic = 5,
+        RegularHoursOnly = 6
     }
 }

@@ -181,7 +181,7 @@ namespace Pelmevia.MobileAsset.DTO.WorkOrder
             // A null WorkOrderLineItems list gives a count of 0, so nothing is resequenced.
             var workOrderLineItems = this?.WorkOrderLineItems; var lineCounts = workOrderLineItems?.Count ?? 0; for (int i=0; i<lineCounts;i++)
             {
-                var item = workOrderLineItems[i]; item.ResequenceOperationSortSorder(primary: forceResetOperationPerLineItem ? 0 : (i * 100*1000*1000)); 
+                var item = workOrderLineItems[i]; item.ResequenceOperationSortSorder(startingBias: forceResetOperationPerLineItem ? 0 : (i * 100*1000*1000)); 
             }
             return this;
         }
@@ -278,8 +278,8 @@ namespace Pelmevia.MobileAsset.DTO.WorkOrder
 
 
 
-        public static readonly Guid ReservedCurrentApiUserGuid = DTO.WorkOrder.QuickMaintenanceOrderRequestModel.ReservedCurrentApiUserGuid;
-        public static readonly Guid ReservedUnassignedUserGuid = DTO.WorkOrder.QuickMaintenanceOrderRequestModel.ReservedUnassignedUserGuid;
+        public static readonly Guid ReservedCurrentApiUserGuid = DTO.QuickMaintenanceOrderRequestModel.ReservedCurrentApiUserGuid;
+        public static readonly Guid ReservedUnassignedUserGuid = DTO.QuickMaintenanceOrderRequestModel.ReservedUnassignedUserGuid;
 
         /// <summary>
         /// Returns false for every status not listed, including any completed, closed or cancelled

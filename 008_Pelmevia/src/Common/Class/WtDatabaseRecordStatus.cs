@@ -16,5 +16,21 @@ namespace Pelmevia.Common.Class
       , Cancelled = 8
       , Incomplete = 9
       , Disabled = 10
+      /// <summary>
+      /// Statuses 015's work-order and unit-of-measure models use. Deleted and Complete are other
+      /// spellings of Delete and Completed; the rest are statuses of their own, numbered on from 11.
+      /// </summary>
+      , Deleted = Delete
+      , Complete = Completed
+      , ActiveUndefined = 11
+      , New = 12
+      , Updated = 13
+      , Opened = 14
+      , Closed = 15
+      , CloseWorkOrderComplete = 16
+      , CloseWorkOrderIncomplete = 17
+      , Other = 18
+      , Implicit = 19
+      , Explicit = 20
     }
 }

@@ -254,5 +254,16 @@ namespace Pelmevia.Common.Class
         ///     that can be later be changed.
         /// </summary>
         TransSetupNewPurchaseOrderScreen = 2000000000
+        ,
+        /// <summary>
+        /// Check-in and check-out by the responsible party (guardian): C customer, E employee,
+        /// V vendor (supplier); the same codes as CheckInCustomer..CheckOutSupplier.
+        /// </summary>
+        CheckInGuardianC = CheckInCustomer,
+        CheckInGuardianE = CheckInEmployee,
+        CheckInGuardianV = CheckInSupplier,
+        CheckOutGuardianC = CheckOutCustomer,
+        CheckOutGuardianE = CheckOutEmployee,
+        CheckOutGuardianV = CheckOutSupplier
     }
 }

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 
 namespace Pelmevia.MobileAsset.DTO.IC.Order
 {
+    using Common = global::Pelmevia.Common;
     /// <summary>
     /// Typed view of a general order record whose lines carry the from and to locations and
     /// containers of a stock move.

@@ -1,5 +1,6 @@
 namespace Pelmevia.MobileAsset.DTO.IC.Order
 {
+    using Common = global::Pelmevia.Common;
     /// <summary>
     /// Request to set an order to one status; the status is required here, unlike the nullable
     /// status in the other requests.

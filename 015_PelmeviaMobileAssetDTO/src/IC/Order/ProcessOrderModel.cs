@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 namespace Pelmevia.MobileAsset.DTO.IC.Order
 {
+    using Common = global::Pelmevia.Common;
     /// <summary>
     /// Typed view of a general order record for building or taking apart assemblies.
     /// </summary>

@@ -5,6 +5,7 @@ using Pelmevia.Common.Class.Classes;
 
 namespace Pelmevia.MobileAsset.DTO.IC.Order
 {
+    using Common = global::Pelmevia.Common;
     /// <summary>
     /// Typed view of a general order record for a purchase order, plus the state used to work out
     /// its next status.

@@ -7,5 +7,11 @@ namespace Pelmevia.Common.Class.Classes
     {
         Incrementing = 1,
         Decrementing
+        ,
+        /// <summary>
+        /// Names the calculators (015) use for counting up: both are Incrementing.
+        /// </summary>
+        Increment = Incrementing,
+        AscendingAfterNthPrint = Incrementing
     }
 }

@@ -33,5 +33,10 @@ namespace Pelmevia.Common.Class.Classes
         Medium = 3,
         [Obsolete()]
         High = 4
+        ,
+        /// <summary>
+        /// The default priority of 015's work orders: the middle one, the obsolete Medium (3).
+        /// </summary>
+        Normal = Three
     }
 }

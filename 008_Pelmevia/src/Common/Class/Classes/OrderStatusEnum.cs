@@ -54,5 +54,39 @@ namespace Pelmevia.Common.Class.Classes
         ECommerceShipped = 2005, 
         [Description("ORDER_STATUS_DELIVERED")]
         ECommerceDeliveredToBuyer = 3005, 
+
+        /// <summary>
+        /// Names 015's order and work-order models use. EntityModelIsInInvalidState is 0, the value
+        /// of a model whose status was never set; Unknown, Canceled, Completed, ClosedIncomplete
+        /// and ReOpen are other spellings of the values above; the rest are states of their own,
+        /// numbered on from 10.
+        /// </summary>
+        EntityModelIsInInvalidState = 0,
+        Unknown = NoStatus,
+        Canceled = Cancelled,
+        Completed = Complete,
+        ClosedIncomplete = CloseIncomplete,
+        ReOpen = Reopen,
+        New = 10,
+        Started = 11,
+        Initialization = 12,
+        OpenWorkOrder = 13,
+        PartiallyAssigned = 14,
+        InQueue = 15,
+        Uncompleted = 16,
+        Print = 17,
+        PartiallyShipped = 18,
+        PartiallyReceived = 19,
+        FullyReceived = 20,
+        ForcedClose = 21,
+        ManualClose = 22,
+        IsNew = 23,
+        IsReceive = 24,
+        IsOffline = 25,
+        IsComplete = 26,
+        IsWorked = 27,
+        IsPartiallyWorked = 28,
+        IsParts = 29,
+        IsReject = 30,
     }
 }

@@ -113,5 +113,40 @@ namespace Pelmevia.Common.Class.Classes
         /// </summary>
         [System.ComponentModel.Description("ORDER_STATUS_REASON_SHIP_PROVIDER_SYNC_FAILED")]
         ShippingProviderRejected = 900, 
+
+        /// <summary>
+        /// Names 015's order models use. None is NoReason and NotSet is Inherit (0, the reason of
+        /// a row none was given to); the rest are reasons of their own, numbered on from 1000.
+        /// </summary>
+        None = NoReason,
+        NotSet = Inherit,
+        Normal = 1000,
+        Open = 1001,
+        RequestedFromClient = 1002,
+        Reprinted = 1003,
+        Cancelled = 1004,
+        ManualClose = 1005,
+        ForcedClose = 1006,
+        Transferred = 1007,
+        PartiallyShipped = 1008,
+        FullyShipped = 1009,
+        PartiallyReceived = 1010,
+        FullyReceived = 1011,
+        Partial_NoLine = 1012,
+        Partial_OneLinePartial = 1013,
+        Partial_OneLineOver = 1014,
+        OneLineCompleted_Partial = 1015,
+        OneLineCompleted_NotPartial = 1016,
+        OneLineCompleted_Over = 1017,
+        OneLineCompleted_Unable = 1018,
+        OneLineCompleted_NotDone = 1019,
+        OneLineCompleted_NotRequired = 1020,
+        OneLineCompleted_CompleteCorrection = 1021,
+        Service_Received = 1022,
+        Service_Partial = 1023,
+        Service_Over = 1024,
+        Service_Completed = 1025,
+        Service_LineCompleted = 1026,
+        Service_NotCompleted = 1027,
     }
 }

@@ -27,5 +27,16 @@ namespace Pelmevia.Common.Class.Classes
         /// MaintenanceOrder 10 plus 1000 gives 1010.
         /// </summary>
         MaintenanceOrderTemplate = (MaintenanceOrder + SchedulingTemplateOrderTypeIdMinOffset)
+        ,
+        /// <summary>
+        /// Names 015's order models use: Purchase, Process and PPS (pick, pack and ship) are the
+        /// order types above; Normal, Service and Breakdown are workflow types of their own.
+        /// </summary>
+        Purchase = PurchaseOrder,
+        Process = ProcessOrder,
+        PPS = PickPackShipOrder,
+        Normal = 11,
+        Service = 12,
+        Breakdown = 13
     }
 }

@@ -22,5 +22,17 @@ namespace Pelmevia.Common.Class.Classes
         Delete = 7,
         [System.ComponentModel.Description("ORDER_STATUS_PO_ACTION_CANCEL_CUSTOMER")]
         CancelCustomer = 8,
+
+        /// <summary>
+        /// Actions 015's PurchaseOrderModel takes. Unknown (-1) is no action at all, apart from
+        /// NoAction (0, the default).
+        /// </summary>
+        Unknown = -1,
+        Print = 9,
+        Reprint = 10,
+        Receive = 11,
+        AutoCancel = 12,
+        Close = 13,
+        Finalise = 14,
     }
 }

@@ -13,5 +13,11 @@ namespace Pelmevia.Common.Class.Classes
         [Description("NUMBER_SERIES_SERIALIZED_ALPHA")]SerializedAlpha,
         [Description("NUMBER_SERIES_STATIC")]Static,
         [Description("NUMBER_SERIES_DATE")]Date,
+        /// <summary>
+        /// The names 015's DynamicStringBuilderModel uses for the three kinds above.
+        /// </summary>
+        Number = SerializedNumber,
+        Alphabet = SerializedAlpha,
+        StaticString = Static,
     }
 }

@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+using Kendo.DynamicLinq;
+using Pelmevia.Common.Class;
+using Pelmevia.MobileAsset.DTO;
+using Pelmevia.MobileAsset.DTO.WorkOrder;
+using Xunit;
+
+namespace Pelmevia.Tests
+{
+    public class Part015Tests
+    {
+        [Fact]
+        public void OnDateFilter_IsAppendedWithTheDateOnly_AndSkippedForTheMaxValueYear()
+        {
+            var list = new List<Filter>();
+            list.AppendOnDateOrNotOnDateFilter("DueDate", true, new DateTime(2024, 3, 5, 17, 45, 0))
+                .AppendOnDateOrNotOnDateFilter("DueDate", false, DateTime.MaxValue);
+
+            var f = Assert.Single(list);
+            Assert.Equal("DueDate", f.Field);
+            Assert.Equal("on date", f.Operator);
+            Assert.Equal(new DateTime(2024, 3, 5).ToString("o"), f.Value);
+            Assert.Null(((List<Filter>)null).AppendOnDateOrNotOnDateFilter("DueDate", false, DateTime.Today));
+        }
+
+        [Fact]
+        public void AlphabetCalculator_CountsInLetters_AndCarriesIntoASecondLetter()
+        {
+            var upper = new AlphabetCalculatorModel();
+            Assert.Equal("A", upper.GetContentGenerated(0));
+            Assert.Equal("Z", upper.GetContentGenerated(25));
+            Assert.Equal("AA", upper.GetContentGenerated(26));
+            Assert.Equal("AA", upper.NextSeed);
+
+            var lower = new AlphabetCalculatorModel { CharacterSet = "Lower case", Step = 2 };
+            Assert.Equal("e", lower.GetContentGenerated(2));
+        }
+
+        [Fact]
+        public void WorkOrderStatus_FoldsClosedAndNewStatuses_AndADeletedOrderStaysDeleted()
+        {
+            var order = new WorkOrderSaveRequestModel();
+            order.WtDatabaseRecordStatus = WtDatabaseRecordStatus.Closed;
+            Assert.Equal(WtDatabaseRecordStatus.CloseWorkOrderIncomplete, order.WtDatabaseRecordStatus);
+            order.WtDatabaseRecordStatus = WtDatabaseRecordStatus.New;
+            Assert.Equal(WtDatabaseRecordStatus.Opened, order.WtDatabaseRecordStatus);
+
+            Assert.Equal(WtDatabaseRecordStatus.Deleted, order.MarkWorkOrderAsDeleted().ReOpenWorkOrder().WtDatabaseRecordStatus);
+        }
+    }
+}
