@@ -9,7 +9,7 @@ using static Pelmevia.Common.Class.CurlLite;
 namespace ApiDirectToStorefront.Pelmevia.Integration
 {
 
-    public class Api2CartThirdPartyInterfaceCurl : ApiDirectToStorefrontBaseClassCurl, ICurlKeyApiVersion
+    public class Api2CartThirdPartyInterfaceCurl : ApiDirectToStoreAlwaysThrowNotImplementedExceptionBackInYourFaceCurl, ICurlKeyApiVersion
     {
         public static bool IsBuiltInDemoStore(string url)
         {
@@ -549,6 +549,14 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
                 }
             }
             return v1;
+        }
+
+        /// <summary>
+        /// The quantity update of every storefront client, done here by Api2cartProductUpdateAsync.
+        /// </summary>
+        public override Task<InvocationResult<InvariantCultureIgnoreCaseDictionary>> ProductUpdateQuantityAsync(decimal? setQuantityTo, string forNativeProductId, string andNativeVariantId, string andNewSKU = null, string andNewBarcodeItemNumber = null, string andNewNameValue = null, string andAlsoChangeNewVariantNameTo = null, string andNewWhatEverValue = null, string andNewWhatEverValue2 = null)
+        {
+            return Api2cartProductUpdateAsync(forNativeProductId, setQuantityTo, andNewBarcodeItemNumber);
         }
 
         public virtual async Task<(InvocationResult<List<DataModelWebhookEnumeratedInfo>>, List<string>, int)> Api2cartWebhookDeleteAllFromStoreKeyAsync(string storeKey = null)

@@ -61,7 +61,7 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
             throw await NewNotImplementedExceptionAsync();
         }
 
-        public override async Task<InvocationResult<List<InvariantCultureIgnoreCaseDictionary>>> ProductsFindAndEnumerateByIdAsync(string productVendor, string productTitleDescription, Func<(string vendor, long? id, string sku, string title, InvariantCultureIgnoreCaseDictionary variant), bool> productFoundCallback)
+        public override async Task<InvocationResult<List<InvariantCultureIgnoreCaseDictionary>>> ProductsFindAndEnumerateByIdAsync(string productVendor, string productTitleDescription, Func<(string shortIdNativeForm, long? id64BitForm, string productWrapperName, string productTitleDescription, InvariantCultureIgnoreCaseDictionary productStateDictionary), bool> productFoundCallback)
         {
             throw await NewNotImplementedExceptionAsync();
         }

@@ -179,7 +179,7 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
         public override async Task<InvocationResult<List<InvariantCultureIgnoreCaseDictionary>>> ProductsFindAndEnumerateByIdAsync(
             string productVendor
             , string productTitleDescription
-            , Func<(string ThisProductId, long? ThisVariantId, string ThisSKU, string ThisHas___BigCommerceCalled___UPCorEAN, InvariantCultureIgnoreCaseDictionary ThisResult), bool> productFoundCallback
+            , Func<(string shortIdNativeForm, long? id64BitForm, string productWrapperName, string productTitleDescription, InvariantCultureIgnoreCaseDictionary productStateDictionary), bool> productFoundCallback
             )
         {
             throw await NewNotImplementedExceptionAsync();

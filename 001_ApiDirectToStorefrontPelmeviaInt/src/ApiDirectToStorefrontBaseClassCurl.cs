@@ -446,7 +446,7 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
                 {
                 returnValue = new ApiDirectToStorefrontAmazonSPApiSellingPartnersApiCurl();
                 }
-            else if (cartId.ContainsAnySubstringEx(StringComparison.InvariantCultureIgnoreCase, "AmazonSP", "AmazonSpApi"))
+            else if (cartId.ContainsAnySubstringEx(StringComparison.InvariantCultureIgnoreCase, "Walmart"))
                 {
                 returnValue = new ApiDirectToStorefrontWalmartMarketPlaceCurl();
                 returnValue.AuthenticateOrDie();

@@ -198,7 +198,7 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
 
         public override async Task<InvocationResult<List<InvariantCultureIgnoreCaseDictionary>>> ProductsFindAndEnumerateByIdAsync(
                                                       string productVendor /*currently unused*/,
-                                                      string productTitleDescription/*currently unused*/, Func<(string productId, long? inventoryId, string sku , string barcode, InvariantCultureIgnoreCaseDictionary product), bool> productFoundCallback)
+                                                      string productTitleDescription/*currently unused*/, Func<(string shortIdNativeForm, long? id64BitForm, string productWrapperName, string productTitleDescription, InvariantCultureIgnoreCaseDictionary productStateDictionary), bool> productFoundCallback)
         {
               throw (await NewNotImplementedExceptionAsync(null));
         }           // ProductsFindAndEnumerateByIdAsync

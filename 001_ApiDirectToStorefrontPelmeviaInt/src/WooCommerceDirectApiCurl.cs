@@ -58,6 +58,12 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
 			return headers;
 		}
 
+		// Pages are asked for by number here, not followed through paging header links.
+		public override string[] GetPagingApiHeaderLinkKeyNames()
+		{
+			throw new NotImplementedException(GetType().FullName + ".GetPagingApiHeaderLinkKeyNames()");
+		}
+
 		/// <summary>
 		/// The Basic header is built once and cached; setting the key or the secret clears the
 		/// cache so the next request rebuilds it. Example: key "ck" and secret "cs" give Base64 of
@@ -235,7 +241,7 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
 			ProductsFindAndEnumerateByIdAsync(
 				string productVendor,
 				string productTitleDescription,
-				Func<(string id_string, long? id_long, string pageTitle, string contentSubTitle, InvariantCultureIgnoreCaseDictionary item), bool> productFoundCallback
+				Func<(string shortIdNativeForm, long? id64BitForm, string productWrapperName, string productTitleDescription, InvariantCultureIgnoreCaseDictionary productStateDictionary), bool> productFoundCallback
 				)
 		{
 			var ret = new InvocationResult<List<InvariantCultureIgnoreCaseDictionary>>();

@@ -256,7 +256,7 @@ namespace Pelmevia.Common.ExtensionMethods
 
 
         public static string FallbackIfNullEmptyWhitespacesStringEx(this string str,
-                                                                    string fallback) {
+                                                                    string fallback = null) {
             if (string.IsNullOrWhiteSpace(str)) {
                 return fallback;
             }

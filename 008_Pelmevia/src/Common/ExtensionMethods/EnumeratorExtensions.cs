@@ -560,7 +560,7 @@ namespace Pelmevia.Common.ExtensionMethods
         }
 
         public static TValue TryGetValueEx2<TKey, TValue>
-                (this IDictionary<TKey, TValue> dictionary, TKey key1, TKey key2, TValue fallbackValue)
+                (this IDictionary<TKey, TValue> dictionary, TKey key1, TKey key2 = default(TKey), TValue fallbackValue = default(TValue))
         {
             if (dictionary == null)
                 return fallbackValue;
