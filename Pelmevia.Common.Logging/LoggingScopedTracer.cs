@@ -20,7 +20,7 @@ namespace Pelmevia.Common.Logging
         {
             _isUnconditionalScope = isUnconditionalScope;
             Parent = parent;
-            Parent?.LogSerializable(EPelmeviaLogLevel.Debug, new { scope = "[>>start]", source = sourceCodeInfo?.ToString() }, _isUnconditionalScope);
+            Parent?.LogSerializable(EPelmeviaLogLevel.DEBUG, new { scope = "[>>start]", source = sourceCodeInfo?.ToString() }, _isUnconditionalScope);
         }
 
         public bool? SuccessfulCompletion { get; set; }
@@ -40,7 +40,7 @@ namespace Pelmevia.Common.Logging
 
         public ILoggingScopedTracer MarkSpot(string message = null, [CallerMemberName] string callerMethod = null, [CallerFilePath] string filePath = null, [CallerLineNumber] int lineNumber = 0)
         {
-            Parent?.LogSerializable(EPelmeviaLogLevel.Debug, new { scope = "[mark]", message, _stopwatch.Elapsed }, _isUnconditionalScope, CallerMethod, callerMethod, filePath, lineNumber);
+            Parent?.LogSerializable(EPelmeviaLogLevel.DEBUG, new { scope = "[mark]", message, _stopwatch.Elapsed }, _isUnconditionalScope, CallerMethod, callerMethod, filePath, lineNumber);
             return this;
         }
 
@@ -49,7 +49,7 @@ namespace Pelmevia.Common.Logging
             if (_isDisposed) return;
             _isDisposed = true;
             _stopwatch.Stop();
-            Parent?.LogSerializable(EPelmeviaLogLevel.Debug, new { scope = "[>>>>end]", _stopwatch.Elapsed, SuccessfulCompletion, OperationContext }, _isUnconditionalScope, null, CallerMethod, FilePath, LineNumber);
+            Parent?.LogSerializable(EPelmeviaLogLevel.DEBUG, new { scope = "[>>>>end]", _stopwatch.Elapsed, SuccessfulCompletion, OperationContext }, _isUnconditionalScope, null, CallerMethod, FilePath, LineNumber);
         }
     }
 }

@@ -5,7 +5,7 @@ namespace Pelmevia.Common.Class.Queuing
 {
     public class MQClientPublisher<TMQDefaultSecurityInfo, TDatagram> : MQDictionaryMessagePublisher
         where TMQDefaultSecurityInfo : MQDefaultSecurityInfo
-        where TDatagram : class, new()
+        where TDatagram : class
     {
         public virtual string Publish(TDatagram messageData, string tenantNameOrRoutingSuffix)
         {
@@ -22,6 +22,20 @@ namespace Pelmevia.Common.Class.Queuing
             }
             // If no map results, nothing is published.
             return "";
+        }
+
+        /// <summary>
+        /// Added (called by MQRawStringMessagePublisher.Publish): enqueues messageData (a dictionary as is,
+        /// anything else under the key "Message") with the routing key, then hands the new message's id to
+        /// publishedCallback; it is not called when the web API refused the message.
+        /// </summary>
+        public virtual void PublishMessage(string publisherMachine, TDatagram messageData, string routingKey, System.Action<string, long> publishedCallback)
+        {
+            var payload = new OrdinalIgnoreCaseDictionary();
+            if (messageData is IDictionary<string, object> d) foreach (var kv in d) payload[kv.Key] = kv.Value;
+            else payload["Message"] = messageData;
+            var response = Publish(new EnqueueRequestModel { MsgQueueName = QueueName, PublisherMachine = publisherMachine, RoutingKey = routingKey, PayloadEnvelop = new MQPublisherEnvelop<OrdinalIgnoreCaseDictionary> { Payload = payload } }, true);
+            if (response.MsgQueueIdentityId > 0) publishedCallback?.Invoke(response.MsgQueueIdentityId.ToString(), response.MsgQueueIdentityId);
         }
     }
 }

@@ -7,7 +7,7 @@ using Pelmevia.Common.Class;
 namespace Pelmevia.Common.Class.Queuing
 {
 	public class MQRawStringMessagePublisher
-		: MQClientPublisher<string, string>
+		: MQClientPublisher<MQDefaultSecurityInfo, string>
 	{
 		public MQRawStringMessagePublisher()
 		{

@@ -471,7 +471,7 @@ namespace Pelmevia.Common.Email
                 ;
             else if (Logger.IsLoggingInfo()) //*** FYI: Loggin messages, do not affect the SMTP logic on the send so do not affect real SMTP logic,  // have not run those by any advanced app unit test despite it being written
             {
-                Logger.LogSerializable(EPelmeviaLogLevel.Info, new { message.Host, message.Port, SendMailOptionFlags = message.SendMailOptionFlags.ToString(), SSL = message.SendMailOptionFlags.HasFlag(SendMailOptions.SSL), message.User, emailPasswordEnrypted /*true password here would be a big security issue*/, message.Subject, Attachments= message.Attachments.CountEx() }, false, "20201.04.19.xray.tango.romeo.alpha");
+                Logger.LogSerializable(EPelmeviaLogLevel.Info, new { message.Host, message.Port, SendMailOptionFlags = message.SendMailOptionFlags.ToString(), SSL = message.SendMailOptionFlags.HasFlag(SendMailOptions.EnableSsl), message.User, emailPasswordEnrypted /*true password here would be a big security issue*/, message.Subject, Attachments= message.Attachments.CountEx() }, false, "20201.04.19.xray.tango.romeo.alpha");
             }
             else
             {
@@ -499,7 +499,7 @@ namespace Pelmevia.Common.Email
 
             // The SSL flag selects ConnectSSLAuto. Without the flag, the library's default connect
             // type is kept.
-            if (message.SendMailOptionFlags.HasFlag(SendMailOptions.SSL))
+            if (message.SendMailOptionFlags.HasFlag(SendMailOptions.EnableSsl))
             {
                 smtpServer.ConnectType = SmtpConnectType.ConnectSSLAuto;
             }
@@ -545,7 +545,7 @@ namespace Pelmevia.Common.Email
                             smtpMessageAggregateBatch.Add(smtpMail);
                         }
                         
-                        if (message_i.SendMailOptionFlags.HasFlag(SendMailOptions.ReceiptNotification))
+                        if (message_i.SendMailOptionFlags.HasFlag(SendMailOptions.ReadReceipt))
                         {
                             smtpMail.ReadReceipt = true;
                             // A read receipt also asks for delivery notices on failure and delay.
@@ -576,12 +576,12 @@ namespace Pelmevia.Common.Email
                             }
                         }
 
-                        if (!message_i.SendMailOptionFlags.HasFlag(SendMailOptions.SendRawDataOnly))
+                        if (!message_i.SendMailOptionFlags.HasFlag(SendMailOptions.SendRawMail))
                         {
                             // Outside raw-data mode, this clears the attachment list, so only the
                             // file attachments added below end up on the mail.
                             smtpMail.ClearAttachments();
-                            if (message_i.SendMailOptionFlags.HasFlag(SendMailOptions.AttachmentLoadAsBytes))
+                            if (message_i.SendMailOptionFlags.HasFlag(SendMailOptions.ReadAttachmentsPriorToSend))
                             {
                                 foreach (var fi in message_i.Attachments)
                                 {
@@ -591,7 +591,7 @@ namespace Pelmevia.Common.Email
                                     // file.
                                     var bytes = File.ReadAllBytes(fi.FullName);
                                     smtpMail.AddAttachment(fi.Name, bytes);
-                                    if (message_i.SendMailOptionFlags.HasFlag(SendMailOptions.AttchmentDelOnOkClose))
+                                    if (message_i.SendMailOptionFlags.HasFlag(SendMailOptions.AutoDeleteAttachmentFiles))
                                     {
                                         //clean up unless the developer messes up the logic.
                                         try
@@ -631,7 +631,7 @@ namespace Pelmevia.Common.Email
                                 ;
                             }
 
-                            else if (message_i.SendMailOptionFlags.HasFlag(SendMailOptions.IsHTML))
+                            else if (message_i.SendMailOptionFlags.HasFlag(SendMailOptions.BodyHtml))
                                 smtpMail.HtmlBody = (message_i.Body ?? String.Empty).ToString();
                             else
                                 smtpMail.TextBody = (message_i.Body ?? String.Empty).ToString();
@@ -653,7 +653,7 @@ namespace Pelmevia.Common.Email
                         {
                             client.SendMailToQueue(smtpServer, smtpMail);
                         }
-                        else if (message_i.SendMailOptionFlags.HasFlag(SendMailOptions.SendRawDataOnly))
+                        else if (message_i.SendMailOptionFlags.HasFlag(SendMailOptions.SendRawMail))
                         {
                             var bytesToSend = (byte[])null;
                             // In raw mode, the data comes from the first attachment, or else from
@@ -674,7 +674,7 @@ namespace Pelmevia.Common.Email
 
                             client.SendRawMail(smtpServer, bytesToSend, smtpMail.From, smtpMail.Recipients);
                         }
-                        else if (message_i.SendMailOptionFlags.HasFlag(SendMailOptions.VerifyRecipients))
+                        else if (message_i.SendMailOptionFlags.HasFlag(SendMailOptions.SendToNone))
                         {
                             // TestRecipients checks the addresses with the server and does not
                             // deliver the message.

@@ -188,7 +188,7 @@ namespace Pelmevia.Common.Email
             // A null or blank body becomes "<html></html>", and HTML mode is always switched on.
             fb = fb.FallbackIfNullEmptyWhitespacesStringEx("<html></html>");
             this.Body = fb;
-            this.SendMailOptionFlags |= Pelmevia.Common.Interface.SendMailOptions.EnableHtml;
+            this.SendMailOptionFlags |= Pelmevia.Common.Interface.SendMailOptions.BodyHtml;
             return this;
         }
 

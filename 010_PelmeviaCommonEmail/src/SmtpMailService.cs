@@ -27,7 +27,7 @@ namespace Pelmevia.Common.Email
                 var sn = new System.Net.Mail.SmtpClient()
                 {
                     Credentials = new System.Net.NetworkCredential(message.User, pp),
-                    EnableSsl = ((message.SendMailOptionFlags & Pelmevia.Common.Interface.SendMailOptions.RequireSecureSocketLayer) == Pelmevia.Common.Interface.SendMailOptions.RequireSecureSocketLayer),
+                    EnableSsl = ((message.SendMailOptionFlags & Pelmevia.Common.Interface.SendMailOptions.EnableSsl) == Pelmevia.Common.Interface.SendMailOptions.EnableSsl),
                     Host = message.Host,
                     Port = message.Port,
                 };
@@ -37,7 +37,7 @@ namespace Pelmevia.Common.Email
                 System.Net.Mail.MailMessage mm = new System.Net.Mail.MailMessage()
 				{
 					Body = message.Body as string,
-					IsBodyHtml = message.SendMailOptionFlags.HasFlag(Pelmevia.Common.Interface.SendMailOptions.EnableHtml),
+					IsBodyHtml = message.SendMailOptionFlags.HasFlag(Pelmevia.Common.Interface.SendMailOptions.BodyHtml),
 					Subject = message.Subject,
 					From = new System.Net.Mail.MailAddress(message.FromAddress),
 					Sender = new System.Net.Mail.MailAddress(message.SenderAddress.EvalIfNullOrEmpty(() => message.FromAddress)),

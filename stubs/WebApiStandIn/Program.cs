@@ -99,10 +99,12 @@ namespace WebApiStandIn
                 return new JObject { ["Posts"] = JObject.FromObject(Posts), ["AttachmentsByTag"] = JObject.FromObject(AttachmentsByTag), ["Queues"] = JObject.FromObject(Queues) };
             if (isPost && path.Equals("/token", StringComparison.OrdinalIgnoreCase))
                 return GoogleToken(body, ref status);
+            if (isPost && path.Equals("/sts/token", StringComparison.OrdinalIgnoreCase))
+                return StsToken(body, ref status);
             if (request.HttpMethod == "GET" && path.StartsWith("/admin/directory/", StringComparison.OrdinalIgnoreCase))
                 return GoogleDirectory(request, ref status);
 
-            if (request.Headers["Authorization"] != "Bearer " + _token)
+            if (!IsAuthorized(request.Headers["Authorization"]))
             {
                 status = 401;
                 var denied = Envelope(null, "invalid or missing bearer token");
@@ -241,10 +243,39 @@ namespace WebApiStandIn
         }
 
         // Google's token endpoint: a service account posts grant_type=…jwt-bearer&assertion=<JWT signed with its key>.
+        // A Bearer value is the --token itself, or (from 009's SecureWebClient) the Base64 of the signed-in
+        // claims "&Token=…&UserId=…", holding the token that /sts/token gave out.
+        static bool IsAuthorized(string header)
+        {
+            if (header == "Bearer " + _token)
+                return true;
+            try { return header != null && header.StartsWith("Bearer ") && Encoding.UTF8.GetString(Convert.FromBase64String(header.Substring(7))).Split('&').Contains("Token=" + _token); }
+            catch (FormatException) { return false; }
+        }
+
+        static Dictionary<string, string> ParseForm(string body) => body.Split('&').Select(p => p.Split(new[] { '=' }, 2))
+            .ToDictionary(p => Uri.UnescapeDataString(p[0]), p => p.Length > 1 ? Uri.UnescapeDataString(p[1].Replace('+', ' ')) : "");
+
+        // The sign-in service of 009's SecureWebClient (AuthenticationServerUrl=http://127.0.0.1:<port>/sts/): a
+        // password grant whose password is the --token value gets that token, with the user's name as its id.
+        static JToken StsToken(string body, ref int status)
+        {
+            var form = ParseForm(body);
+            if (!form.TryGetValue("grant_type", out var grant) || grant != "password" || !form.TryGetValue("password", out var password) || password != _token)
+            {
+                status = 400;
+                return new JObject { ["error"] = "invalid_grant", ["error_description"] = "The user name or password is incorrect." };
+            }
+            return new JObject
+            {
+                ["access_token"] = _token, ["token_type"] = "bearer", ["expires_in"] = 3600, ["user_id"] = form["username"],
+                ["user_name"] = form["username"], [".issued"] = DateTime.UtcNow.ToString("R"), [".expires"] = DateTime.UtcNow.AddHours(1).ToString("R"),
+            };
+        }
+
         static JToken GoogleToken(string body, ref int status)
         {
-            var form = body.Split('&').Select(p => p.Split(new[] { '=' }, 2))
-                .ToDictionary(p => Uri.UnescapeDataString(p[0]), p => p.Length > 1 ? Uri.UnescapeDataString(p[1].Replace('+', ' ')) : "");
+            var form = ParseForm(body);
             var parts = (form.TryGetValue("assertion", out var jwt) ? jwt : "").Split('.');
             string error = _googleCertFile == null ? "no --google-cert given to check assertions with"
                 : parts.Length != 3 ? "assertion is not a JWT" : null;
