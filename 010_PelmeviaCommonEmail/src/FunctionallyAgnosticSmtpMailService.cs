@@ -399,7 +399,7 @@ namespace Pelmevia.Common.Email
             catch (EASendMail.SmtpServerException ex)
             {
                 // Uses the message password for masking, so a null message fails here.
-                ex = CloneExceptionForLogging(ex, message.Password);
+                lastException = ex = CloneExceptionForLogging(ex, message.Password);
 
                 if (ex != null)
                 {

@@ -283,7 +283,7 @@ namespace Pelmevia.Common.Email
                         var y = subEmailList[i];
                         var idxs = subEmailList[i].FindCharacterIndexPositionsEx('@', '\0');
                         // Same rule as AddAddresses: exactly one '@', not at either end.
-                        if ((idxs.Length != 1) || !idxs[0].IsBetween(1, y.Length - 1))
+                        if ((idxs.Length != 1) || !idxs[0].IsBetween(1, y.Length - 2))
                         {
                             // The callback receives the whole source entry, not the rejected
                             // token, and may fire several times for one entry.
