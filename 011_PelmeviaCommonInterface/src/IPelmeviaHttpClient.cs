@@ -19,7 +19,7 @@ namespace Pelmevia.Common.Interface
 
         Task<HttpResponseMessage>GetAsync(string functionUrl);
 
-        Task<HttpResponseMessage> PostAsync(string functionUrl, Object model);
+        Task<HttpResponseMessage> PostAsync(string functionUrl, Object model = null);
 
         Task<HttpResponseMessage> PutAsync(string functionUrl, Object model);
 

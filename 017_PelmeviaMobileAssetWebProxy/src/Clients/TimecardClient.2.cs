@@ -1,9 +1,9 @@
 namespace Pelmevia.MobileAsset.Web.Proxy.Clients
 {
 	using Common;
-	using Common.Class;
-	using Common.Interface;
-	using Common.Logging;
+	using Pelmevia.Common.Class;
+	using Pelmevia.Common.Interface;
+	using Pelmevia.Common.Logging;
 	using Microsoft.Threading;
 	using System;
 	using System.Net.Http;

@@ -2,7 +2,7 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Clients
 {
 	using Builder;
 	using Common;
-	using Common.Class;
+	using Pelmevia.Common.Class;
 	using Interfaces;
 	using Pelmevia.MobileAsset.DTO;
 	using Pelmevia.MobileAsset.DTO.WT;

@@ -18,7 +18,7 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Clients
     using Pelmevia.Common.Email;
     
     
-    public partial class TransactionsClient : Pelmevia.MobileAsset.Web.Proxy.ClientExtensions, Pelmevia.MobileAsset.Web.Proxy.Interfaces.ITransactionsClient
+    public partial class TransactionsClient : Pelmevia.MobileAsset.Web.Proxy.Clients.ClientExtensions, Pelmevia.MobileAsset.Web.Proxy.Interfaces.ITransactionsClient
     {
         
         /// <summary>

@@ -16,7 +16,7 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Clients
     using Pelmevia.MobileAsset.Web.Proxy.Interfaces;
     using Pelmevia.WebApi.Clients;
 
-    public partial class TransactionsClient : Pelmevia.WebApi.Clients.ClientExtensions, Pelmevia.MobileAsset.Web.Proxy.Interfaces.ITransactionsClient
+    public partial class TransactionsClient : ClientExtensions, Pelmevia.MobileAsset.Web.Proxy.Interfaces.ITransactionsClient
     {
         /// <summary>
         /// Each In overload adjusts the date fields of one request type in place and returns the

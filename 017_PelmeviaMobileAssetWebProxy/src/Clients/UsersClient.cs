@@ -1,5 +1,6 @@
 namespace Pelmevia.MobileAsset.Web.Proxy.Clients
 {
+	using Common = global::Pelmevia.Common;
 	using System;
 	using System.Net.Http;
 	using System.Linq;

@@ -2,6 +2,7 @@ using System.Linq;
 
 namespace Pelmevia.MobileAsset.Web.Proxy.Clients 
 {
+    using Common = global::Pelmevia.Common;
     
     /// <summary>
     /// Every endpoint has an async decoded form, a generic "As" form, a raw form and a blocking

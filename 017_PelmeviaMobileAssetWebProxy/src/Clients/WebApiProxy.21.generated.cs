@@ -35,7 +35,7 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Clients
    /// PelmeviaResult, a blocking wrapper, and a Raw call that returns the HttpResponseMessage as
    /// received.
    /// </summary>
-   public class PushClockVerifyModeClient : Pelmevia.MobileAsset.Web.Proxy.ClientExtensions, Pelmevia.MobileAsset.Web.Proxy.Interfaces.IPushClockVerifyModeClient
+   public class PushClockVerifyModeClient : Pelmevia.MobileAsset.Web.Proxy.Clients.ClientExtensions, Pelmevia.MobileAsset.Web.Proxy.Interfaces.IPushClockVerifyModeClient
    {
       /// <summary>
       /// Uses trace logging and no time zone id.
@@ -203,7 +203,7 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Clients
    /// Client for "api/race", with the same calls and the same URL rules as
    /// PushClockVerifyModeClient.
    /// </summary>
-   public class RaceClient : Pelmevia.MobileAsset.Web.Proxy.ClientExtensions, Pelmevia.MobileAsset.Web.Proxy.Interfaces.IRaceClient
+   public class RaceClient : Pelmevia.MobileAsset.Web.Proxy.Clients.ClientExtensions, Pelmevia.MobileAsset.Web.Proxy.Interfaces.IRaceClient
    {
       /// <summary>
       /// Same defaults as the other single-argument constructor: trace logging and no time zone id.

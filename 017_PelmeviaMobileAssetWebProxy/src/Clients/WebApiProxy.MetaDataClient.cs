@@ -9,6 +9,7 @@ using Pelmevia.Common.Class;
 using Pelmevia.Common.Interface;
 using Pelmevia.Common.Logging;
 using Pelmevia.MobileAsset.Web.Proxy.Interfaces;
+using IClientBase = Pelmevia.MobileAsset.Web.Proxy.Interfaces.IClientBase;
 using Pelmevia.MobileAsset.DTO;
 
 namespace Pelmevia.MobileAsset.Web.Proxy.Clients

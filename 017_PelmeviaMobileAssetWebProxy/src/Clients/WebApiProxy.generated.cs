@@ -3,10 +3,11 @@ using System.Linq;
 
 namespace Pelmevia.MobileAsset.Web.Proxy.Clients
 {
+	using Common = global::Pelmevia.Common;
 	/// <summary>
 	/// Asset PO Functions
 	/// </summary>
-	public class AssetPurchaseOrderClient : Extensions.ClientExtensions, Interfaces.IAssetPurchaseOrderClient
+	public class AssetPurchaseOrderClient : ClientExtensions, Interfaces.IAssetPurchaseOrderClient
 	{
 		/// <summary>
 		/// In function for Pelmevia.MobileAsset.DTO.AssetPurchaseOrderInfo/>

@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using Pelmevia.Common.Class;
 using Pelmevia.MobileAsset.DTO;
 using Pelmevia.MobileAsset.Model;
+using IC = Pelmevia.MobileAsset.DTO.IC;
 
 namespace Pelmevia.MobileAsset.Web.Proxy.Interfaces
 {

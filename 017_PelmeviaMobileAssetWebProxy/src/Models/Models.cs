@@ -86,5 +86,20 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Models
         public virtual string ConfirmPassword { get; set; }
     }
 
+    /// <summary>
+    /// Body of api/Account/ChangePassword (AccountClient.ChangePassword); the client reads none of
+    /// its members.
+    /// </summary>
+    public class ChangePasswordBindingModel
+    {
+    }
+
+    /// <summary>
+    /// Body of api/Account/Register (AccountClient.Register); the client reads none of its members.
+    /// </summary>
+    public class RegisterBindingModel
+    {
+    }
+
 }
 #endregion

@@ -828,7 +828,7 @@ namespace Pelmevia.Authentication.Proxy.Clients
         /// <summary>
         /// Sends the RegisterExternalBindingModel and decodes into GrantLocalAccessResponseModel.
         /// </summary>
-        public virtual async Task<GrantLocalAccessResponseModel> RegisterExternalAsync(Service.Models.RegisterExternalBindingModel model)
+        public virtual async Task<GrantLocalAccessResponseModel> RegisterExternalAsync(MobileAsset.Web.Proxy.Models.RegisterExternalBindingModel model)
         {
             GrantLocalAccessResponseModel __response = await DecodeResult<GrantLocalAccessResponseModel>(Client.PostAsync("api/Account/RegisterExternal", model));
             return __response;
@@ -837,7 +837,7 @@ namespace Pelmevia.Authentication.Proxy.Clients
         /// <summary>
         /// This is the library-friendly API which returns 'TT'.
         /// </summary>
-        public virtual TT RegisterExternalAs<TT>(Service.Models.RegisterExternalBindingModel model)
+        public virtual TT RegisterExternalAs<TT>(MobileAsset.Web.Proxy.Models.RegisterExternalBindingModel model)
             where TT : GrantLocalAccessResponseModel
         {
             return Microsoft.Threading.AsyncPump.Run(() => RegisterExternalAsyncAs<TT>(model));
@@ -846,19 +846,19 @@ namespace Pelmevia.Authentication.Proxy.Clients
         /// <summary>
         /// This is the library-friendly API which returns 'TT'.
         /// </summary>
-        public virtual async Task<TT> RegisterExternalAsyncAs<TT>(Service.Models.RegisterExternalBindingModel model)
+        public virtual async Task<TT> RegisterExternalAsyncAs<TT>(MobileAsset.Web.Proxy.Models.RegisterExternalBindingModel model)
             where TT : GrantLocalAccessResponseModel
         {
             TT __response = await DecodeResult<TT>(Client.PostAsync("api/Account/RegisterExternal", model));
             return __response;
         }
 
-        public virtual Service.Models.GrantLocalAccessResponseModel RegisterExternal(Service.Models.RegisterExternalBindingModel model)
+        public virtual Service.Models.GrantLocalAccessResponseModel RegisterExternal(MobileAsset.Web.Proxy.Models.RegisterExternalBindingModel model)
         {
             return Microsoft.Threading.AsyncPump.Run(() => RegisterExternalAsync(model));
         }
 
-        public virtual async Task<HttpResponseMessage> RawRegisterExternalAsync(Service.Models.RegisterExternalBindingModel model)
+        public virtual async Task<HttpResponseMessage> RawRegisterExternalAsync(MobileAsset.Web.Proxy.Models.RegisterExternalBindingModel model)
         {
             HttpResponseMessage __response = await Client.PostAsync("api/Account/RegisterExternal", model);
             return __response;

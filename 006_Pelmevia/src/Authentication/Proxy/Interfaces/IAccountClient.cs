@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using System;
 using System.Collections.Generic;
 using Microsoft.Owin.Security;
+using RegisterExternalBindingModel = Pelmevia.MobileAsset.Web.Proxy.Models.RegisterExternalBindingModel;
 
 namespace Pelmevia.Authentication.Proxy.Interfaces
 {

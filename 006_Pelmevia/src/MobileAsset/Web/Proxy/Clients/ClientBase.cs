@@ -292,15 +292,15 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Clients
 			
 	    public async Task<PelmeviaResult<T>> DecodePelmeviaResult<T>(
 	      Task<HttpResponseMessage> lTask
-	    , [CallerMemberName] String sFunction = ""
-	    , [CallerFilePath] String sPath = ""
-	    , [CallerLineNumber] int sourceLineNumber = 0
+	    , [CallerMemberName] String middlewareMarker = ""
+	    , [CallerFilePath] String sourcePath = ""
+	    , [CallerLineNumber] int sourceLine = 0
 	    )
     {
       Boolean bServerError = false;
 
       // simplify our tracing and logging context
-      String sCallContext = String.Format("{0}({1})\r\n{2} ", sPath, sourceLineNumber, sFunction);
+      String sCallContext = String.Format("{0}({1})\r\n{2} ", sourcePath, sourceLine, middlewareMarker);
       Log.Verbose(sCallContext + "[in]");
 
       if (null != Response)
