@@ -620,7 +620,7 @@ namespace Pelmevia.Common.Logging
 				{
 					sb = new StringBuilder();
 					//Works but not optimal!
-					var strMessage = objectToBeSerialized != null ? AsString(objectToBeSerialized) : "(null)";
+					var strMessage = objectToBeSerialized != null ? objectToBeSerialized.AsString() : "(null)";
 					sb.AppendLine(sdci.ToString()).AppendLine(strMessage);
 
 					if (!string.IsNullOrEmpty(breadCrumb))
@@ -1132,7 +1132,7 @@ namespace Pelmevia.Common.Logging
 				// A blank string is swapped for a placeholder so the masking call below always
 				// gets something it can parse.
 				connectionString = connectionString.ToNullRefIfEmptyOrWhiteSpaces() ?? "Server=\"CONNECTION_STRING_IS_UNDEFINED\";Port=-1;Database=\"UNDEFINED_CONNECTION_STRING\";UserId=\"USER_ID_UNDEFINED_CONNECTION_STRING\"";
-				connectionString = LogConnectionString(connectionString, true);
+				connectionString = new ProviderInvariantConnectionStringBuilder { ConnectionString = connectionString }.GetPasswordHiddenDebugOrLogConnectionString(true);
 
 				Log(logLevel, "connectionString: " +  connectionString);
 			}
