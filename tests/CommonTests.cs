@@ -1,4 +1,9 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
 using Pelmevia.Common.Class;
+using Pelmevia.Common.Interface;
 using Xunit;
 
 namespace Pelmevia.Tests
@@ -12,6 +17,143 @@ namespace Pelmevia.Tests
             Assert.Equal("7", d["id"]);
             Assert.Equal("none", d["missing", "none"]);
             Assert.Equal("none", d[null, "none"]);
+        }
+
+        [Fact]
+        public void CsvReader_ReadsQuotedFieldWithCommaAndDoubledQuote()
+        {
+            var csv = "name,note,qty\r\nPen,\"blue, \"\"fine\"\"\",3\r\n";
+            using (var reader = new CsvRfc4180Reader(new MemoryStream(Encoding.UTF8.GetBytes(csv))))
+            {
+                Assert.Equal(new object[] { "name", "note", "qty" }, reader.Read().ToArray());
+                Assert.Equal(new object[] { "Pen", "blue, \"fine\"", "3" }, reader.Read().ToArray());
+                Assert.Null(reader.Read());
+            }
+        }
+
+        [Fact]
+        public void Xlsx_WrittenRowsReadBackByHeaderName()
+        {
+            var file = Path.Combine(Path.GetTempPath(), "common-" + Guid.NewGuid().ToString("n") + ".xlsx");
+            try
+            {
+                using (var writer = new XlsxFastWriter(file, true))
+                {
+                    writer.WorksheetActiveSheetAddHeaderRow("Name", "Qty");
+                    writer.WorksheetActiveSheetAddRow(new object[] { "Pen, blue", 3 });
+                    writer.WorksheetActiveSheetAddRow(new object[] { "Ink", 12.5 });
+                    writer.WorksheetSaveCurrentWorksheet();
+                }
+
+                var rows = XlsxFastReader.ReadAllFromFile(new FileInfo(file), true);
+
+                Assert.Equal(2, rows.Count);
+                Assert.Equal("Pen, blue", rows[0].Dictionary["Name"]);
+                Assert.Equal(3.0, rows[0].Dictionary["Qty"]);
+                Assert.Equal(12.5, rows[1].Values[2]);
+                Assert.Equal(2, rows[1].RowIndex1);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void XlsxReader_RowWithMoreFieldsThanHeader_IsAnErrorUnlessAllowed()
+        {
+            var file = Path.Combine(Path.GetTempPath(), "common-" + Guid.NewGuid().ToString("n") + ".csv");
+            File.WriteAllText(file, "a,b\r\n1,2,3\r\n");
+            try
+            {
+                using (var reader = new XlsxFastReader(new FileInfo(file), null, true))
+                {
+                    Assert.Throws<InvalidDataException>(() => reader.Read(true));
+                }
+                using (var reader = new XlsxFastReader(new FileInfo(file), null, true))
+                {
+                    reader.BehaviorFlag |= CsvRfc4180ReadFormatter.BehaviorFlag.AllowErraticRowLengthIfAny;
+                    var row = reader.Read(true);
+                    Assert.Equal("3", row.Dictionary["##3"]);
+                    Assert.Equal("2", row.Dictionary["b"]);
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void EntropyCryptographer_DecryptsWhatItEncrypted_WithEntropyOn()
+        {
+            using (var crypto = new EntropyCryptographer("a passphrase for the test", true, 8))
+            {
+                var encrypted = crypto.Encrypt("Secret text");
+                var again = crypto.Encrypt("Secret text");
+
+                Assert.NotEqual("Secret text", encrypted);
+                Assert.NotEqual(encrypted, again);
+                Assert.Equal("Secret text", crypto.Decrypt(encrypted));
+                Assert.Equal("Secret text", crypto.Decrypt(again));
+            }
+        }
+
+        [Fact]
+        public void EntropyCryptographer_OtherPassphraseDoesNotGiveThePlainText()
+        {
+            string encrypted;
+            using (var crypto = new EntropyCryptographer("first passphrase"))
+                encrypted = crypto.Encrypt("Secret text");
+            using (var other = new EntropyCryptographer("second passphrase"))
+                Assert.NotEqual("Secret text", other.Decrypt(encrypted, true));
+        }
+
+        [Fact]
+        public void CryptographicRandomizer_NextStaysInRange_AndNonZeroBytesHaveNoZero()
+        {
+            using (var random = new CryptographicRandomizer())
+            {
+                var values = Enumerable.Range(0, 500).Select(_ => random.Next(3, 7)).ToList();
+                Assert.All(values, v => Assert.InRange(v, 3, 6));
+                Assert.Equal(4, values.Distinct().Count());
+                Assert.DoesNotContain((byte)0, random.RandomBytes(4096, false));
+                Assert.InRange(random.Next(0, 0), 0, int.MaxValue);
+            }
+        }
+
+        [Fact]
+        public void PelmeviaResult_JsonRoundTrip_KeepsDataAndMessages_AndFlagsFollowMessages()
+        {
+            var result = new PelmeviaResult<int[]> { Data = new[] { 1, 2 } };
+            Assert.False(result.HasMessage);
+            result.AddMessage(new WtResult(WtResultCode.InventoryLocationError, "bad location", PelmeviaHttpStatusCodes.UnprocessableEntity));
+
+            var json = Newtonsoft.Json.JsonConvert.SerializeObject(result);
+            var back = Newtonsoft.Json.JsonConvert.DeserializeObject<PelmeviaResult<int[]>>(json);
+
+            Assert.Equal(new[] { 1, 2 }, back.Data);
+            Assert.Single(back.Messages);
+            Assert.True(back.HasError);
+            Assert.True(back.HasHttpError);
+            Assert.Equal("LocationCode", WtResult.GetFieldNameForError(back.Messages[0].ResultCode));
+        }
+
+        [Fact]
+        public void WtResult_WarningCodeIsAWarningNotAnError()
+        {
+            var warning = new WtResult(WtResultCode.NoError_WarnWithMessage, "check this");
+            Assert.True(warning.HasWarning());
+            Assert.False(warning.HasError());
+            Assert.True(WtResult.GetMessageNoDb(WtResultCode.InventoryAssetTagError, "T-1").HasError());
+            Assert.Equal("Asset tag T-1 is not valid.", WtResult.GetMessageNoDb(WtResultCode.InventoryAssetTagError, "T-1").Message);
+        }
+
+        [Fact]
+        public void PelmeviaLicense_RefusesEveryKey()
+        {
+            Assert.False(new PelmeviaLicense().Decode("AAAA-BBBB-CCCC", "schema", out var value));
+            Assert.Null(value);
         }
     }
 }

@@ -86,10 +86,28 @@ namespace Pelmevia.Common.Class
         public enum BehaviorFlag
         {
             Default = 0,
+            /// <summary>
+            /// XlsxFastReader: a first row that is not a header row is read as data (cleared:
+            /// it is skipped).
+            /// </summary>
+            dontSkipFirstRow = (1 << 1),
+            /// <summary>
+            /// XlsxFastReader: column names are taken as they stand (cleared: CSV-escaped).
+            /// </summary>
+            DisableColumnNameEscapeFormat = (1 << 2),
             OverrideForUnitedStatesUnitedKingdom = (1 << 4),
             OverrideForDsvEurope = (1 << 8),
             OverrideForTabNonEscapableDelimittedFields = (1 << 12),
             OverrideForNonDelimittedCobolCopybookReport = (1 << 14),
+            /// <summary>
+            /// XlsxFastReader: fixed-width (copybook) lines of any length.
+            /// </summary>
+            EnableHugeNonDelimittedFixedWidthFiles = (1 << 15),
+            /// <summary>
+            /// XlsxFastReader: rows may have more or fewer fields than the header (cleared: such a
+            /// row is an error).
+            /// </summary>
+            AllowErraticRowLengthIfAny = (1 << 17),
             HeaderInFirstRecord = (1 << 16),
             DisableNameValuePairDictionary = (1 << 20),
             EnableBackSlashEscapeSequences = (1 << 24),
