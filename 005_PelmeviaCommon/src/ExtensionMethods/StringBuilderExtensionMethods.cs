@@ -942,7 +942,7 @@ namespace Pelmevia.Common.ExtensionMethods
 		public static StringBuilder AppendShallowProperties<T>(
 			this StringBuilder builder,
 			T shallowObject,
-			string? propertyNameFormatter
+			string? propertyNameFormatter = null
 		)
 		{
 			builder = builder ?? new StringBuilder();

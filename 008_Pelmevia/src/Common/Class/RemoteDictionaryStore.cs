@@ -969,7 +969,7 @@ namespace Pelmevia.Common.Class
 				{
 					// This flushes only the default database, on every endpoint. Any failure is
 					// written to debug output and makes the method return false.
-					server.FlushDatabase(db: this.DefaultDatabaseIndex);
+					server.FlushDatabase(database: this.DefaultDatabaseIndex);
 					return true;
 				});
 				bReturn = true;
@@ -1155,7 +1155,7 @@ namespace Pelmevia.Common.Class
 		public virtual IRemoteDictionaryStore DeleteMultipleKeys(object[] keyComponentsWithWildCard)
 		{
 			// Null entries in the caller's array are replaced with "*" in place.
-			ForEach(keyComponentsWithWildCard, false, (idx, item) => { keyComponentsWithWildCard[idx] = item ?? "*"; });
+			EnumeratorExtensions.ForEach(keyComponentsWithWildCard, false, (idx, item) => { keyComponentsWithWildCard[idx] = item ?? "*"; });
 			var keys0 = this.CurrentServer.Keys(this.DefaultDatabaseIndex, (RedisValue)this.MakeKey(keyComponentsWithWildCard), 5000);
 			var arrayKeys = keys0.ToArray();
 
@@ -1170,7 +1170,7 @@ namespace Pelmevia.Common.Class
 		public virtual IRemoteDictionaryStore DeleteExplicitMultipleKeys(string[] keyComponentsWithoutWildCards)
 		{
 			var parms = new List<RedisKey>(keyComponentsWithoutWildCards.Length);
-			ForEach(keyComponentsWithoutWildCards, false, (idx, item) => { parms.Add(item); });
+			EnumeratorExtensions.ForEach(keyComponentsWithoutWildCards, false, (idx, item) => { parms.Add(item); });
 
 			foreach (var key in parms)
 			{
@@ -1188,7 +1188,7 @@ namespace Pelmevia.Common.Class
 		public virtual List<RemoteDictionaryKeyTimeToLiveInfo>
 			KeyTimeToLiveForWildcard(string[] keyComponentsWithoutWildCards, bool andAlsoGetTTL = true)
 		{
-			ForEach(keyComponentsWithoutWildCards, false, (idx, item)
+			EnumeratorExtensions.ForEach(keyComponentsWithoutWildCards, false, (idx, item)
 				=> { keyComponentsWithoutWildCards[idx] = item ?? "*"; });
 			var keys0 = this.CurrentServer.Keys(this.DefaultDatabaseIndex, (RedisValue)this.MakeKey(keyComponentsWithoutWildCards), 5000);
 			var arrayKeys = keys0.ToArray();
@@ -1493,7 +1493,7 @@ namespace Pelmevia.Common.Class
 		#region this.DistributedCacheInstance.GetMultipleItemValues
 		public virtual List<T> GetMultipleItemValues<T>(object[] keyComponentsWithWildCard) where T : class
 		{
-			ForEach(keyComponentsWithWildCard, false, (idx, item) => { keyComponentsWithWildCard[idx] = item ?? "*"; });
+			EnumeratorExtensions.ForEach(keyComponentsWithWildCard, false, (idx, item) => { keyComponentsWithWildCard[idx] = item ?? "*"; });
 
 			// The pattern scan here uses a page size of 250.
 			var keys0 = this.CurrentServer.Keys(this.DefaultDatabaseIndex, (RedisValue)this.MakeKey(keyComponentsWithWildCard), 250);
@@ -1510,7 +1510,7 @@ namespace Pelmevia.Common.Class
 
 		public virtual async Task<List<T>> GetMultipleItemValuesAsync<T>(object[] keyComponentsWithWildCard) where T : class
 		{
-			ForEach(keyComponentsWithWildCard, false, (idx, item) => { keyComponentsWithWildCard[idx] = item ?? "*"; });
+			EnumeratorExtensions.ForEach(keyComponentsWithWildCard, false, (idx, item) => { keyComponentsWithWildCard[idx] = item ?? "*"; });
 
 			var keys0 = this.CurrentServer.Keys(this.DefaultDatabaseIndex, (RedisValue)this.MakeKey(keyComponentsWithWildCard), 250);
 			var arrayKeys = keys0.ToArray();
@@ -1523,7 +1523,7 @@ namespace Pelmevia.Common.Class
 		public virtual List<T> GetExplicitItemValues<T>(string[] keyComponentsWithoutWildCards) where T : class
 		{
 			var parms = new List<RedisKey>(keyComponentsWithoutWildCards.Length);
-			ForEach(keyComponentsWithoutWildCards, false, (idx, item) => { parms.Add(item); });
+			EnumeratorExtensions.ForEach(keyComponentsWithoutWildCards, false, (idx, item) => { parms.Add(item); });
 
 			RedisValue[] jsonstrings = null;
 			ContingencyRetry(() =>
@@ -1537,7 +1537,7 @@ namespace Pelmevia.Common.Class
 		public virtual List<byte[]> GetExplicitByteArray(string[] keyComponentsWithoutWildCards)
 		{
 			var parms = new List<RedisKey>(keyComponentsWithoutWildCards.Length);
-			ForEach(keyComponentsWithoutWildCards, false, (idx, item) => { parms.Add(item); });
+			EnumeratorExtensions.ForEach(keyComponentsWithoutWildCards, false, (idx, item) => { parms.Add(item); });
 
 			RedisValue[] jsonstrings = null;
 			ContingencyRetry(() =>
@@ -1551,7 +1551,7 @@ namespace Pelmevia.Common.Class
 		public virtual List<string> GetExplicitString(string[] keyComponentsWithoutWildCards)
 		{
 			var parms = new List<RedisKey>(keyComponentsWithoutWildCards.Length);
-			ForEach(keyComponentsWithoutWildCards, false, (idx, item) => { parms.Add(item); });
+			EnumeratorExtensions.ForEach(keyComponentsWithoutWildCards, false, (idx, item) => { parms.Add(item); });
 
 			RedisValue[] jsonstrings = null;
 			ContingencyRetry(() =>
@@ -1565,7 +1565,7 @@ namespace Pelmevia.Common.Class
 		public virtual async Task<List<T>> GetExplicitItemValuesAsync<T>(string[] keyComponentsWithoutWildCards) where T : class
 		{
 			var parms = new List<RedisKey>(keyComponentsWithoutWildCards.Length);
-			ForEach(keyComponentsWithoutWildCards, false, (idx, item) => { parms.Add(item); });
+			EnumeratorExtensions.ForEach(keyComponentsWithoutWildCards, false, (idx, item) => { parms.Add(item); });
 
 			RedisValue[] jsonstrings = (parms.Count > 0) ? await this.Database.StringGetAsync(parms.ToArray()) : null;
 			return DeserializeForGetMultipleItemValues<T>(jsonstrings);
@@ -1577,7 +1577,7 @@ namespace Pelmevia.Common.Class
 		{
 			var flags = CommandFlags.None;
 			var parms = new List<RedisValue>(hashkeysWithoutWildCards.Length);
-			ForEach(hashkeysWithoutWildCards, false, (idx, item) => { parms.Add(item); });
+			EnumeratorExtensions.ForEach(hashkeysWithoutWildCards, false, (idx, item) => { parms.Add(item); });
 
 			RedisValue[] jsonstrings = null;
 			jsonstrings = (parms.Count > 0) ? await this.Database.HashGetAsync(sKey, parms.ToArray(), flags) : null;
@@ -1590,7 +1590,7 @@ namespace Pelmevia.Common.Class
 			var parms = new List<HashEntry>(mapValues.Count);
 			// Entries with an empty field name or empty value are skipped. The return value is the
 			// number of fields sent, not the number newly created.
-			ForEach(mapValues, true, (idx, item) => {
+			EnumeratorExtensions.ForEach(mapValues, true, (idx, item) => {
 				if (false == string.IsNullOrEmpty(item.Key) && false == string.IsNullOrEmpty(item.Value))
 					parms.Add(new HashEntry(item.Key, item.Value));
 			});
