@@ -5,7 +5,7 @@ using System.Security.Policy;
 using System.Threading.Tasks;
 
 using Pelmevia.Common.Class;
-using Pelmevia.Common.Class.CurlLite;
+using static Pelmevia.Common.Class.CurlLite;
 using Pelmevia.Common.Interface;
 
 namespace ApiDirectToStorefront.Pelmevia.Integration
@@ -61,7 +61,7 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
             throw await NewNotImplementedExceptionAsync();
         }
 
-        public override async Task<InvocationResult<List<InvariantCultureIgnoreCaseDictionary>>> ProductsFindAndEnumerateByIdAsync(string productVendor, string productTitleDescription, Func<(string vendor, long? id, string sku, string title, InvariantCultureIgnoreCaseDictionary variant), bool> productFoundCallback)
+        public override async Task<InvocationResult<List<InvariantCultureIgnoreCaseDictionary>>> ProductsFindAndEnumerateByIdAsync(string productVendor, string productTitleDescription, Func<(string shortIdNativeForm, long? id64BitForm, string productWrapperName, string productTitleDescription, InvariantCultureIgnoreCaseDictionary productStateDictionary), bool> productFoundCallback)
         {
             throw await NewNotImplementedExceptionAsync();
         }

@@ -3,12 +3,11 @@ using System.Net;
 using System.Xml.Serialization;
 
 using Pelmevia.Common.Class;
-using Pelmevia.Common.Class.Extensions;
 
 namespace Pelmevia.Common.Class.Queuing
 {
 	public class MQRawStringMessagePublisher
-		: MQClientPublisher<string, string>
+		: MQClientPublisher<MQDefaultSecurityInfo, string>
 	{
 		public MQRawStringMessagePublisher()
 		{
