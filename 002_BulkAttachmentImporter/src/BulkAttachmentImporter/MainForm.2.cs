@@ -43,6 +43,7 @@ namespace BulkAttachmentImporter
             Invoke((MethodInvoker)(
                 () =>
                 {
+                    appimpoItem = (WtImpApplicationId?)ImpApplicationComboBox.SelectedValue;
                     indexform.Text = formImpoItem.ToString();
                 }
             ));
@@ -88,8 +89,8 @@ namespace BulkAttachmentImporter
                     stat = response.ReasonPhrase;
                 }
 
-                // responseData is never assigned in this method and stays null, so this test is
-                // always true and the mismatch branch on stat below is never reached.
+                responseData = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
+                // An empty reply goes to the mismatch branch on stat below.
                 if (responseData != string.Empty)
                 {
                     try
@@ -107,8 +108,7 @@ namespace BulkAttachmentImporter
                             validationdata.Data = WtImpApplicationId.InventoryCloud.ToString();
                         }
 
-                        // appimpoItem is still null here, so this comparison can only succeed if
-                        // the server's Data is itself null.
+                        // appimpoItem is the application picked on the Import tab.
                         if (validationdata?.Data?.ToLower() == appimpoItem?.ToString().ToLower())
                         {
                             valid = HttpStatusCode.OK.ToString();

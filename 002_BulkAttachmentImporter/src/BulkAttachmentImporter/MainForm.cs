@@ -10,10 +10,7 @@ using Application = System.Windows.Forms.Application;
 
 namespace BulkAttachmentImporter
 {
-    using Models;
-    using PelmeviaCommon.Models;
-    using PelmeviaCommon.Models.Form;
-    using PelmeviaCommon.Models.Item;
+    // The models and WtFormId its usings looked for (Models, PelmeviaCommon.Models[.Form|.Item]) are in this namespace.
 
     public partial class MainForm : System.Windows.Forms.Form
     {
@@ -81,7 +78,7 @@ namespace BulkAttachmentImporter
                 try
                 {
                     await Task.Delay(delay).ConfigureAwait(false);
-                    var response = await ValidateToken(baseurl, token).ConfigureAwait(false);
+                    var response = await TokeValidation(baseurl, token).ConfigureAwait(false);
                     break;
                 }
                 catch (Exception exp)

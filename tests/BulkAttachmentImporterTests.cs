@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using BulkAttachmentImporter;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Pelmevia.Tests
+{
+    // 002's window under Xvfb, against the web API stand-in (stubs/WebApiStandIn) on 127.0.0.1.
+    // It reads PelmeviaUtilities.txt from the current folder, so these tests share that file's collection.
+    [Collection("PelmeviaUtilities.txt")]
+    public class BulkAttachmentImporterTests
+    {
+        [Fact]
+        public void Import_PostsTheChosenFilesWithTheirTagsToTheServer()
+        {
+            using (var server = new WebApiStandIn("good-token"))
+            {
+                var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+                File.WriteAllText(Path.Combine(folder, "A100.txt"), "note for A100");
+                File.WriteAllBytes(Path.Combine(folder, "B200.jpg"), new byte[] { 0xFF, 0xD8, 0xFF });
+                var results = Import(server, "good-token", WtFormId.Asset, Directory.GetFiles(folder));
+
+                Assert.Single(results, line => line.StartsWith("Imported: "));
+                var stored = server.Stored()["AttachmentsByTag"];
+                Assert.Equal("A100.txt", (string)stored["A100"][0]["AttachmentFileName"]);
+                Assert.Equal((int)WtFormId.Asset, (int)stored["B200"][0]["FormId"]);
+                Assert.Equal(3, (int)stored["B200"][0]["AttachmentDataSize"]);
+            }
+        }
+
+        [Fact]
+        public void Import_WithABadToken_ShowsTheErrorAndPostsNothing()
+        {
+            using (var server = new WebApiStandIn("good-token"))
+            {
+                var file = Path.GetTempFileName();
+                var results = Import(server, "bad-token", WtFormId.Asset, new[] { file });
+
+                Assert.Equal(new[] { "The token was refused, or is for another application than the one chosen." }, results);
+                Assert.Empty(server.Stored()["AttachmentsByTag"]);
+            }
+        }
+
+        [Fact]
+        public void ChoosingTheItemForm_SetsTheApplicationToInventoryControl()
+        {
+            WithForm(form => Assert.Equal(WtExpApplicationId.InventoryControl, On(form, () =>
+            {
+                form.FormExportcomboBox.SelectedItem = WtFormId.Item;
+                return form.ExpApplicationComboBox.SelectedValue;
+            })));
+        }
+
+        static List<string> Import(WebApiStandIn server, string token, WtFormId formId, string[] files)
+        {
+            File.WriteAllText("PelmeviaUtilities.txt", $"[AttachmentImport]\r\nPublicApiBaseAddress={server.BaseAddress}\r\n[Common]\r\nPublicApiToken={token}\r\n");
+            var results = new List<string>();
+            WithForm(form =>
+            {
+                On(form, () =>
+                {
+                    form.FormImportcomboBox.SelectedItem = formId;
+                    form.ImportFilesListBox.Items.AddRange(files);
+                    form.ImportButton.PerformClick();
+                    return 0;
+                });
+                for (var waited = 0; results.Count == 0 && waited < 300; waited++)
+                {
+                    Thread.Sleep(100);
+                    results = On(form, () => form.ImportResultErrorListView.Items.Cast<ListViewItem>().Select(item => item.Text).ToList());
+                }
+            });
+            return results;
+        }
+
+        // Shows the window on the tests' UI thread, as Program.Main does, while the test drives it.
+        static void WithForm(Action<MainForm> test)
+        {
+            var form = FormsUiThread.Run(() => { var shown = new MainForm(); shown.Show(); return shown; });
+            try { test(form); }
+            finally { On(form, () => { form.Close(); return 0; }); }
+        }
+
+        static T On<T>(Control control, Func<T> action) => (T)control.Invoke(action);
+    }
+
+    // Starts stubs/WebApiStandIn (copied beside the tests) on a free port of 127.0.0.1.
+    sealed class WebApiStandIn : IDisposable
+    {
+        readonly Process process;
+        public readonly string BaseAddress;
+
+        public WebApiStandIn(string token, string serverType = "MobileAsset")
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            BaseAddress = $"http://127.0.0.1:{port}";
+            var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WebApiStandIn.exe");
+            process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port {port} --token {token} --server-type {serverType}")
+            { UseShellExecute = false, RedirectStandardOutput = true });
+            Assert.StartsWith("listening on", process.StandardOutput.ReadLine());
+        }
+
+        public JObject Stored()
+        {
+            using (var web = new WebClient())
+                return JObject.Parse(web.DownloadString(BaseAddress + "/_stored"));
+        }
+
+        public void Dispose()
+        {
+            process.Kill();
+            process.WaitForExit();
+            process.Dispose();
+        }
+    }
+}
