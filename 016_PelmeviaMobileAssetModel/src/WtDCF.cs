@@ -31,8 +31,8 @@ namespace Pelmevia.MobileAsset.Model
         public virtual bool IsDefinitionExpectingStringValue()
         {
             var decCheck = this.DCFDataType;
-            return decCheck == (short)Common.Class.CustomFieldDataTypes.EnumValueOf_STRING ||
-                   decCheck == (short)Common.Class.CustomFieldDataTypes.EnumValueOf_HTML;
+            return decCheck == (short)Common.Class.CustomFieldDataTypes.Text ||
+                   decCheck == (short)Common.Class.CustomFieldDataTypes.ExtendedText;
         }
 
         /// <summary>
@@ -85,11 +85,11 @@ namespace Pelmevia.MobileAsset.Model
             if (unknownValue == null) return null;
             switch ((Common.Class.CustomFieldDataTypes)this.DCFDataType)
             {
-                case Common.Class.CustomFieldDataTypes.EnumValueOf_DATE: case Common.Class.CustomFieldDataTypes.EnumValueOf_DATETIME: return (DateTime?)converter.ConvertFromUnknownType(unknownValue, typeof(DateTime));
-                case Common.Class.CustomFieldDataTypes.EnumValueOf_DECIMAL: case Common.Class.CustomFieldDataTypes.EnumValueOf_NUMBER: return (decimal?)converter.ConvertFromUnknownType(unknownValue, typeof(decimal));
-                case Common.Class.CustomFieldDataTypes.EnumValueOf_IMAGE: return (byte[])converter.ConvertFromUnknownType(unknownValue, typeof(byte[]));
-                case Common.Class.CustomFieldDataTypes.EnumValueOf_HTML: case Common.Class.CustomFieldDataTypes.EnumValueOf_STRING: case Common.Class.CustomFieldDataTypes.EnumValueOf_TIME: return unknownValue != null ? unknownValue.ToString() : null;
-                case Common.Class.CustomFieldDataTypes.EnumValueOf_BOOLEAN: return (bool?)converter.ConvertFromUnknownType(unknownValue, typeof(bool));
+                case Common.Class.CustomFieldDataTypes.Date: case Common.Class.CustomFieldDataTypes.DateTime: return (DateTime?)converter.ConvertFromUnknownType(unknownValue, typeof(DateTime));
+                case Common.Class.CustomFieldDataTypes.Money: case Common.Class.CustomFieldDataTypes.Number: return (decimal?)converter.ConvertFromUnknownType(unknownValue, typeof(decimal));
+                case Common.Class.CustomFieldDataTypes.Image: return (byte[])converter.ConvertFromUnknownType(unknownValue, typeof(byte[]));
+                case Common.Class.CustomFieldDataTypes.ExtendedText: case Common.Class.CustomFieldDataTypes.Text: case Common.Class.CustomFieldDataTypes.Time: return unknownValue != null ? unknownValue.ToString() : null;
+                case Common.Class.CustomFieldDataTypes.TrueFalse: return (bool?)converter.ConvertFromUnknownType(unknownValue, typeof(bool));
                 default: return unknownValue != null ? unknownValue.ToString() : null;
             }
         }
