@@ -1,7 +1,7 @@
 namespace Pelmevia.Common.Interface
 {
     /// <summary>
-    /// Marks the entity classes of the MobileAsset model.
+    /// Marks a class of the entity model (a table or view row).
     /// </summary>
     public interface IPelmeviaEntity
     {
