@@ -117,7 +117,7 @@ namespace Pelmevia.MobileAsset.DTO.Transactions
             {
                 // A null date stores a null entry under the date-code type. It does not remove the
                 // key.
-                TrackByParameters[(int)WtTrackbyTypeIdEnum.TrackbyTypeIdDatecode] = null;
+                TrackByParameters[(int)WtTrackbyTypeIdEnum.DateCode] = null;
             }
             else
             {
@@ -135,7 +135,7 @@ namespace Pelmevia.MobileAsset.DTO.Transactions
 
                 // Round-trip format keeps the UTC marker, for example
                 // 2020-01-02T10:15:00.0000000Z.
-                TrackByParameters[(int)WtTrackbyTypeIdEnum.TrackbyTypeIdDatecode] = dc.ToString( "o" );
+                TrackByParameters[(int)WtTrackbyTypeIdEnum.DateCode] = dc.ToString( "o" );
             }
 
             return ( this );
