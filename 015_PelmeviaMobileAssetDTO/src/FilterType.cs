@@ -129,7 +129,7 @@ namespace Pelmevia.MobileAsset.DTO
             bool usage_presumedTrue = false;
             if (op != null)
             {
-                usage_presumedTrue = op.IsEqualToAny(StringComparison.OrdinalIgnoreCase, this.EqualsTo, "=", "equal", "equalTo", "equalsTo", "equals", "isEqualTo", "isEqualsTo");
+                usage_presumedTrue = op.IsEqualToAny(StringComparison.OrdinalIgnoreCase, EqualsTo, "=", "equal", "equalTo", "equalsTo", "equals", "isEqualTo", "isEqualsTo");
             }
             return (usage_presumedTrue);
         } // end IsThisAnEqualityOperator
@@ -241,7 +241,7 @@ namespace Pelmevia.MobileAsset.DTO
             else if (
                 opStr.ContainsAllPatternsSequentially(StringComparison.OrdinalIgnoreCase, "END", "With")) opStr = "%LIKE";
             else if (opStr.StartsWithAnyEx(StringComparison.OrdinalIgnoreCase, "Contain", "Like", "Is Like", "IsLike")) {
-                this.Operator = this.Contains;
+                this.Operator = Contains;
                 opStr = SQL_LIKE_OPERATOR;
             } else if (opStr.IsEqualToAny(StringComparison.OrdinalIgnoreCase, OPERATOR_GREATER_THAN)) { opStr = ">"; this.Operator = ">"; }
             else if (opStr.IsEqualToAny(StringComparison.OrdinalIgnoreCase, OPERATOR_GREATER_THAN_OR_EQUAL_TO)) { opStr = GreaterThanOrEqual; this.Operator = GreaterThanOrEqual; }

@@ -88,7 +88,7 @@ namespace Pelmevia.Common.ExtensionMethods
         /// <param name="min">The minimum value to enforce.</param>
         /// <param name="max">The maximum value to enforce.</param>
         /// <returns>The constrained value.</returns>
-        public static int MinMax(this int value, int min, int max)
+        public static int MinMax(this int value, int min, int max = int.MaxValue)
         {
             // Reversed bounds are swapped, so MinMax(5, 10, 1) still clamps into [1, 10].
             if (min > max)

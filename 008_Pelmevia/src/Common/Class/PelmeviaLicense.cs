@@ -24,6 +24,10 @@ namespace Pelmevia.Common.Class
             public Value NextLicense { get; set; }
             public DateTime LicenseExpiration { get; set; }
             public UInt64 LicenseBits { get; set; }
+            public bool IsAuthenticatedToshare { get; set; }
+            public string LicenseType { get; set; }
+            public int LicenseUserCount { get; set; }
+            public UInt32 LicenseCRC { get; set; }
 
             /// <summary>
             /// WtLicenseBits values are bit positions.
