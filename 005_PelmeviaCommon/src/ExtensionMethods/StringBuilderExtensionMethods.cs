@@ -759,7 +759,7 @@ namespace Pelmevia.Common.ExtensionMethods
 		/// isHexadecimal says, but only with at least one digit after it, so "0x" alone is parsed
 		/// as decimal and fails.
 		/// </summary>
-		public static Int64? TryParseInt64OrNullable(this string? value, bool isHexadecimal)
+		public static Int64? TryParseInt64OrNullable(this string? value, bool isHexadecimal = false)
 		{
 			var len0 = (value?.Length) ?? 0;
 			if (len0 <= 0)
@@ -942,7 +942,7 @@ namespace Pelmevia.Common.ExtensionMethods
 		public static StringBuilder AppendShallowProperties<T>(
 			this StringBuilder builder,
 			T shallowObject,
-			string? propertyNameFormatter
+			string? propertyNameFormatter = null
 		)
 		{
 			builder = builder ?? new StringBuilder();
