@@ -15,6 +15,9 @@ namespace Pelmevia.Tests
             return folder;
         }
 
+        private static PelmeviaMultiInstanceLogger NewLogger(string file, EPelmeviaLogLevel level, string service, string tenant)
+            => (PelmeviaMultiInstanceLogger)new PelmeviaMultiInstanceLogger().Init(file, level, 1 << 20, 3, service, tenant);
+
         private static string ReadShared(string path)
         {
             using (var stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
@@ -26,12 +29,9 @@ namespace Pelmevia.Tests
         public void MultiInstanceLogger_WritesALogLineToItsFile()
         {
             var file = Path.Combine(NewFolder(), "job.log");
-            var logger = (PelmeviaMultiInstanceLogger)new PelmeviaMultiInstanceLogger()
-                .Init(file, EPelmeviaLogLevel.DEBUG, 1 << 20, 3, "Job013", "tenant013");
-
+            var logger = NewLogger(file, EPelmeviaLogLevel.DEBUG, "Job013", "tenant013");
             logger.Log(EPelmeviaLogLevel.INFO, "hello from part 013");
             logger.Flush();
-
             Assert.Contains("[INFO] hello from part 013", ReadShared(file));
         }
 
@@ -39,8 +39,7 @@ namespace Pelmevia.Tests
         public void MultiInstanceLogger_WritesOnlyLevelsThatAreActive()
         {
             var file = Path.Combine(NewFolder(), "levels.log");
-            var logger = (PelmeviaMultiInstanceLogger)new PelmeviaMultiInstanceLogger()
-                .Init(file, EPelmeviaLogLevel.ERROR, 1 << 20, 3, "Levels013", "t");
+            var logger = NewLogger(file, EPelmeviaLogLevel.ERROR, "Levels013", "t");
 
             logger.Log(EPelmeviaLogLevel.INFO, "info is below the level");
             logger.Log(EPelmeviaLogLevel.ERROR, "error is written");
@@ -55,8 +54,7 @@ namespace Pelmevia.Tests
         public void MultiInstanceLogger_NamesTheFileFromServiceAndNormalisedTenant()
         {
             var folder = NewFolder();
-            var logger = (PelmeviaMultiInstanceLogger)new PelmeviaMultiInstanceLogger()
-                .Init(Path.Combine(folder, "${serviceName}-${tenant}.log"), EPelmeviaLogLevel.DEBUG, 1 << 20, 3, "Tokens 013", "Acme.Inc");
+            var logger = NewLogger(Path.Combine(folder, "${serviceName}-${tenant}.log"), EPelmeviaLogLevel.DEBUG, "Tokens 013", "Acme.Inc");
 
             logger.Log(EPelmeviaLogLevel.INFO, "named by tokens");
             logger.Flush();
@@ -68,8 +66,7 @@ namespace Pelmevia.Tests
         public void CloneLoggerToNewInstance_WritesToTheNewFileAndLeavesTheOriginal()
         {
             var folder = NewFolder();
-            var original = new PelmeviaMultiInstanceLogger()
-                .Init(Path.Combine(folder, "original.log"), EPelmeviaLogLevel.DEBUG, 1 << 20, 3, "Clone013", "first");
+            var original = NewLogger(Path.Combine(folder, "original.log"), EPelmeviaLogLevel.DEBUG, "Clone013", "first");
             var clone = original.CloneLoggerToNewInstance(Path.Combine(folder, "clone.log"), null, "second");
 
             original.Log(EPelmeviaLogLevel.INFO, "line of the original");
@@ -89,8 +86,7 @@ namespace Pelmevia.Tests
         public void ExecuteAndLogSynchronous_ReturnsTheResultAndLogsStartAndEnd()
         {
             var file = Path.Combine(NewFolder(), "execute.log");
-            var logger = (PelmeviaMultiInstanceLogger)new PelmeviaMultiInstanceLogger()
-                .Init(file, EPelmeviaLogLevel.DEBUG, 1 << 20, 3, "Execute013", "t");
+            var logger = NewLogger(file, EPelmeviaLogLevel.DEBUG, "Execute013", "t");
 
             var result = logger.ExecuteAndLogSynchronous(() => 42, "answer", EPelmeviaLogLevel.INFO);
             logger.Flush();
