@@ -26,9 +26,9 @@ namespace Pelmevia.Tests
                 var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
                 File.WriteAllText(Path.Combine(folder, "A100.txt"), "note for A100");
                 File.WriteAllBytes(Path.Combine(folder, "B200.jpg"), new byte[] { 0xFF, 0xD8, 0xFF });
-                var results = Import(server, "good-token", WtFormId.Asset, Directory.GetFiles(folder));
+                var results = Import(server, "good-token", WtFormId.Asset, Directory.GetFiles(folder).OrderBy(file => file).ToArray());
 
-                Assert.Single(results, line => line.StartsWith("Imported: "));
+                Assert.Equal(new[] { "Imported A100, B200: 2 attachments stored" }, results);
                 var stored = server.Stored()["AttachmentsByTag"];
                 Assert.Equal("A100.txt", (string)stored["A100"][0]["AttachmentFileName"]);
                 Assert.Equal((int)WtFormId.Asset, (int)stored["B200"][0]["FormId"]);

@@ -80,8 +80,10 @@ namespace BulkAttachmentImporter
         public async Task<string> PostAttachments(List<AttachmentsUploadAssociatedModel> subList, Dictionary<string, List<AttachmentUploadAttributes>> dict, StringContent stringContent, string path)
         {
             var reply = await PostAsync(stringContent, path).ConfigureAwait(false);
-            Invoke((MethodInvoker)(() =>
-                ImportResultErrorListView.Items.Add($"Imported: {string.Join(", ", subList.Select(x => $"{string.Join(" ", x.AssociatedObjectList)} ({x.AttachmentsList.Count} files)"))}")));
+            // The reply's Messages are the server's MessageView lines.
+            var messages = JObject.Parse(reply)["Messages"]?.ToObject<List<MessageView>>() ?? new List<MessageView>();
+            Invoke((MethodInvoker)(() => ImportResultErrorListView.Items.Add(
+                $"Imported {string.Join(", ", subList.SelectMany(x => x.AssociatedObjectList))}: {string.Join("; ", messages.Select(m => m.Message))}")));
             return reply;
         }
 
