@@ -38,7 +38,7 @@ namespace Pelmevia.Common.ExtensionMethods
         /// default value.
         /// </summary>
         public static T ElementAtEx<T>(this IList<T> list,
-            int index0, T defaultValue)
+            int index0, T defaultValue = default)
         {
             var cnt = list != null ? list.Count : 0x0;
             index0 = index0 >= 0
@@ -278,6 +278,9 @@ namespace Pelmevia.Common.ExtensionMethods
             }
             return value;
         }
+
+        public static TTargetType TryConvertValueOrDefaultEx<TTargetType>(this IDictionary<string, object> dictionary, string key, TTargetType fallbackValue)
+            => TryConvertValueOrDefaultEx<string, object, TTargetType>(dictionary, key, fallbackValue);
 
         /// <summary>
         /// Reads a child value as a case-insensitive dictionary. Enumerable values inside it become
