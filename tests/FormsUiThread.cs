@@ -11,17 +11,23 @@ namespace Pelmevia.Tests
         static readonly Lazy<Control> Host = new Lazy<Control>(() =>
         {
             Control host = null;
+            Exception error = null;
             var ready = new ManualResetEventSlim();
             var ui = new Thread(() =>
             {
-                host = new Control();
-                host.CreateControl();
+                try
+                {
+                    host = new Control();
+                    host.CreateControl();
+                }
+                catch (Exception e) { error = e; } // e.g. no display: run the tests under xvfb-run -a
                 ready.Set();
-                Application.Run();
+                if (error == null) Application.Run();
             }) { IsBackground = true };
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
             ready.Wait();
+            if (error != null) throw new InvalidOperationException("No window can be shown", error);
             return host;
         });
 
