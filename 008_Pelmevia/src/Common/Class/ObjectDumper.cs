@@ -8,7 +8,7 @@ namespace Pelmevia.Common.Utility
     /// </summary>
     public static class ObjectDumper
     {
-        public static string Dump(object value)
+        public static string Dump(this object value)
         {
             if (value == null) return "null";
             if (value is string s) return s;

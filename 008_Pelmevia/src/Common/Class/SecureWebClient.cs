@@ -24,6 +24,7 @@ using Unity;
 using Pelmevia.Common.ExtensionMethods;
 using Pelmevia.Common.Interface;
 using Pelmevia.Common.Class.Classes;
+using Pelmevia.Common.Utility;
 
 namespace Pelmevia.Common.Class
 {
@@ -866,7 +867,7 @@ namespace Pelmevia.Common.Class
                         {
                             // Escalation raises the log level with each repeated 401: Debug, Info,
                             // Warning, then Error for every later pass.
-                            Log(Escalation(count), "Http {0} to {1} Error. Response message = {2} {3}\r\n{4}", () => new object[]{responseMessage.RequestMessage.Method.ToString(),responseMessage.RequestMessage.RequestUri.ToString(),responseMessage.StatusCode, responseMessage.ReasonPhrase, ClaimsIdentityExtensionMethods.ClaimMap(Identity).Dump()});
+                            Log(Escalation(count), "Http {0} to {1} Error. Response message = {2} {3}\r\n{4}", () => new object[]{responseMessage.RequestMessage.Method.ToString(),responseMessage.RequestMessage.RequestUri.ToString(),responseMessage.StatusCode, responseMessage.ReasonPhrase, ClaimsIdentityExtensionMethods.ClaimMap(new[] { Identity }).Dump()});
                             // On the last allowed pass a 401 is returned to the caller as is
                             // instead of refreshing again.
                             if (count < intAuthRefeshTokenRetryCount)
@@ -953,7 +954,7 @@ namespace Pelmevia.Common.Class
                         }
                         else
                         {
-                            Dictionary<string, string> mapClaims = ClaimsIdentityExtensionMethods.ClaimMap(Identity);
+                            Dictionary<string, string> mapClaims = ClaimsIdentityExtensionMethods.ClaimMap(new[] { Identity });
                             string sRefreshToken;
                             // Refresh needs the Refresh_token claim from the current Identity;
                             // without it the refresh fails with false and no request is sent.

@@ -132,7 +132,7 @@ namespace Pelmevia.Common.ExtensionMethods
     /// </returns>
     public static string GetValueWithDefaultFallback( this NameValueCollection settings,
       string appSettingsKeyName, bool useLocalMachineNameSuffixFirst,
-        string fallbackValue, bool shouldExpandEnvironmentVars = false )
+        string fallbackValue = null, bool shouldExpandEnvironmentVars = false )
     {
       settings = settings ?? System.Configuration.ConfigurationManager.AppSettings;
 
@@ -532,7 +532,7 @@ namespace Pelmevia.Common.ExtensionMethods
     }
 
     public static string[] GetConnectionStringAndProviderName( this ConnectionStringSettingsCollection connectionStrings, 
-      string connectionStringName, bool useLocalMachineNameSuffixFirst
+      string connectionStringName, bool useLocalMachineNameSuffixFirst = true
       , bool shouldDecryptPassword = false )
     {
       connectionStrings = connectionStrings ?? ConfigurationManager.ConnectionStrings;

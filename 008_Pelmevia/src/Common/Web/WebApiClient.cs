@@ -279,7 +279,7 @@ namespace Pelmevia.Common.Web
             }
             catch (Exception e)
             {
-                Debug.WriteLine(e);
+                System.Diagnostics.Debug.WriteLine(e);
                 throw;
             }
         }
