@@ -821,7 +821,7 @@ namespace ActiveDirectoryLDSExtractionTool
 								() => readRowCsvImportFileSchemaDictbyReceiptId,
 								xx => $"{xx.Values.ElementAtEx(1, "")}<<{xx.Values.ElementAtEx(2, "")}",
 								xx => xx,
-								EnumeratorExtensions.ToDictionaryBehavior._AsPermitDuplicateKeysOverride_ThenTakeFirstDto_ | EnumeratorExtensions.ToDictionaryBehavior.IgnoreExceptionFromKeyProducerFuncEvalnoKeySet,
+								EnumeratorExtensions.ToDictionaryBehavior.IgnoreDuplicateKeys | EnumeratorExtensions.ToDictionaryBehavior.IgnoreExceptionFromKeyProducerFuncEvalnoKeySet,
 								null
 							);
 						readRowCsvImportFileSchema.Clear();
@@ -836,7 +836,7 @@ namespace ActiveDirectoryLDSExtractionTool
 								() => filesDictAll,
 								zzz => zzz.DirectoryName.SplitAndRemoveEmptyEntries(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar).ElementAtEx(-1, null) ?? "",
 								zzz => zzz,
-								EnumeratorExtensions.ToDictionaryBehavior._AddRangeItems_PermitDupValues_ConvertNonListItemToListInPlace_,
+								EnumeratorExtensions.ToDictionaryBehavior.None,
 								0
 							);
 						// The pairing result is written to a "~2.csv" file next to the input. The

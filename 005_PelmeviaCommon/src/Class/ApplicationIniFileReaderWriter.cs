@@ -516,7 +516,7 @@ namespace Pelmevia.Common.Class
         /// <param name="key"></param>
         /// <param name="section"></param>
         /// <returns></returns>
-        public virtual string this[string key, string section]
+        public virtual string this[string key, string section = null]
         {
             get
             {

@@ -205,7 +205,7 @@ namespace Pelmevia.Common.Class
         public static StringBuilder FormatValueToEscapedCsv(
             object obj
           , char fieldSeparatorChar
-          , char quoteChar
+          , char quoteChar = '\0'
           , string escapedQuoteCharReplacementValue = "\"\""
           , StringBuilder optionalDestinationStringBuilder = null
         )

@@ -79,6 +79,10 @@ namespace Pelmevia.Common.ExtensionMethods
             OverwriteDuplicateKeys = 0x400,
             IgnoreDuplicateKeys = 0x800,
             DuplicateKeyThrowsException = 0x1000,
+            /// <summary>
+            /// An item whose key selector throws is skipped (as if it had no key).
+            /// </summary>
+            IgnoreExceptionFromKeyProducerFuncEvalnoKeySet = 0x2000,
             Default = 0x402
         }
 
@@ -847,12 +851,15 @@ namespace Pelmevia.Common.ExtensionMethods
                 var ignoreDupes = behavior.HasFlag(ToDictionaryBehavior.IgnoreDuplicateKeys);
                 var overwriteDupes = behavior.HasFlag(ToDictionaryBehavior.OverwriteDuplicateKeys);
                 var throwOnDupes = behavior.HasFlag(ToDictionaryBehavior.DuplicateKeyThrowsException);
+                var ignoreKeyExceptions = behavior.HasFlag(ToDictionaryBehavior.IgnoreExceptionFromKeyProducerFuncEvalnoKeySet);
 
                 foreach (var entity in list)
                 {
                     if (skipNull || (object)entity != null)
                     {
-                        var key = keySelector(entity);
+                        TKey key;
+                        try { key = keySelector(entity); }
+                        catch (Exception) when (ignoreKeyExceptions) { continue; }
                         if (key != null)
                         {
                             if (alternateReplacementValueSelector != null)
