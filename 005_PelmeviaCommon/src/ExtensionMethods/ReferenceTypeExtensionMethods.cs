@@ -264,6 +264,13 @@ namespace Pelmevia.Common.ExtensionMethods
             return str;
         }
 
+        /// <summary>
+        /// EntropyCryptographer.TryDecryptPassword as the storefront clients call it: with isBase64Encoded
+        /// only a value carrying the encrypted header is decrypted, any other comes back as it is.
+        /// </summary>
+        public static string TryDecryptPassword(this string password, bool isBase64Encoded)
+            => EntropyCryptographer.TryDecryptPassword(password, null, isBase64Encoded);
+
         public static string SqueezeWhitespaceEx(this string str,
                                                  char? replacementChar = null,
                                                  Func<int, char, char?> optionalPunctuationReplacementProvider=null)

@@ -759,7 +759,7 @@ namespace Pelmevia.Common.ExtensionMethods
 		/// isHexadecimal says, but only with at least one digit after it, so "0x" alone is parsed
 		/// as decimal and fails.
 		/// </summary>
-		public static Int64? TryParseInt64OrNullable(this string? value, bool isHexadecimal)
+		public static Int64? TryParseInt64OrNullable(this string? value, bool isHexadecimal = false)
 		{
 			var len0 = (value?.Length) ?? 0;
 			if (len0 <= 0)

@@ -283,6 +283,9 @@ namespace Pelmevia.Common.ExtensionMethods
             return value;
         }
 
+        public static TTargetType TryConvertValueOrDefaultEx<TTargetType>(this IDictionary<string, object> dictionary, string key, TTargetType fallbackValue)
+            => TryConvertValueOrDefaultEx<string, object, TTargetType>(dictionary, key, fallbackValue);
+
         /// <summary>
         /// Reads a child value as a case-insensitive dictionary. Enumerable values inside it become
         /// List&lt;object&gt;; the optional selector may replace each list, and a null from the
