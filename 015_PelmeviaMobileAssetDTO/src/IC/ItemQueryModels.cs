@@ -43,4 +43,10 @@ namespace Pelmevia.MobileAsset.DTO.IC
     public class ItemContainerLocationResponseModel
     {
     }
+
+    /// <summary>One price level of a customer's price-level list.</summary>
+    [Serializable]
+    public class CustomerPriceLevelListModel
+    {
+    }
 }

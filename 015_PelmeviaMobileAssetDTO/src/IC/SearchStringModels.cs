@@ -19,4 +19,16 @@ namespace Pelmevia.MobileAsset.DTO.IC
     public class SearchStringWorkingIdCsvListModel
     {
     }
+
+    /// <summary>A check-out scan search limited to the working sites given as comma-separated ids.</summary>
+    [Serializable]
+    public class CheckOutSearchStringWorkingIdCsvListModel
+    {
+    }
+
+    /// <summary>A location search limited to the working sites given as comma-separated ids.</summary>
+    [Serializable]
+    public class LocationSearchStringWorkingIdCsvListModel
+    {
+    }
 }
