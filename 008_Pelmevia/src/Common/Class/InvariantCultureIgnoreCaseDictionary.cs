@@ -74,7 +74,7 @@ namespace Pelmevia.Common.Class
         /// Copies public property values of a plain object into this dictionary. A null or empty
         /// property list means all properties; names with no matching property are skipped.
         /// </summary>
-        public virtual InvariantCultureIgnoreCaseDictionary AddOrReplaceFromPoco<T>(T poco, IList<string> propertiesToGet)
+        public virtual InvariantCultureIgnoreCaseDictionary AddOrReplaceFromPoco<T>(T poco, IList<string> propertiesToGet = null)
             where T : class
         {
             if (poco != null)
@@ -124,7 +124,7 @@ namespace Pelmevia.Common.Class
         /// Looks up key1, then key2, and converts the value to TPrimtive. A missing value gives
         /// null.
         /// </summary>
-        public TPrimtive? TryConvertValue<TPrimtive>(string key1, string key2 = null)
+        public TPrimtive? TryConvertValue<TPrimtive>([System.Runtime.CompilerServices.CallerMemberName] string key1 = null, string key2 = null)
             where TPrimtive : struct
         {
             var pc = PrimitiveScalarConverter.Instance;
