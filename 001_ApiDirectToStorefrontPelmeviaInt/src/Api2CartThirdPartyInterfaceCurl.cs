@@ -870,6 +870,9 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
                 throw new System.ApplicationException(ExceptionFromApi2cartMessage + "" + ExceptionFromApi2cartInnerObjectJson);
             return ret;
         }
+        /// <summary>The message PingOrDieAsync fails with, followed by the address and version it called, as JSON.</summary>
+        public static string ExceptionFromApi2cartMessage = "api2cart.com account.cart.list failed: ";
+        public virtual string ExceptionFromApi2cartInnerObjectJson => new { BaseUri = BaseUri?.AbsoluteUri, ApiVersion }.ToJsonEx();
         public class DataModelWebhookEnumeratedInfo : InvariantCultureIgnoreCaseDictionary
         {
             public DataModelWebhookEnumeratedInfo() { }

@@ -67,7 +67,7 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
         {
             // A missing, empty or whitespace header becomes null, so the header block is skipped
             // and only the base class logic applies.
-            string requestsRemaining = FallbackIfNullEmptyWhitespacesStringEx(headers["x-amzn-RateLimit-Limit", null].ToNullSafeString(""), null);
+            string requestsRemaining = headers["x-amzn-RateLimit-Limit", null].ToNullSafeString("").FallbackIfNullEmptyWhitespacesStringEx(null);
 
             if (null != requestsRemaining)
             {

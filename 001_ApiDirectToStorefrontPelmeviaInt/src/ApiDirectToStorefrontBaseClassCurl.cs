@@ -310,7 +310,7 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
         /// Create the appropriate integration object to work with the Cart/Provider indicated in the input parameter
         /// </summary>
         public static ApiDirectToStorefrontBaseClassCurl NewCart(String cartId, 
-            String baseUrlApiServer, String accessToken, String storeKeyOrHash, String apiVersion)
+            String baseUrlApiServer, String accessToken, String storeKeyOrHash = null, String apiVersion = null)
             {
             ApiDirectToStorefrontBaseClassCurl returnValue = null as ApiDirectToStorefrontBaseClassCurl;
 
@@ -332,7 +332,7 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
                         (IList<String>)new[] { "Api2Cart_WebhookChecksumSecret", "Api2Cart.WebhookChecksumSecret", "Api2CartWebhookChecksumSecret" },
                         "", true, false).FallbackIfNullEmptyWhitespacesStringEx(null)
                     ?? "YOUR_WEBHOOK_PASSPHRASE";
-                EntropyCryptographer crypto_cchecker = new EntropyCryptographer(checksumSecret, isChecksumNeeded: true, 2);
+                EntropyCryptographer crypto_cchecker = new EntropyCryptographer(checksumSecret, true, 2);
                 for (Int32 ix = TRIE_COUNT_MAX; --ix >= 0 && EntropyCryptographer
                         .GetInitVectorFromEncryptedHeader(accessToken) >= 0; accessToken = accessToken.TryDecryptPassword(isBase64Encoded: true))
                     {

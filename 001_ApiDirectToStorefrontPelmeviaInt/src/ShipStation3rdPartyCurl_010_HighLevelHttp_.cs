@@ -1152,7 +1152,7 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
             {
               ret = new InvariantCultureIgnoreCaseDictionary<ShipStationCarrierModel>();
                 r1.ObjectFromDeserializedContentString.ToDictionaryEx(() => ret, x => x.carrierCode, x => x,
-                                EnumeratorExtensions.ToDictionaryBehavior.ReplaceDuplicateKeys | EnumeratorExtensions.ToDictionaryBehavior.SkipNullKeys);
+                                EnumeratorExtensions.ToDictionaryBehavior.OverwriteDuplicateKeys | EnumeratorExtensions.ToDictionaryBehavior.SkipNullEntries);
             }               // if (r1.ObjectFromDeserializedContentString != null)
             return ret;
         }		// ShippingCarriersPackagesAndServicesAsDictionaryAsync()
@@ -1320,7 +1320,7 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
               resourceUrl = (splitDictxxxResult[String.Empty, resourceUrl]?.ToString()) ?? "";     // remove any key value junk
               // URLs ending in "/orders" or "orders?" go to the order listing; everything else is
               // treated as shipments.
-              if (resourceUrl.EndsWithAnyStringEx(StringComparison.InvariantCultureIgnoreCase, "/orders", "orders?")) {
+              if (resourceUrl.EndsWithAnyStringEx(StringComparison.InvariantCultureIgnoreCase, new[] { "/orders", "orders?" })) {
                 ret = (await ShippingOrderListAsync( pageNumber1: 1,
                                                               pageSize: 400,
                                                               customerName: null,

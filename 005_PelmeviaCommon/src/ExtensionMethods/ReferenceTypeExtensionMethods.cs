@@ -271,6 +271,9 @@ namespace Pelmevia.Common.ExtensionMethods
         public static string TryDecryptPassword(this string password, bool isBase64Encoded)
             => EntropyCryptographer.TryDecryptPassword(password, null, isBase64Encoded);
 
+        public static T TryParseDeserialize<T>(this string candidate) where T : class
+            => Pelmevia.Common.Class.JsonSerializer.TryParseDeserialize<T>(candidate);
+
         public static string SqueezeWhitespaceEx(this string str,
                                                  char? replacementChar = null,
                                                  Func<int, char, char?> optionalPunctuationReplacementProvider=null)

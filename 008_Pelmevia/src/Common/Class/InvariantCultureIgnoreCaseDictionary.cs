@@ -231,7 +231,7 @@ namespace Pelmevia.Common.Class
         /// Tries each input shape in turn: JSON text, another dictionary, a JObject. Returns null
         /// when none fits, so callers must check for null.
         /// </summary>
-        public static T FromNewtonsoftJObject<T>(object jsonObjectCandidate, bool forceJArrayValuesToList = false)
+        public static T FromNewtonsoftJObject<T>(object jsonObjectCandidate, bool forceJArrayValuesToList = false, bool throwIfError = false)
             where T : InvariantCultureIgnoreCaseDictionary, new()
         {
             T dictObject = null;
@@ -361,6 +361,7 @@ namespace Pelmevia.Common.Class
                 }
             }
 
+            if (dictObject == null && throwIfError) throw new ArgumentException("not a JSON object or dictionary", nameof(jsonObjectCandidate));
             return dictObject;
         } //end FromNewtonsoftJObject
 

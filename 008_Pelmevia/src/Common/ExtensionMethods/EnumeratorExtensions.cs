@@ -38,7 +38,7 @@ namespace Pelmevia.Common.ExtensionMethods
         /// default value.
         /// </summary>
         public static T ElementAtEx<T>(this IList<T> list,
-            int index0, T defaultValue)
+            int index0, T defaultValue = default(T))
         {
             var cnt = list != null ? list.Count : 0x0;
             index0 = index0 >= 0

@@ -1,0 +1,118 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
+using ApiDirectToStorefront.Pelmevia.Integration;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Pelmevia.Tests
+{
+    /// <summary>Part 001's storefront clients against the storefront stand-in (stubs/StorefrontStandIn) on 127.0.0.1.</summary>
+    public class Part001Tests : IDisposable
+    {
+        readonly StorefrontStandIn.StorefrontStandIn _server;
+        readonly string _url;
+
+        public Part001Tests()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            _server = new StorefrontStandIn.StorefrontStandIn(port).Start();
+            _url = "http://127.0.0.1:" + port;
+        }
+
+        public void Dispose() => _server.Stop();
+
+        static ApiDirectToStorefrontBaseClassCurl NewCart(string cartId, string url, string token, string storeKey) =>
+            ApiDirectToStorefrontBaseClassCurl.NewCart(cartId, url, token, storeKey, null);
+
+        [Fact]
+        public void NewCart_PicksEachPlatformsClient()
+        {
+            Assert.IsType<ShipStation3rdPartyCurl>(NewCart("ShipStation", _url, "key", null));
+            Assert.IsType<ApiDirectToStorefrontBigCommerceApiCurl>(NewCart("BigCommerce", _url, "token", "hash"));
+            Assert.IsType<ApiDirectToStorefrontShopifyCurl>(NewCart("Shopify", _url, "token", null));
+            Assert.IsType<ApiDirectToStorefrontAmazonSPApiSellingPartnersApiCurl>(NewCart("AmazonSpApi", _url, "token", null));
+            var woo = Assert.IsType<WooCommerceDirectApiCurl>(NewCart("WooCommerceApi", _url, "cs_secret", "ck_key"));
+            Assert.Equal("ck_key", woo.AuthenticationConsumerKey);
+            Assert.IsType<Api2CartThirdPartyInterfaceCurl>(NewCart("Magento", null, null, "storekey"));
+            // Walmart has no connector: NewCart's ping of it fails (AsyncPump hands the failure on wrapped).
+            var walmart = Assert.Throws<AggregateException>(() => NewCart("WalmartMarketPlace", _url, "token", null));
+            Assert.IsType<NotImplementedException>(walmart.InnerException);
+        }
+
+        [Fact]
+        public async Task Ping_FillsStoreHashAndVersionIntoTheUrl()
+        {
+            var result = await NewCart("BigCommerce", _url, "token", "abc123").PingOrDieAsync();
+            Assert.Equal(200, result.StatusCode);
+            Assert.Contains("GET /stores/abc123/v3/catalog/brands?limit=1&id:greater=0 200", _server.Log);
+        }
+
+        [Fact]
+        public async Task Ping_WithoutCredentials_Throws()
+        {
+            await Assert.ThrowsAsync<ApplicationException>(() => NewCart("BigCommerce", _url, null, "abc123").PingOrDieAsync());
+        }
+
+        [Fact]
+        public async Task WooCommerce_FindsProductBySku_AndUpdatesItsQuantity()
+        {
+            var woo = NewCart("WooCommerceApi", _url, "ck_key", "cs_secret");
+            await woo.BaseInvokeAsync("POST", "products", new { name = "Widget", sku = "W-1", stock_quantity = 2 });
+            var found = await woo.ProductsFindByAsync("W-1", null);
+            var id = Assert.Single(found.ObjectFromDeserializedContentString)["id", null].ToString();
+
+            var updated = await woo.ProductUpdateQuantityAsync(7.6m, id, null);
+
+            Assert.True(updated.IsSuccessStatusCode);
+            var again = await woo.ProductsFindByAsync("W-1", null);
+            Assert.Equal("7", Assert.Single(again.ObjectFromDeserializedContentString)["stock_quantity", null].ToString());
+        }
+
+        [Fact]
+        public async Task Api2Cart_UpdatesQuantityOfTheProductById()
+        {
+            var a2c = (Api2CartThirdPartyInterfaceCurl)NewCart("Magento", null, null, "storekey");
+            a2c.BaseUri = new Uri(_url);
+            var added = await a2c.Api2cartInvokeNativeApiFunctionAsync("POST", "product.add.json?name=Widget&sku=W-2&quantity=1", null);
+            var id = ((JObject)added.ObjectFromDeserializedContentString["result", null])["id"].ToString();
+
+            var updated = await a2c.ProductUpdateQuantityAsync(4.9m, id, null);
+
+            Assert.Equal("4", ((JObject)updated.ObjectFromDeserializedContentString["result", null])["quantity"].ToString());
+        }
+
+        [Fact]
+        public async Task ShipStation_ListsTheOrderItWasSent()
+        {
+            var ship = (ShipStation3rdPartyCurl)NewCart("ShipStation", _url, "key", null);
+            var created = await ship.ShippingOrderCreateNewOrUpdateByOrderKeyAsync("KEY-1",
+                new ShipStationOrderCreateUpdateRequestModel { orderNumber = "SO-1", orderStatus = "awaiting_shipment" });
+
+            var listed = await ship.ShippingOrderListAsync(orderNumber: "SO-1");
+
+            var order = Assert.Single(listed.ObjectFromDeserializedContentString);
+            Assert.Equal(created.ObjectFromDeserializedContentString.orderId, order.orderId);
+            Assert.Equal("order", order.modelTypeIsOrderFullfilOrShipping__);
+        }
+
+        [Fact]
+        public async Task A429Answer_IsWaitedOutAndRetried()
+        {
+            _server.RateLimitPerSecond = 1;
+            var cart = NewCart("BigCommerce", _url, "token", "abc123");
+            await cart.PingOrDieAsync();
+
+            var result = await cart.PingOrDieAsync();
+
+            Assert.Equal(200, result.StatusCode);
+            Assert.Equal(1, cart.ThrottledEventCounter);
+            Assert.Equal(new[] { "200", "429", "200" }, _server.Log.Select(x => x.Split(' ').Last()));
+        }
+    }
+}
