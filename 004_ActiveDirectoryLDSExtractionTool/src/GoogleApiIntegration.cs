@@ -286,7 +286,7 @@ namespace ActiveDirectoryLDSExtractionTool
         /// logged, and the partly filled dictionary is returned. The null comparer means the
         /// default, case-sensitive comparison.
         /// </summary>
-        public static Dictionary<TKey, TElement> ToDictionaryEx<TSource, TKey, TElement>(this IEnumerable<TSource> source, Func<TSource, TKey> keySelector, Func<TSource, TElement> elementSelector, IEqualityComparer<TKey> comparer)
+        public static Dictionary<TKey, TElement> ToDictionaryEx<TSource, TKey, TElement>(this IEnumerable<TSource> source, Func<TSource, TKey> keySelector, Func<TSource, TElement> elementSelector, IEqualityComparer<TKey> comparer = null)
         {
             var dictionary = new Dictionary<TKey, TElement>(comparer);
             try

@@ -1,3 +1,4 @@
+using Pelmevia.Common.ADLDS;
 using Pelmevia.Common.Class;
 using Pelmevia.Common.ExtensionMethods;
 using Pelmevia.Common.Interface;
@@ -136,7 +137,7 @@ namespace ActiveDirectoryLDSExtractionTool
 					.Select(c => c.select)
 					.ToList();
 			}
-			else if (typeCustomerEmployeeAsset.IsBetween(0x61, 0x7a))
+			else if (typeCustomerEmployeeAsset.IsBetween((char)0x61, (char)0x7a))
 			{
 				jsonTemplateToUse = rawApiGenericPostModelJsonTemplate.FallbackIfNullEmptyWhitespacesStringEx(null);
 				jsonTemplateToUse = jsonTemplateToUse ?? appIni.Read("\r\n", 300, $"profile{typeCustomerEmployeeAsset}_JsonTemplate", "ActiveDirectoryLDSImport", false)?.ToString();
@@ -283,11 +284,11 @@ namespace ActiveDirectoryLDSExtractionTool
 												inputs[columnExactCaseInPostModel] = chunkBase64;
 										}
 
-										inputs[columnName + "Directory"] = c.c.yyMappingDict[columnName + "Directory"];
-										inputs[columnName + "FileTitle"] = c.c.yyMappingDict[columnName + "FileTitle"];
-										inputs[columnName + "FileSize"] = c.c.yyMappingDict[columnName + "FileSize"];
-										inputs[columnName + "FileExtension"] = c.c.yyMappingDict[columnName + "FileExtension"];
-										inputs[columnName + "MaxChunkCount"] = c.c.yyMappingDict[columnName + "MaxChunkCount"];
+										inputs[columnName + "Directory"] = c.c.yyMappingDict[columnName + "Directory", null];
+										inputs[columnName + "FileTitle"] = c.c.yyMappingDict[columnName + "FileTitle", null];
+										inputs[columnName + "FileSize"] = c.c.yyMappingDict[columnName + "FileSize", null];
+										inputs[columnName + "FileExtension"] = c.c.yyMappingDict[columnName + "FileExtension", null];
+										inputs[columnName + "MaxChunkCount"] = c.c.yyMappingDict[columnName + "MaxChunkCount", null];
 									}
 								})
 					})
@@ -1441,7 +1442,7 @@ namespace ActiveDirectoryLDSExtractionTool
 					readRowX = fromFs.Read(false);
 				}
 			}
-			return false;
+			return true;
 		}
 	}
 }

@@ -37,11 +37,12 @@ namespace ActiveDirectoryLDSExtractionTool
                     var logFile = Path.Combine(logDir, "Pelmevia.ADLDSExtractionTool.log");
                     logger = _logger = new PelmeviaMultiInstanceLogger();
                     logger.Init(
-                              logFile: logFile
-                            , logLevel: Pelmevia.Common.Interface.EPelmeviaLogLevel.INFO
-                            , logMaxSizeBytes: 1024 * 1024 * 30
-                            , logBackupLogFileCount: 20
-                            , logWindowsSourceIdentifier: "Pelmevia.ActiveDirectoryLDSExtractionTool"
+                              logfile: logFile
+                            , level: Pelmevia.Common.Interface.EPelmeviaLogLevel.INFO
+                            , maxLogFileSizeByte: 1024 * 1024 * 30
+                            , maxLogFileCount: 20
+                            , serviceName: "Pelmevia.ActiveDirectoryLDSExtractionTool"
+                            , tenant: null
                             );
                 }
                 return logger;

@@ -53,7 +53,11 @@ namespace WebApiStandIn
             while (true)
             {
                 var context = listener.GetContext();
-                ThreadPool.QueueUserWorkItem(_ => Handle(context));
+                ThreadPool.QueueUserWorkItem(_ =>
+                {
+                    try { Handle(context); }
+                    catch (Exception ex) { Console.Error.WriteLine(ex); } // e.g. the client went away
+                });
             }
         }
 

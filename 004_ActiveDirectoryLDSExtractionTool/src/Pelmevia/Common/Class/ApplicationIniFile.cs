@@ -12,7 +12,7 @@ namespace Pelmevia.Common.Class
         /// <summary>
         /// Built with a null name, so the base receives the fallback "PelmeviaUtilities.txt".
         /// </summary>
-        public static readonly ApplicationIniFile Default = new ApplicationIniFile(null);
+        public static readonly ApplicationIniFile Default = new ApplicationIniFile((string)null);
 
 
         public const string PelmeviaUtilitiesIniFile = "PelmeviaUtilities.txt";
