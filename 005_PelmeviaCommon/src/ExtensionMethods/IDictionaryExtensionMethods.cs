@@ -11,6 +11,14 @@ namespace Pelmevia.Common.ExtensionMethods
 {
     public static class IDictionaryExtensionMethods
     {
+        /// <summary>
+        /// The entries as text, "key=value" separated by "; " (empty for null or no entries).
+        /// </summary>
+        public static string AsString(this IDictionary dictionary)
+        {
+            if (dictionary == null) return string.Empty;
+            return string.Join("; ", dictionary.Cast<DictionaryEntry>().Select(entry => entry.Key + "=" + entry.Value));
+        }
 
         /// <summary>
         /// Recalculate dictionary values for each key.

@@ -120,7 +120,7 @@ namespace Pelmevia.Common.ExtensionMethods
         /// Walks backwards so each RemoveAt shifts only items already visited. A null list skips
         /// the loop and returns null.
         /// </summary>
-        public static IList<T> RemoveFromListEx<T>(List<T> list, Func<int,T,bool> shouldRemovePredicate)
+        public static IList<T> RemoveFromListEx<T>(this List<T> list, Func<int,T,bool> shouldRemovePredicate)
         {
             int cnt = list?.Count ?? 0x0;
             for (int ndx = cnt - 0x1; ndx >= 0x0; ndx--)
