@@ -98,17 +98,23 @@ namespace Pelmevia.Tests
         readonly Process process;
         public readonly string BaseAddress;
 
-        public WebApiStandIn(string token, string serverType = "MobileAsset")
+        public WebApiStandIn(string token, string serverType = "MobileAsset", string moreArguments = "")
+        {
+            var port = FreePort();
+            BaseAddress = $"http://127.0.0.1:{port}";
+            var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WebApiStandIn.exe");
+            process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port {port} --token {token} --server-type {serverType} {moreArguments}")
+            { UseShellExecute = false, RedirectStandardOutput = true });
+            Assert.StartsWith("listening on", process.StandardOutput.ReadLine());
+        }
+
+        public static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             var port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
-            BaseAddress = $"http://127.0.0.1:{port}";
-            var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WebApiStandIn.exe");
-            process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port {port} --token {token} --server-type {serverType}")
-            { UseShellExecute = false, RedirectStandardOutput = true });
-            Assert.StartsWith("listening on", process.StandardOutput.ReadLine());
+            return port;
         }
 
         public JObject Stored()

@@ -106,7 +106,7 @@ namespace Pelmevia.Common.Logging
 			if (con != null && con.Length > 0 && !con[0].IsNullOrEmpty())
 			{
 				//Create remote dictionary local to this call
-				var logDictionaryStore = RemoteDictionaryStore.GetRemoteDictionaryStore(refreshCache: true, con: con[0]);
+				var logDictionaryStore = RemoteDictionaryStore.GetRemoteDictionaryStore(true, con[0]);
 				var oldRootDict = logDictionaryStore.Get<InvariantCultureIgnoreCaseDictionary>(indexes);
 				InvariantCultureIgnoreCaseDictionary newDict = GetNewInvarientDictionary(oldRootDict, loggingParameters);
 				logDictionaryStore.ExpirationInterval = new TimeSpan(0, 0, LogDurationMinutes, 0);
@@ -1001,7 +1001,7 @@ namespace Pelmevia.Common.Logging
 					if (con != null && con.Length > 0 && !con[0].IsNullOrEmpty())
 					{//Create remote dictionary local to this call
 						redisConnectionString = con[0];
-						var logDictionaryStore = RemoteDictionaryStore.GetRemoteDictionaryStore(refreshCache: true, con: redisConnectionString);
+						var logDictionaryStore = RemoteDictionaryStore.GetRemoteDictionaryStore(true, redisConnectionString);
 						var oldRootDict = logDictionaryStore.Get<InvariantCultureIgnoreCaseDictionary>(indexes);
 						if( oldRootDict == null )
 						{
@@ -1031,7 +1031,7 @@ namespace Pelmevia.Common.Logging
 						if( _remoteDictionaryStore == null )
 						{
 							_remoteDictionaryStore = logDictionaryStore;
-							logDictionaryStore.GetAndUpdateVersionInfoForDatabase(connectionStringKey: PelmeviaMultiInstanceLogger.REDIS_CONNECTION_STRING, providerNameKey: null);
+							logDictionaryStore.GetAndUpdateVersionInfoForDatabase(PelmeviaMultiInstanceLogger.REDIS_CONNECTION_STRING, null);
 						}
 					}
 				}
