@@ -638,7 +638,7 @@ namespace Pelmevia.Common.ExtensionMethods
 		}
 
 
-		public static string TrimWhiteSpaceEx(this string? str, char[]? additionalTrimChars = null)
+		public static string TrimWhiteSpaceEx(this string? str, params char[]? additionalTrimChars)
 		{
 			if ((str != null) && (str.Length > 0))
 			{

@@ -9,5 +9,12 @@ namespace Pelmevia.Common.Class.Classes
         Short,
         Exact,
         Over
+        ,
+        /// <summary>
+        /// The receiving states 015's PurchaseOrderModel gives: numbered after Over.
+        /// </summary>
+        Cancelled = 3,
+        FullyReceived = 4,
+        PartialReceived = 5
     }
 }
