@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Kendo.DynamicLinq;
 using Pelmevia.Common.Class;
 using Pelmevia.MobileAsset.DTO;
+using Pelmevia.MobileAsset.DTO.Transactions;
 using Pelmevia.MobileAsset.DTO.WorkOrder;
 using Xunit;
 
@@ -47,6 +48,17 @@ namespace Pelmevia.Tests
             Assert.Equal(WtDatabaseRecordStatus.Opened, order.WtDatabaseRecordStatus);
 
             Assert.Equal(WtDatabaseRecordStatus.Deleted, order.MarkWorkOrderAsDeleted().ReOpenWorkOrder().WtDatabaseRecordStatus);
+        }
+
+        [Fact]
+        public void TrackByDateCode_IsKeptToTheMinuteInUtc_AndALocalTimeIsRefused()
+        {
+            var key = new BasicTransItemAndLocationKeyModel();
+            key.SetTrackByDateCodeUtc(new DateTime(2020, 1, 2, 10, 15, 42, 700, DateTimeKind.Utc));
+            Assert.Equal("2020-01-02T10:15:00.0000000Z", key.TrackByParameters[(int)Pelmevia.Common.Interface.WtTrackbyTypeIdEnum.DateCode]);
+
+            Assert.Throws<ArgumentException>(() => key.SetTrackByDateCodeUtc(new DateTime(2020, 1, 2, 10, 15, 0, DateTimeKind.Local)));
+            Assert.Throws<ArgumentNullException>(() => key.SetTrackByParameter(1002, ""));
         }
     }
 }
