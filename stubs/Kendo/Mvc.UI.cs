@@ -37,8 +37,3 @@ namespace Kendo.Mvc.UI
         }
     }
 }
-
-// 017 names Kendo.Mvc.Extensions only in `using` lines (it calls none of its extension methods).
-namespace Kendo.Mvc.Extensions
-{
-}
