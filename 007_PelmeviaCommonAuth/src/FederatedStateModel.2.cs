@@ -138,7 +138,7 @@ namespace Pelmevia.Common.Auth
         /// request. The ClientId suffix and the ValidationURL tenant must match it, or the mismatch
         /// is logged and nothing is stored.
         /// </summary>
-        public void Write(string sSessionId, string sTenant = null)
+        public void Write(string sSessionId = null, string sTenant = null)
         {
             try
             {
@@ -187,7 +187,7 @@ namespace Pelmevia.Common.Auth
                     redis.SetItem(this, "ADFS", sTenant);
                     if (!string.IsNullOrEmpty(sSessionId))
                     {
-                        TimeSpan nSlidingExpiration = new TimeSpan(0, 30, 0);
+                        TimeSpan? nSlidingExpiration = new TimeSpan(0, 30, 0);
                         redis.SetItem(nSlidingExpiration, this, "ADFS", sSessionId);
                     }
                 }

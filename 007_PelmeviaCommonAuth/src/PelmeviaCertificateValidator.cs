@@ -37,7 +37,7 @@ namespace Pelmevia.Common.Auth
             set;
         }
 
-        public PelmeviaCertificateValidator(string sURL, string sSSLThumbprint, bool bIgnoreCertificateChainErrors, bool? bSAMLIncludeAuthnContext=null, bool? bSAMLSignatureValidation=null)
+        public PelmeviaCertificateValidator(string sURL, string sSSLThumbprint = null, bool bIgnoreCertificateChainErrors = false, bool? bSAMLIncludeAuthnContext=null, bool? bSAMLSignatureValidation=null)
         {
             URL = sURL;
             SSLThumbprintParam = sSSLThumbprint;

@@ -157,14 +157,14 @@ namespace OneLogin.Saml
                     catch (Exception ex)
                     {
                         if (log != null)
-                            log.LogException(EPelmeviaLogLevel.FATAL, ex);
+                            log.LogExceptionNest(EPelmeviaLogLevel.FATAL, ex);
                     }
                 }
             }
             catch (Exception ex)
             {
                 if (log != null)
-                    log.LogException(EPelmeviaLogLevel.FATAL, ex);
+                    log.LogExceptionNest(EPelmeviaLogLevel.FATAL, ex);
             }
             if (log != null)
                 log.Error("SAML.Response:IsValidSignature Certificate validation Failure");

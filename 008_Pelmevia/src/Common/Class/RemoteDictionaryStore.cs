@@ -1141,7 +1141,7 @@ namespace Pelmevia.Common.Class
 			return this;
 		}//Delete()
 
-		public virtual IRemoteDictionaryStore DeleteKey(object[] forKeyComponents)
+		public virtual IRemoteDictionaryStore DeleteKey(params object[] forKeyComponents)
 		{
 			var key = this.MakeKey(forKeyComponents);
 
@@ -1520,7 +1520,7 @@ namespace Pelmevia.Common.Class
 			return DeserializeForGetMultipleItemValues<T>(jsonstrings);
 		}//GetMultipleItemValuesAsync()
 
-		public virtual List<T> GetExplicitItemValues<T>(string[] keyComponentsWithoutWildCards) where T : class
+		public virtual List<T> GetExplicitItemValues<T>(params string[] keyComponentsWithoutWildCards) where T : class
 		{
 			var parms = new List<RedisKey>(keyComponentsWithoutWildCards.Length);
 			EnumeratorExtensions.ForEach(keyComponentsWithoutWildCards, false, (idx, item) => { parms.Add(item); });
