@@ -178,6 +178,23 @@ namespace Pelmevia.Tests
         }
 
         [Fact]
+        public void J5_ATokenTheServerRefusesStopsTheImportBeforeAnyPost()
+        {
+            var dir = Folder(
+                "[CSVImport]",
+                "PublicApiUpdateAssetSpecificFields=public-api/assets/CsvRefused",
+                "ImportMappings={AssetTag:Tag}");
+            var ini = Path.Combine(dir, "PelmeviaUtilities.txt");
+            File.WriteAllText(ini, File.ReadAllText(ini).Replace(_hosts.Token, Convert.ToBase64String(Encoding.ASCII.GetBytes("wrong"))));
+            File.WriteAllText(Path.Combine(dir, "assets.csv"), "Tag\r\nA-1\r\n");
+
+            _hosts.Run(dir, Tool, "-csv assets.csv");
+
+            Assert.Empty(Posted("/public-api/assets/CsvRefused"));
+            Assert.Contains("Validate Token failed", File.ReadAllText(Path.Combine(dir, "log", "Pelmevia.ADLDSExtractionTool.log")));
+        }
+
+        [Fact]
         public void J6_GoogleImportPagesTheDirectory_FiltersAndPostsRows()
         {
             var dir = Folder(
