@@ -26,9 +26,9 @@ namespace Pelmevia.Tests
                 var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
                 File.WriteAllText(Path.Combine(folder, "A100.txt"), "note for A100");
                 File.WriteAllBytes(Path.Combine(folder, "B200.jpg"), new byte[] { 0xFF, 0xD8, 0xFF });
-                var results = Import(server, "good-token", WtFormId.Asset, Directory.GetFiles(folder));
+                var results = Import(server, "good-token", WtFormId.Asset, Directory.GetFiles(folder).OrderBy(file => file).ToArray());
 
-                Assert.Single(results, line => line.StartsWith("Imported: "));
+                Assert.Equal(new[] { "Imported A100, B200: 2 attachments stored" }, results);
                 var stored = server.Stored()["AttachmentsByTag"];
                 Assert.Equal("A100.txt", (string)stored["A100"][0]["AttachmentFileName"]);
                 Assert.Equal((int)WtFormId.Asset, (int)stored["B200"][0]["FormId"]);
@@ -98,17 +98,23 @@ namespace Pelmevia.Tests
         readonly Process process;
         public readonly string BaseAddress;
 
-        public WebApiStandIn(string token, string serverType = "MobileAsset")
+        public WebApiStandIn(string token, string serverType = "MobileAsset", string moreArguments = "")
+        {
+            var port = FreePort();
+            BaseAddress = $"http://127.0.0.1:{port}";
+            var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WebApiStandIn.exe");
+            process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port {port} --token {token} --server-type {serverType} {moreArguments}")
+            { UseShellExecute = false, RedirectStandardOutput = true });
+            Assert.StartsWith("listening on", process.StandardOutput.ReadLine());
+        }
+
+        public static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             var port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
-            BaseAddress = $"http://127.0.0.1:{port}";
-            var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WebApiStandIn.exe");
-            process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port {port} --token {token} --server-type {serverType}")
-            { UseShellExecute = false, RedirectStandardOutput = true });
-            Assert.StartsWith("listening on", process.StandardOutput.ReadLine());
+            return port;
         }
 
         public JObject Stored()

@@ -53,7 +53,11 @@ namespace WebApiStandIn
             while (true)
             {
                 var context = listener.GetContext();
-                ThreadPool.QueueUserWorkItem(_ => Handle(context));
+                ThreadPool.QueueUserWorkItem(_ =>
+                {
+                    try { Handle(context); }
+                    catch (Exception ex) { Console.Error.WriteLine(ex); } // e.g. the client went away
+                });
             }
         }
 
@@ -148,7 +152,7 @@ namespace WebApiStandIn
         {
             var messages = new JArray();
             if (message != null)
-                messages.Add(new JObject { ["ResultCode"] = hasError || data == null ? 1 : 0, ["Message"] = message, ["FieldName"] = null });
+                messages.Add(new JObject { ["ResultCode"] = hasError || data == null ? -1 : 0, ["Message"] = message, ["FieldName"] = null });
             return new JObject
             {
                 ["Data"] = data,

@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using Newtonsoft.Json.Linq;
+using Pelmevia.Common.Class;
+using Pelmevia.Common.Class.Queuing;
+using Xunit;
+
+namespace Pelmevia.Tests
+{
+    public class Part009Tests
+    {
+        private const string ApiBase = "http://127.0.0.1:5095/";
+        const string Blocked = "Under Mono, Part007Tests' sign-in test hands the process's config system to System.Web (WebConfigurationManager), after which this test's connection string reads empty; it passes alone: dotnet test --filter Part009";
+
+        // The web API stand-in (stubs/WebApiStandIn) on the port and token of tests/App.config, started once.
+        private static readonly Lazy<Process> StandIn = new Lazy<Process>(() =>
+        {
+            var exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/WebApiStandIn/bin/Debug/net48/WebApiStandIn.exe"));
+            var process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port 5095 --token c3RhbmQtaW4= --server-type MobileAsset") { UseShellExecute = false, RedirectStandardOutput = true });
+            AppDomain.CurrentDomain.DomainUnload += (s, e) => { try { process.Kill(); } catch (InvalidOperationException) { } };
+            for (var i = 0; i < 100; i++)
+            {
+                try { using (new TcpClient("127.0.0.1", 5095)) return process; }
+                catch (SocketException) { System.Threading.Thread.Sleep(100); }
+            }
+            throw new TimeoutException("web API stand-in did not start");
+        });
+
+        private static MQClientSubscriber<MQDefaultSecurityInfo, OrdinalIgnoreCaseDictionary> NewSubscriber(string queue)
+        {
+            Assert.NotNull(StandIn.Value);
+            return new MQClientSubscriber<MQDefaultSecurityInfo, OrdinalIgnoreCaseDictionary>
+            {
+                QueueName = queue,
+                SubscriberPollingIntervals = new List<TimeSpan> { TimeSpan.FromMilliseconds(50), TimeSpan.FromMilliseconds(50) },
+            };
+        }
+
+        private static JToken StoredQueue(string queue)
+            => JObject.Parse(new WebClient().DownloadString(ApiBase + "_stored"))["Queues"][queue];
+
+        [Fact(Skip = Blocked)]
+        public void PublishedMessage_IsDequeuedProcessedAndAcknowledged()
+        {
+            Assert.NotNull(StandIn.Value);
+            string published;
+            using (var publisher = new MQDictionaryMessagePublisher("pelmevia_alpha_queue"))
+                published = publisher.Publish(new Dictionary<string, object> { ["Tenant"] = "t009", ["Text"] = "hello queue" }, "t009");
+            Assert.Contains("MsgQueueIdentityId", published);
+
+            string seen = null;
+            using (var subscriber = NewSubscriber("pelmevia_alpha_queue"))
+            {
+                var receivedAt = DateTime.MinValue;
+                var item = subscriber.DequeueAndProcess(ref receivedAt, x => { seen = x.GetPublisherMessagePoco()["Text"]?.ToString(); return ConsumerAckType.Success; });
+                Assert.EndsWith("t009", item.RoutingKey);
+                Assert.NotEqual(DateTime.MinValue, receivedAt);
+            }
+            Assert.Equal("hello queue", seen);
+            Assert.Empty(StoredQueue("pelmevia_alpha_queue"));
+        }
+
+        [Fact(Skip = Blocked)]
+        public void RawStringPublisher_PublishesTheTextAndReturnsItsMessageId()
+        {
+            Assert.NotNull(StandIn.Value);
+            string id;
+            using (var publisher = new MQRawStringMessagePublisher().ConnectAndDeclareFromConfiguration("pelmevia_gamma_queue"))
+                id = publisher.Publish("raw text", "t009");
+
+            var row = (JObject)Assert.Single(StoredQueue("pelmevia_alpha_queue"), r => (string)r["MsgQueueIdentityId"] == id);
+            Assert.Contains("raw text", (string)row["MsgQueueEnvelop"]);
+            using (var subscriber = NewSubscriber("pelmevia_alpha_queue"))
+            {
+                var receivedAt = DateTime.MinValue;
+                subscriber.DequeueAndProcess(ref receivedAt, x => ConsumerAckType.Success);
+            }
+        }
+
+        [Fact(Skip = Blocked)]
+        public void DequeueOnAnEmptyQueue_ReturnsNothingAndDoesNotCallTheWorker()
+        {
+            using (var subscriber = NewSubscriber("pelmevia_beta_queue"))
+            {
+                var receivedAt = DateTime.MinValue;
+                var called = false;
+                var item = subscriber.DequeueAndProcess(ref receivedAt, x => { called = true; return ConsumerAckType.Success; });
+                Assert.Null(item);
+                Assert.False(called);
+                Assert.Equal(DateTime.MinValue, receivedAt);
+            }
+        }
+
+        [Fact(Skip = Blocked)]
+        public void AcknowledgingAnUnknownMessage_ReportsTheFailureToTheCallback()
+        {
+            using (var subscriber = NewSubscriber("pelmevia_beta_queue"))
+            {
+                ConsumerAckType? reported = null;
+                subscriber.AcknowledgementFailureCallbackHandler = (ex, code, envelop) => reported = code;
+                var item = new DequeueItem<MQDefaultSecurityInfo, OrdinalIgnoreCaseDictionary> { AcknowledgementQueueName = "pelmevia_beta_queue", AcknowledgementMsgIdentityId = 424242 };
+
+                subscriber.AcknowlegeOrRejectMessage(item, ConsumerAckType.Success);
+
+                Assert.Equal(ConsumerAckType.Success, reported);
+            }
+        }
+
+        [Theory]
+        [InlineData("TenantProvisioningAdd", "tenant_provisioning_add_queue")]
+        [InlineData("report_later", "report_schedule_later_queue")]
+        [InlineData("Dead-Letters", "dead_letter_queue")]
+        [InlineData("orders_exchange", "orders_queue")]
+        [InlineData(null, "")]
+        public void StandardizeQueueName_MapsLooseNamesOntoTheStandardQueues(string given, string expected)
+        {
+            Assert.Equal(expected, MQDictionaryMessagePublisher.StandardizeQueueName(given));
+        }
+
+        [Fact]
+        public void SpamFilter_RejectsADeliveryPastTheLimitUntilReset()
+        {
+            using (var filter = new MQSubscriberSpamFilter { MessageReceiptCountLimit = 2 })
+            {
+                Assert.Equal(4, filter.MessageReceiptCountLimit);
+                for (var i = 0; i < 4; i++)
+                    Assert.True(filter.CompliesWithPolicy("ID-1", 0, null));
+                Assert.False(filter.CompliesWithPolicy("id-1", 0, null));
+                filter.ResetMessageCount("ID-1");
+                Assert.True(filter.CompliesWithPolicy("id-1", 0, null));
+            }
+        }
+    }
+}
