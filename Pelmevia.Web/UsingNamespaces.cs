@@ -1,5 +1,6 @@
 // Namespaces that parts 006 and 017 name only in `using` lines (plain or alias; no type of theirs is used):
 // declared empty so that those `using` lines compile.
+namespace Kendo.Mvc.Extensions { }
 namespace Microsoft.Ajax.Utilities { }
 namespace Microsoft.AspNet.Identity.EntityFramework { }
 namespace Pelmevia.Authentication.Class { }

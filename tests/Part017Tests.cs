@@ -1,0 +1,33 @@
+using System.Linq;
+using Pelmevia.Common.Class.Queuing;
+using Pelmevia.Common.Web;
+using Pelmevia.MobileAsset.Web.Proxy.Clients;
+using Xunit;
+
+namespace Pelmevia.Tests
+{
+    // 017's clients through 008's WebApiClient against the web API stand-in (stubs/WebApiStandIn) on 127.0.0.1.
+    public class Part017Tests
+    {
+        // WebApiClient reads the user's name from the claims of its bearer token (a JSON web token).
+        const string Token = "e30.eyJVc2VyTmFtZSI6InRlc3RlciJ9.c2ln";
+
+        [Fact]
+        public void MessageQueueClient_Enqueue_DecodesTheEnvelopesDataAndItsErrorMessage()
+        {
+            using (var server = new WebApiStandIn(Token))
+            using (var http = new WebApiClient(server.BaseAddress + "/", Token))
+            {
+                var client = new MessageQueueClient(http);
+
+                var queued = client.Enqueue(new EnqueueRequestModel { MsgQueueName = "q017", Tenant = "t017", Priority = 1 });
+                Assert.Equal("q017", queued.Data.MsgQueueName);
+                Assert.True(queued.Data.MsgQueueIdentityId > 0);
+
+                var refused = client.Enqueue(new EnqueueRequestModel { Tenant = "t017" });
+                Assert.Null(refused.Data);
+                Assert.Equal("MsgQueueName is missing", refused.Messages.Single().Message);
+            }
+        }
+    }
+}
