@@ -150,6 +150,31 @@ namespace Pelmevia.Tests
         }
 
         [Fact]
+        public void ExpiringTokenSet_KeepsTokenUntilItExpires_AndRefusesExpiredOnes()
+        {
+            var set = new ConcurrentExpiringTokenSet();
+            set.Add(DateTime.UtcNow.AddSeconds(2), "short");
+            set.Add(DateTime.UtcNow.AddHours(1), "long");
+            set.Add(DateTime.UtcNow.AddSeconds(-1), "stale");
+
+            Assert.True(set.Contains("short"));
+            Assert.False(set.Contains("stale"));
+            System.Threading.Thread.Sleep(2200);
+            Assert.False(set.Contains("short"));
+            Assert.True(set.Contains("long"));
+        }
+
+        [Fact]
+        public void WtResult_ExceptionError_KeepsCatalogueMessageAndPutsExceptionTextInFieldName()
+        {
+            var result = WtResult.GetExceptionError(new InvalidOperationException("boom"));
+            Assert.True(result.HasError());
+            Assert.Equal("An error occurred.", result.Message);
+            Assert.Equal("boom", result.FieldName);
+            Assert.Equal(PelmeviaHttpStatusCodes.BadRequest, result.HttpStatusCode);
+        }
+
+        [Fact]
         public void PelmeviaLicense_RefusesEveryKey()
         {
             Assert.False(new PelmeviaLicense().Decode("AAAA-BBBB-CCCC", "schema", out var value));
