@@ -106,7 +106,7 @@ namespace Pelmevia.Common.Logging
 			if (con != null && con.Length > 0 && !con[0].IsNullOrEmpty())
 			{
 				//Create remote dictionary local to this call
-				var logDictionaryStore = RemoteDictionaryStore.GetRemoteDictionaryStore(refreshCache: true, con: con[0]);
+				var logDictionaryStore = RemoteDictionaryStore.GetRemoteDictionaryStore(true, con[0]);
 				var oldRootDict = logDictionaryStore.Get<InvariantCultureIgnoreCaseDictionary>(indexes);
 				InvariantCultureIgnoreCaseDictionary newDict = GetNewInvarientDictionary(oldRootDict, loggingParameters);
 				logDictionaryStore.ExpirationInterval = new TimeSpan(0, 0, LogDurationMinutes, 0);
@@ -620,7 +620,7 @@ namespace Pelmevia.Common.Logging
 				{
 					sb = new StringBuilder();
 					//Works but not optimal!
-					var strMessage = objectToBeSerialized != null ? AsString(objectToBeSerialized) : "(null)";
+					var strMessage = objectToBeSerialized != null ? objectToBeSerialized.AsString() : "(null)";
 					sb.AppendLine(sdci.ToString()).AppendLine(strMessage);
 
 					if (!string.IsNullOrEmpty(breadCrumb))
@@ -1001,7 +1001,7 @@ namespace Pelmevia.Common.Logging
 					if (con != null && con.Length > 0 && !con[0].IsNullOrEmpty())
 					{//Create remote dictionary local to this call
 						redisConnectionString = con[0];
-						var logDictionaryStore = RemoteDictionaryStore.GetRemoteDictionaryStore(refreshCache: true, con: redisConnectionString);
+						var logDictionaryStore = RemoteDictionaryStore.GetRemoteDictionaryStore(true, redisConnectionString);
 						var oldRootDict = logDictionaryStore.Get<InvariantCultureIgnoreCaseDictionary>(indexes);
 						if( oldRootDict == null )
 						{
@@ -1031,7 +1031,7 @@ namespace Pelmevia.Common.Logging
 						if( _remoteDictionaryStore == null )
 						{
 							_remoteDictionaryStore = logDictionaryStore;
-							logDictionaryStore.GetAndUpdateVersionInfoForDatabase(connectionStringKey: PelmeviaMultiInstanceLogger.REDIS_CONNECTION_STRING, providerNameKey: null);
+							logDictionaryStore.GetAndUpdateVersionInfoForDatabase(PelmeviaMultiInstanceLogger.REDIS_CONNECTION_STRING, null);
 						}
 					}
 				}
@@ -1132,7 +1132,7 @@ namespace Pelmevia.Common.Logging
 				// A blank string is swapped for a placeholder so the masking call below always
 				// gets something it can parse.
 				connectionString = connectionString.ToNullRefIfEmptyOrWhiteSpaces() ?? "Server=\"CONNECTION_STRING_IS_UNDEFINED\";Port=-1;Database=\"UNDEFINED_CONNECTION_STRING\";UserId=\"USER_ID_UNDEFINED_CONNECTION_STRING\"";
-				connectionString = LogConnectionString(connectionString, true);
+				connectionString = new ProviderInvariantConnectionStringBuilder { ConnectionString = connectionString }.GetPasswordHiddenDebugOrLogConnectionString(true);
 
 				Log(logLevel, "connectionString: " +  connectionString);
 			}
