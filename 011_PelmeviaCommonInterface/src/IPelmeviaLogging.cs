@@ -94,7 +94,7 @@ namespace Pelmevia.Common.Interface
         /// Dispose the returned tracer to close the scope; isUnconditionalScope traces even when
         /// debug logging is off.
         /// </summary>
-        ILoggingScopedTracer BeginDebugTraceScope(object callerType, string message, bool isUnconditionalScope = false,
+        ILoggingScopedTracer BeginDebugTraceScope(object callerType, string message = null, bool isUnconditionalScope = false,
             [CallerMemberName] string callerMethod = null, [CallerFilePath] string filePath = null, [CallerLineNumber] int lineNumber = 0);
 
         void LogFromDatabase(string message);

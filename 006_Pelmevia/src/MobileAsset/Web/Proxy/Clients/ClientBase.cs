@@ -404,7 +404,7 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Clients
             new WtResult(
               Response.IsSuccessStatusCode ? WtResultCode.Success : WtResultCode.Error
             , Response.ReasonPhrase
-            , Response.StatusCode
+            , (PelmeviaHttpStatusCodes)Response.StatusCode
             ));
         }
       }
