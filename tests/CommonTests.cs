@@ -87,7 +87,7 @@ namespace Pelmevia.Tests
         [Fact]
         public void EntropyCryptographer_DecryptsWhatItEncrypted_WithEntropyOn()
         {
-            using (var crypto = new EntropyCryptographer("a passphrase for the test", true, 8))
+            using (var crypto = new TestVectorsCryptographer("a passphrase for the test", true, 8))
             {
                 var encrypted = crypto.Encrypt("Secret text");
                 var again = crypto.Encrypt("Secret text");
@@ -103,9 +103,9 @@ namespace Pelmevia.Tests
         public void EntropyCryptographer_OtherPassphraseDoesNotGiveThePlainText()
         {
             string encrypted;
-            using (var crypto = new EntropyCryptographer("first passphrase"))
+            using (var crypto = new TestVectorsCryptographer("first passphrase"))
                 encrypted = crypto.Encrypt("Secret text");
-            using (var other = new EntropyCryptographer("second passphrase"))
+            using (var other = new TestVectorsCryptographer("second passphrase"))
                 Assert.NotEqual("Secret text", other.Decrypt(encrypted, true));
         }
 
@@ -180,5 +180,47 @@ namespace Pelmevia.Tests
             Assert.False(new PelmeviaLicense().Decode("AAAA-BBBB-CCCC", "schema", out var value));
             Assert.Null(value);
         }
+    }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class ModuleInitializerAttribute : Attribute
+    {
+    }
+}
+
+namespace Pelmevia.Tests
+{
+    /// <summary>
+    /// Runs EntropyCryptographer's static constructor (it reads the vectors and salts from appSettings) when the
+    /// test assembly loads: under Mono the first HttpUtility call of any test (through System.Web's runtime
+    /// settings) swaps the process's configuration system, after which appSettings read empty here.
+    /// </summary>
+    internal static class ConfigurationFirstLoad
+    {
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Load()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EntropyCryptographer).TypeHandle);
+        }
+    }
+
+    /// <summary>
+    /// EntropyCryptographer with the test vectors and salts given to its own parsers instead of read from
+    /// appSettings (see ConfigurationFirstLoad).
+    /// </summary>
+    internal class TestVectorsCryptographer : EntropyCryptographer
+    {
+        public TestVectorsCryptographer(string passphrase) : base(passphrase) { }
+        public TestVectorsCryptographer(string passphrase, bool shouldEnableEntropy, int maxNumberOfEntropyBytes)
+            : base(passphrase, shouldEnableEntropy, maxNumberOfEntropyBytes) { }
+
+        protected override System.Collections.Generic.List<byte[]> ParseInitializationVectorsInternal(string configuredValues)
+            => base.ParseInitializationVectorsInternal("test-iv-one|test-iv-two");
+
+        protected override System.Collections.Generic.List<byte[]> ParseSaltValuesInternal(string configuredValues)
+            => base.ParseSaltValuesInternal("test-salt-one|test-salt-two");
     }
 }
