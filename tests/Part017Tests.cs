@@ -1,4 +1,5 @@
 using System.Linq;
+using Pelmevia.Common.Interface;
 using Pelmevia.Common.Class.Queuing;
 using Pelmevia.Common.Web;
 using Pelmevia.MobileAsset.Web.Proxy.Clients;
@@ -23,6 +24,10 @@ namespace Pelmevia.Tests
                 var queued = client.Enqueue(new EnqueueRequestModel { MsgQueueName = "q017", Tenant = "t017", Priority = 1 });
                 Assert.Equal("q017", queued.Data.MsgQueueName);
                 Assert.True(queued.Data.MsgQueueIdentityId > 0);
+                // A reply with no messages gets one made from its HTTP status.
+                var status = queued.Messages.Single();
+                Assert.Equal(WtResultCode.Success, status.ResultCode);
+                Assert.Equal(PelmeviaHttpStatusCodes.OK, status.HttpStatusCode);
 
                 var refused = client.Enqueue(new EnqueueRequestModel { Tenant = "t017" });
                 Assert.Null(refused.Data);
