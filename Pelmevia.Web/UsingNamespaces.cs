@@ -32,7 +32,6 @@ namespace Pelmevia.Common.Reports.DTO.Data { }
 namespace Pelmevia.Common.Reports.DTO.Info { }
 namespace Pelmevia.Common.Reports.DTO.Param { }
 namespace Pelmevia.Common.Reports.DTO.Simple { }
-namespace Pelmevia.Common.Utility { }
 namespace Pelmevia.MobileAsset.Common.Cache { }
 namespace Pelmevia.MobileAsset.Common.ClassExtensions { }
 namespace Pelmevia.MobileAsset.Common.Constants { }
