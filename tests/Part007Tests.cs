@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading.Tasks;
-using System.Web;
+using System.Linq;
 using Microsoft.IdentityModel.Protocols.WsFederation;
 using Microsoft.Owin;
 using Microsoft.Owin.Builder;
@@ -55,7 +55,8 @@ namespace Pelmevia.Tests
             Assert.Equal(302, context.Response.StatusCode);
             var location = new Uri(context.Response.Headers["Location"][0]);
             Assert.Equal("https://adfs.example.test/adfs/ls/", location.GetLeftPart(UriPartial.Path));
-            var query = HttpUtility.ParseQueryString(location.Query);
+            // (not HttpUtility: under Mono its first use switches the test host's configuration to System.Web's)
+            var query = location.Query.TrimStart('?').Split('&').Select(p => p.Split('=')).ToDictionary(p => p[0], p => Uri.UnescapeDataString(p[1]));
             Assert.Equal("https://t1.example.test/", query["wtrealm"]);
             Assert.Equal("https://t1.example.test/Account/LoginCallbackAdfs?provider=acme_t1.FederationAuthentication", query["wreply"]);
             Assert.Equal("wsignin1.0", query["wa"]);
