@@ -194,16 +194,17 @@ namespace System.Runtime.CompilerServices
 namespace Pelmevia.Tests
 {
     /// <summary>
-    /// Runs EntropyCryptographer's static constructor (it reads the vectors and salts from appSettings) when the
-    /// test assembly loads: under Mono the first HttpUtility call of any test (through System.Web's runtime
-    /// settings) swaps the process's configuration system, after which appSettings read empty here.
+    /// Under Mono the first HttpUtility call (through System.Web's HttpEncoder, which looks for its type in the
+    /// httpRuntime settings) swaps the process's configuration system for System.Web's, after which this test
+    /// host's appSettings and sections read empty. Giving HttpEncoder its default when the test assembly loads
+    /// keeps the host's own configuration, as a program's is.
     /// </summary>
     internal static class ConfigurationFirstLoad
     {
         [System.Runtime.CompilerServices.ModuleInitializer]
         internal static void Load()
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EntropyCryptographer).TypeHandle);
+            System.Web.Util.HttpEncoder.Current = System.Web.Util.HttpEncoder.Default;
         }
     }
 
