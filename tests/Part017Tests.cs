@@ -32,6 +32,7 @@ namespace Pelmevia.Tests
                 var refused = client.Enqueue(new EnqueueRequestModel { Tenant = "t017" });
                 Assert.Null(refused.Data);
                 Assert.Equal("MsgQueueName is missing", refused.Messages.Single().Message);
+                Assert.True(refused.HasError);
             }
         }
     }

@@ -152,7 +152,7 @@ namespace WebApiStandIn
         {
             var messages = new JArray();
             if (message != null)
-                messages.Add(new JObject { ["ResultCode"] = hasError || data == null ? 1 : 0, ["Message"] = message, ["FieldName"] = null });
+                messages.Add(new JObject { ["ResultCode"] = hasError || data == null ? -1 : 0, ["Message"] = message, ["FieldName"] = null });
             return new JObject
             {
                 ["Data"] = data,
