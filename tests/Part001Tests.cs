@@ -63,6 +63,7 @@ namespace Pelmevia.Tests
         public async Task WooCommerce_FindsProductBySku_AndUpdatesItsQuantity()
         {
             var woo = NewCart("WooCommerceApi", _url, "ck_key", "cs_secret");
+            await woo.BaseInvokeAsync("POST", "products", new { name = "Gadget", sku = "W-0", stock_quantity = 5 });
             await woo.BaseInvokeAsync("POST", "products", new { name = "Widget", sku = "W-1", stock_quantity = 2 });
             var found = await woo.ProductsFindByAsync("W-1", null);
             var id = Assert.Single(found.ObjectFromDeserializedContentString)["id", null].ToString();

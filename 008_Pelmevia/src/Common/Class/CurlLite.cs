@@ -188,20 +188,22 @@ namespace Pelmevia.Common.Class
         }
 
         /// <summary>
-        /// Splits text around the first &lt;tag&gt;…&lt;/tag&gt;: [0] before, [1] inside, [2] after; all null when the tag is not there.
+        /// Splits text around the first &lt;tag&gt;…&lt;/tag&gt; (the tag given as "sku" or "&lt;sku&gt;"): [0] before,
+        /// [1] inside, [2] after; without a closing tag, [1] is the rest of the text and [2] null. All null when the
+        /// tag is not there.
         /// </summary>
         public static string[] SplitHtml(string tag, string text)
         {
             var ret = new string[3];
-            if (string.IsNullOrEmpty(tag) || string.IsNullOrEmpty(text)) return ret;
-            var open = text.IndexOf("<" + tag + ">", StringComparison.InvariantCultureIgnoreCase);
+            var name = (tag ?? "").Trim('<', '>');
+            if (name.Length == 0 || string.IsNullOrEmpty(text)) return ret;
+            var open = text.IndexOf("<" + name + ">", StringComparison.InvariantCultureIgnoreCase);
             if (open < 0) return ret;
-            var start = open + tag.Length + 2;
-            var close = text.IndexOf("</" + tag + ">", start, StringComparison.InvariantCultureIgnoreCase);
-            if (close < 0) return ret;
+            var start = open + name.Length + 2;
+            var close = text.IndexOf("</" + name + ">", start, StringComparison.InvariantCultureIgnoreCase);
             ret[0] = text.Substring(0, open);
-            ret[1] = text.Substring(start, close - start);
-            ret[2] = text.Substring(close + tag.Length + 3);
+            ret[1] = close < 0 ? text.Substring(start) : text.Substring(start, close - start);
+            ret[2] = close < 0 ? null : text.Substring(close + name.Length + 3);
             return ret;
         }
 
