@@ -1,5 +1,6 @@
 // Namespaces that parts 006 and 017 name only in `using` lines (plain or alias; no type of theirs is used):
 // declared empty so that those `using` lines compile.
+namespace Kendo.Mvc.Extensions { }
 namespace Microsoft.Ajax.Utilities { }
 namespace Microsoft.AspNet.Identity.EntityFramework { }
 namespace Pelmevia.Authentication.Class { }
@@ -31,7 +32,6 @@ namespace Pelmevia.Common.Reports.DTO.Data { }
 namespace Pelmevia.Common.Reports.DTO.Info { }
 namespace Pelmevia.Common.Reports.DTO.Param { }
 namespace Pelmevia.Common.Reports.DTO.Simple { }
-namespace Pelmevia.Common.Utility { }
 namespace Pelmevia.MobileAsset.Common.Cache { }
 namespace Pelmevia.MobileAsset.Common.ClassExtensions { }
 namespace Pelmevia.MobileAsset.Common.Constants { }

@@ -87,7 +87,7 @@ namespace Pelmevia.Tests
         [Fact]
         public void EntropyCryptographer_DecryptsWhatItEncrypted_WithEntropyOn()
         {
-            using (var crypto = new EntropyCryptographer("a passphrase for the test", true, 8))
+            using (var crypto = new TestVectorsCryptographer("a passphrase for the test", true, 8))
             {
                 var encrypted = crypto.Encrypt("Secret text");
                 var again = crypto.Encrypt("Secret text");
@@ -103,9 +103,9 @@ namespace Pelmevia.Tests
         public void EntropyCryptographer_OtherPassphraseDoesNotGiveThePlainText()
         {
             string encrypted;
-            using (var crypto = new EntropyCryptographer("first passphrase"))
+            using (var crypto = new TestVectorsCryptographer("first passphrase"))
                 encrypted = crypto.Encrypt("Secret text");
-            using (var other = new EntropyCryptographer("second passphrase"))
+            using (var other = new TestVectorsCryptographer("second passphrase"))
                 Assert.NotEqual("Secret text", other.Decrypt(encrypted, true));
         }
 
@@ -150,10 +150,78 @@ namespace Pelmevia.Tests
         }
 
         [Fact]
+        public void ExpiringTokenSet_KeepsTokenUntilItExpires_AndRefusesExpiredOnes()
+        {
+            var set = new ConcurrentExpiringTokenSet();
+            set.Add(DateTime.UtcNow.AddSeconds(2), "short");
+            set.Add(DateTime.UtcNow.AddHours(1), "long");
+            set.Add(DateTime.UtcNow.AddSeconds(-1), "stale");
+
+            Assert.True(set.Contains("short"));
+            Assert.False(set.Contains("stale"));
+            System.Threading.Thread.Sleep(2200);
+            Assert.False(set.Contains("short"));
+            Assert.True(set.Contains("long"));
+        }
+
+        [Fact]
+        public void WtResult_ExceptionError_KeepsCatalogueMessageAndPutsExceptionTextInFieldName()
+        {
+            var result = WtResult.GetExceptionError(new InvalidOperationException("boom"));
+            Assert.True(result.HasError());
+            Assert.Equal("An error occurred.", result.Message);
+            Assert.Equal("boom", result.FieldName);
+            Assert.Equal(PelmeviaHttpStatusCodes.BadRequest, result.HttpStatusCode);
+        }
+
+        [Fact]
         public void PelmeviaLicense_RefusesEveryKey()
         {
             Assert.False(new PelmeviaLicense().Decode("AAAA-BBBB-CCCC", "schema", out var value));
             Assert.Null(value);
         }
+    }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class ModuleInitializerAttribute : Attribute
+    {
+    }
+}
+
+namespace Pelmevia.Tests
+{
+    /// <summary>
+    /// Under Mono the first HttpUtility call (through System.Web's HttpEncoder, which looks for its type in the
+    /// httpRuntime settings) swaps the process's configuration system for System.Web's, after which this test
+    /// host's appSettings and sections read empty. Giving HttpEncoder its default when the test assembly loads
+    /// keeps the host's own configuration, as a program's is.
+    /// </summary>
+    internal static class ConfigurationFirstLoad
+    {
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Load()
+        {
+            System.Web.Util.HttpEncoder.Current = System.Web.Util.HttpEncoder.Default;
+        }
+    }
+
+    /// <summary>
+    /// EntropyCryptographer with the test vectors and salts given to its own parsers instead of read from
+    /// appSettings (see ConfigurationFirstLoad).
+    /// </summary>
+    internal class TestVectorsCryptographer : EntropyCryptographer
+    {
+        public TestVectorsCryptographer(string passphrase) : base(passphrase) { }
+        public TestVectorsCryptographer(string passphrase, bool shouldEnableEntropy, int maxNumberOfEntropyBytes)
+            : base(passphrase, shouldEnableEntropy, maxNumberOfEntropyBytes) { }
+
+        protected override System.Collections.Generic.List<byte[]> ParseInitializationVectorsInternal(string configuredValues)
+            => base.ParseInitializationVectorsInternal("test-iv-one|test-iv-two");
+
+        protected override System.Collections.Generic.List<byte[]> ParseSaltValuesInternal(string configuredValues)
+            => base.ParseSaltValuesInternal("test-salt-one|test-salt-two");
     }
 }
