@@ -14,7 +14,6 @@ namespace Pelmevia.Tests
     public class Part009Tests
     {
         private const string ApiBase = "http://127.0.0.1:5095/";
-        const string Blocked = "Under Mono, Part007Tests' sign-in test hands the process's config system to System.Web (WebConfigurationManager), after which this test's connection string reads empty; it passes alone: dotnet test --filter Part009";
 
         // The web API stand-in (stubs/WebApiStandIn) on the port and token of tests/App.config, started once.
         private static readonly Lazy<Process> StandIn = new Lazy<Process>(() =>
@@ -43,7 +42,7 @@ namespace Pelmevia.Tests
         private static JToken StoredQueue(string queue)
             => JObject.Parse(new WebClient().DownloadString(ApiBase + "_stored"))["Queues"][queue];
 
-        [Fact(Skip = Blocked)]
+        [Fact]
         public void PublishedMessage_IsDequeuedProcessedAndAcknowledged()
         {
             Assert.NotNull(StandIn.Value);
@@ -64,7 +63,7 @@ namespace Pelmevia.Tests
             Assert.Empty(StoredQueue("pelmevia_alpha_queue"));
         }
 
-        [Fact(Skip = Blocked)]
+        [Fact]
         public void RawStringPublisher_PublishesTheTextAndReturnsItsMessageId()
         {
             Assert.NotNull(StandIn.Value);
@@ -81,7 +80,7 @@ namespace Pelmevia.Tests
             }
         }
 
-        [Fact(Skip = Blocked)]
+        [Fact]
         public void DequeueOnAnEmptyQueue_ReturnsNothingAndDoesNotCallTheWorker()
         {
             using (var subscriber = NewSubscriber("pelmevia_beta_queue"))
@@ -95,7 +94,7 @@ namespace Pelmevia.Tests
             }
         }
 
-        [Fact(Skip = Blocked)]
+        [Fact]
         public void AcknowledgingAnUnknownMessage_ReportsTheFailureToTheCallback()
         {
             using (var subscriber = NewSubscriber("pelmevia_beta_queue"))
