@@ -98,9 +98,9 @@ namespace Pelmevia.Tests
         readonly Process process;
         public readonly string BaseAddress;
 
-        public WebApiStandIn(string token, string serverType = "MobileAsset", string moreArguments = "")
+        public WebApiStandIn(string token, string serverType = "MobileAsset", string moreArguments = "", int port = 0)
         {
-            var port = FreePort();
+            port = port > 0 ? port : FreePort();
             BaseAddress = $"http://127.0.0.1:{port}";
             var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WebApiStandIn.exe");
             process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port {port} --token {token} --server-type {serverType} {moreArguments}")

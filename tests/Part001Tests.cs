@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading.Tasks;
 using ApiDirectToStorefront.Pelmevia.Integration;
 using Newtonsoft.Json.Linq;
@@ -17,10 +15,7 @@ namespace Pelmevia.Tests
 
         public Part001Tests()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            var port = WebApiStandIn.FreePort();
             _server = new StorefrontStandIn.StorefrontStandIn(port).Start();
             _url = "http://127.0.0.1:" + port;
         }

@@ -1,9 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using Newtonsoft.Json.Linq;
 using Pelmevia.Common.Class;
 using Pelmevia.Common.Class.Queuing;
@@ -13,20 +9,12 @@ namespace Pelmevia.Tests
 {
     public class Part009Tests
     {
-        private const string ApiBase = "http://127.0.0.1:5095/";
-
         // The web API stand-in (stubs/WebApiStandIn) on the port and token of tests/App.config, started once.
-        private static readonly Lazy<Process> StandIn = new Lazy<Process>(() =>
+        private static readonly Lazy<WebApiStandIn> StandIn = new Lazy<WebApiStandIn>(() =>
         {
-            var exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/WebApiStandIn/bin/Debug/net48/WebApiStandIn.exe"));
-            var process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port 5095 --token c3RhbmQtaW4= --server-type MobileAsset") { UseShellExecute = false, RedirectStandardOutput = true });
-            AppDomain.CurrentDomain.DomainUnload += (s, e) => { try { process.Kill(); } catch (InvalidOperationException) { } };
-            for (var i = 0; i < 100; i++)
-            {
-                try { using (new TcpClient("127.0.0.1", 5095)) return process; }
-                catch (SocketException) { System.Threading.Thread.Sleep(100); }
-            }
-            throw new TimeoutException("web API stand-in did not start");
+            var standIn = new WebApiStandIn("c3RhbmQtaW4=", port: 5095);
+            AppDomain.CurrentDomain.DomainUnload += (s, e) => standIn.Dispose();
+            return standIn;
         });
 
         private static MQClientSubscriber<MQDefaultSecurityInfo, OrdinalIgnoreCaseDictionary> NewSubscriber(string queue)
@@ -40,7 +28,7 @@ namespace Pelmevia.Tests
         }
 
         private static JToken StoredQueue(string queue)
-            => JObject.Parse(new WebClient().DownloadString(ApiBase + "_stored"))["Queues"][queue];
+            => StandIn.Value.Stored()["Queues"][queue];
 
         [Fact]
         public void PublishedMessage_IsDequeuedProcessedAndAcknowledged()

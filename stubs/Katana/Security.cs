@@ -177,20 +177,20 @@ namespace Microsoft.Owin.Security
         public AuthenticationResponseChallenge LookupChallenge(string authenticationType, AuthenticationMode authenticationMode)
         {
             var challenge = context.Authentication.AuthenticationResponseChallenge;
-            if (challenge == null) return null;
-            if (challenge.AuthenticationTypes != null && challenge.AuthenticationTypes.Length > 0)
-                return challenge.AuthenticationTypes.Contains(authenticationType, StringComparer.Ordinal) ? challenge : null;
-            return authenticationMode == AuthenticationMode.Active ? challenge : null;
+            return challenge != null && Applies(challenge.AuthenticationTypes, authenticationType, authenticationMode) ? challenge : null;
         }
 
+        /// <summary>The sign-out for this authentication type, by the same rule.</summary>
         public AuthenticationResponseRevoke LookupSignOut(string authenticationType, AuthenticationMode authenticationMode)
         {
             var revoke = context.Authentication.AuthenticationResponseRevoke;
-            if (revoke == null) return null;
-            if (revoke.AuthenticationTypes != null && revoke.AuthenticationTypes.Length > 0)
-                return revoke.AuthenticationTypes.Contains(authenticationType, StringComparer.Ordinal) ? revoke : null;
-            return authenticationMode == AuthenticationMode.Active ? revoke : null;
+            return revoke != null && Applies(revoke.AuthenticationTypes, authenticationType, authenticationMode) ? revoke : null;
         }
+
+        static bool Applies(string[] namedTypes, string authenticationType, AuthenticationMode authenticationMode)
+            => namedTypes != null && namedTypes.Length > 0
+                ? namedTypes.Contains(authenticationType, StringComparer.Ordinal)
+                : authenticationMode == AuthenticationMode.Active;
     }
 
     public abstract class AuthenticationMiddleware<TOptions> : OwinMiddleware where TOptions : AuthenticationOptions

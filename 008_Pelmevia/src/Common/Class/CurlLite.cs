@@ -149,7 +149,7 @@ namespace Pelmevia.Common.Class
             return ret;
         }
 
-        public static string HttpUtilityUrlEncode(string value) => HttpUtility.UrlEncode(value);
+        public static string HttpUtilityUrlEncode(string value) => WtHelper.UrlEncode(value);
 
         public static string UrlEncode(string value) => value == null ? null : Uri.EscapeDataString(value);
 
