@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading.Tasks;
 using Pelmevia.Common.Class;
 using Pelmevia.Common.Interface;
 using Xunit;
@@ -29,6 +31,22 @@ namespace Pelmevia.Tests
                 Assert.Equal(new object[] { "Pen", "blue, \"fine\"", "3" }, reader.Read().ToArray());
                 Assert.Null(reader.Read());
             }
+        }
+
+        [Fact]
+        public async Task CsvReader_ReadStream_HandsEachRecordItsOwnNameValueDictionary()
+        {
+            var skus = new List<object>();
+            Func<CsvRfc4180Reader> newReader = () => new CsvRfc4180Reader
+            {
+                Behavior = CsvRfc4180ReadFormatter.BehaviorFlag.HeaderInFirstRecord,
+                RecordProcessingCallback = (dict, n, values) => { if (n > 0) skus.Add(dict["sku"]); return true; }
+            };
+            Func<Stream> csv = () => new MemoryStream(Encoding.UTF8.GetBytes("sku,qty\r\nA-1,3\r\nB-2,5\r\n"));
+
+            Assert.Equal(3, newReader().Read(csv()));
+            Assert.Equal(3, await newReader().ReadAsync(csv()));
+            Assert.Equal(new object[] { "sku", "A-1", "B-2", "sku", "A-1", "B-2" }, skus);
         }
 
         [Fact]
@@ -172,6 +190,27 @@ namespace Pelmevia.Tests
             Assert.Equal("An error occurred.", result.Message);
             Assert.Equal("boom", result.FieldName);
             Assert.Equal(PelmeviaHttpStatusCodes.BadRequest, result.HttpStatusCode);
+        }
+
+        [Fact]
+        public async Task RemoteDictionaryStore_KeepsAnItemUntilItExpires_AndARedisLockUnlocks()
+        {
+            using (new RedisServer())
+            {
+                var store = new RemoteDictionaryStore();
+                store.SetItem<string>(TimeSpan.FromSeconds(1), "blue", "test", "colour");
+                Assert.Equal("blue", store.Get<string>("test", "colour"));
+                System.Threading.Thread.Sleep(1500);
+                Assert.Null(store.Get<string>("test", "colour"));
+
+                var redisLock = await store.GetDistributedLockAsync(new[] { "test", "lock" });
+                Assert.True(redisLock.IsAcquired);
+                Assert.False((await store.GetDistributedLockAsync(new[] { "test", "lock" }, false)).IsAcquired);
+                var unlocked = await redisLock.UnlockAsync();
+                Assert.Null(unlocked.someErrorOccurred);
+                Assert.True(unlocked.deletedKeyExists);
+                Assert.False(store.Exists("test", "lock"));
+            }
         }
 
         [Fact]

@@ -71,6 +71,19 @@ namespace Pelmevia.Tests
         }
 
         [Fact]
+        public async Task WooCommerce_ProductFoundBySku_CarriesItsVariants()
+        {
+            var woo = NewCart("WooCommerceApi", _url, "ck_key", "cs_secret");
+            var posted = await woo.BaseInvokeAsync("POST", "products", new { name = "Lamp", sku = "W-3" });
+            await woo.BaseInvokeAsync("POST", $"products/{JObject.Parse(posted.ContentString)["id"]}/variations", new { sku = "W-3-red" });
+
+            var found = await woo.ProductsFindByAsync("W-3", null);
+
+            var product = Assert.IsType<WooCommerceProductModel>(Assert.Single(found.ObjectFromDeserializedContentString));
+            Assert.Equal("W-3-red", Assert.Single(product.variants).sku);
+        }
+
+        [Fact]
         public async Task Api2Cart_UpdatesQuantityOfTheProductById()
         {
             var a2c = (Api2CartThirdPartyInterfaceCurl)NewCart("Magento", null, null, "storekey");

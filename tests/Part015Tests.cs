@@ -26,6 +26,17 @@ namespace Pelmevia.Tests
         }
 
         [Fact]
+        public void OnDateAndNotOnDateFilters_MapToEqualAndNotEqual()
+        {
+            var day = new DateTime(2024, 3, 5);
+            var list = new List<Filter>().AppendOnDateOrNotOnDateFilter("DueDate", true, day).AppendOnDateOrNotOnDateFilter("DueDate", false, day);
+
+            var mapped = list.ConvertAll(f => GridRequestModel.DefaultUserInterfaceCentricDateTimeConversionIntercept(day, f.Operator, null).MappedFromOperator);
+
+            Assert.Equal(new[] { "==", "!=" }, mapped);
+        }
+
+        [Fact]
         public void AlphabetCalculator_CountsInLetters_AndCarriesIntoASecondLetter()
         {
             var upper = new AlphabetCalculatorModel();

@@ -243,9 +243,9 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
 		{
 			get
 			{
-				// Variants are read from "variations"; a converted list is cached back under that
-				// key.
-				var raw = this["variations", null];
+				// Variants are read from "variants", as ProductModel reads them; a converted list is
+				// cached back under that key.
+				var raw = this["variants", null];
 				List<ProductVariantModel> vars;
 				if (raw is List<ProductVariantModel>)
 					return (List<ProductVariantModel>)raw;
@@ -255,14 +255,14 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
 				// If conversion gives null, nothing is cached and the next read converts again.
 				if (vars == null)
 					return null;
-				this["variations"] = vars;
+				this["variants"] = vars;
 				return vars;
 
 
 			}
 			set
 			{
-				// The setter writes "variants", a key the getter never reads, and null is ignored.
+				// Null is ignored.
 				if (value != null)
 					this["variants"] = value;
 			}

@@ -1069,6 +1069,7 @@ namespace Pelmevia.MobileAsset.DTO
 			// ----------------------------
 			else if
 			  (   filterOperatorFromUserInterface.ContainsAllPatternsSequentially(StringComparison.InvariantCultureIgnoreCase, "not", "equal")
+					 || filterOperatorFromUserInterface.ContainsAllPatternsSequentially(StringComparison.InvariantCultureIgnoreCase, "not", "on", "date")
 					 || filterOperatorFromUserInterface.IsEqualToAny(StringComparison.InvariantCultureIgnoreCase, "!=", "<>", "><", "!==", "NEQ")
 			) // note:   don't convert a flat EQ to not equal
 			{

@@ -615,6 +615,7 @@ namespace Pelmevia.Common.Class {
 					//
 				}
 				else {
+					fieldNameValuesDict = (alsoEmitDictionary && firstRecordIsHeader) ? BuildNameValueDictionary(list, columnNameHeaderDict) : null;
 					var callbackResult = callback(fieldNameValuesDict, readCounter, (IList<object>) list);
 					if (!callbackResult) {
 						stoppedEarly = true;
@@ -666,6 +667,7 @@ namespace Pelmevia.Common.Class {
 					//
 				}
 				else {
+					fieldNameValuesDict = (alsoEmitDictionary && firstRecordIsHeader) ? BuildNameValueDictionary(list, columnNameHeaderDict) : null;
 					var callbackResult = callback(fieldNameValuesDict, readCounter, (IList<object>) list);
 					if (!callbackResult) {
 						stoppedEarly = true;

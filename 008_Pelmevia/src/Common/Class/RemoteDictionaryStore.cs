@@ -85,7 +85,7 @@ namespace Pelmevia.Common.Class
 				{
 					// THIS SHOULD PARSE THE SQUIRRELY OLD VALUE, IF THE KEY
 					// IS NOT DELETED BECAUSE THERE VALUE DID NOT MATCH
-					var intCodeNullable = tempResult.Substring(0, ix - 1).TryParseValueOrNullable<long>();
+					var intCodeNullable = tempResult.Substring(0, ix).TryParseValueOrNullable<long>();
 
 					tempResult = tempResult
 						.TryEvaluateEx(xxx => xxx.Substring(ix + DELETED_VALUE_KEYWORD.Length));
