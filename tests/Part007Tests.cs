@@ -63,6 +63,36 @@ namespace Pelmevia.Tests
         }
 
         [Fact]
+        public async Task MultiTenantSignIn_RegistersEachTenantOnItsLogin_AndSavesOptionsUnderTheRequestsTenant()
+        {
+            using (new RedisServer())
+            {
+                var tenants = new[] { "m1", "m2" };
+                foreach (var tenant in tenants)
+                    FederatedStateModel.NewStateModel(new FederatedModel { MetadataUrl = $"https://adfs.{tenant}.test/metadata.xml" }, "acme_" + tenant, null).Write(null, tenant);
+                var app = new AppBuilder();
+                app.UsePelmeviaFederationAuthentication("ADFSOptionCallback", "acme");
+                app.Use((context, next) =>
+                {
+                    // the application's page saves the options of the request's tenant
+                    var options = PelmeviaFederationAuthenticationMiddleware.Get("acme_" + context.Request.Host.Value.Split('.')[0]).PelmeviaOptions;
+                    options.PelmeviaValidator.SSLThumbprintSeen = "AB12";
+                    options.Save();
+                    return next();
+                });
+                Func<IOwinContext, Task> pipeline = app.Build();
+
+                foreach (var tenant in tenants)
+                {
+                    await pipeline(new OwinContext("GET", new Uri($"https://{tenant}.example.test/Account/Login")));
+                    Assert.NotNull(PelmeviaFederationAuthenticationMiddleware.Get("acme_" + tenant));
+                }
+                await pipeline(new OwinContext("GET", new Uri("https://m2.example.test/")));
+                Assert.Equal("AB12", FederatedStateModel.Read(null, "m2").SSLThumbprintSeen);
+            }
+        }
+
+        [Fact]
         public void CertificateValidator_WithChainErrorsIgnored_AcceptsOnlyTheConfiguredThumbprint()
         {
             // A self-signed test certificate (CN=adfs.example.test), made for this test only.

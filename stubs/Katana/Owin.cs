@@ -1,10 +1,13 @@
 // Stand-in for Katana (Owin, Microsoft.Owin): the OWIN host pieces that parts 006/007 call, which no registry
 // serves here. Called members only, written from the callers; the pipeline really runs: AppBuilder.Use adds
-// middleware, Map branches on a path, Build gives the function a request passes through.
+// middleware, Map branches on a path (the branch built once, with the app), Build gives the function a request
+// passes through, which runs it with HttpContext.Current set to it, as IIS's OWIN host does.
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Security.Principal;
 using System.Threading;
 using System.Threading.Tasks;
@@ -45,8 +48,8 @@ namespace Owin
         class MapMiddleware : OwinMiddleware
         {
             readonly PathString match;
-            readonly Microsoft.Owin.Builder.AppBuilder branch;
-            public MapMiddleware(OwinMiddleware next, PathString match, Microsoft.Owin.Builder.AppBuilder branch) : base(next) { this.match = match; this.branch = branch; }
+            readonly OwinMiddleware branch;
+            public MapMiddleware(OwinMiddleware next, PathString match, Microsoft.Owin.Builder.AppBuilder branch) : base(next) { this.match = match; this.branch = branch.Build(next); }
             public override async Task Invoke(IOwinContext context)
             {
                 string path = context.Request.Path.Value ?? string.Empty;
@@ -58,7 +61,7 @@ namespace Owin
                 PathString pathBase = context.Request.PathBase, oldPath = context.Request.Path;
                 context.Request.PathBase = new PathString(pathBase.Value + match.Value);
                 context.Request.Path = new PathString(path.Substring(match.Value.Length));
-                try { await branch.Build(Next).Invoke(context); }
+                try { await branch.Invoke(context); }
                 finally { context.Request.PathBase = pathBase; context.Request.Path = oldPath; }
             }
         }
@@ -79,8 +82,32 @@ namespace Microsoft.Owin.Builder
             return this;
         }
 
-        /// <summary>Chains the middleware in the order they were added; past the last one the response is 404.</summary>
-        public Func<IOwinContext, Task> Build() => Build(new NotFound()).Invoke;
+        /// <summary>Chains the middleware in the order they were added; past the last one the response is 404. A request
+        /// runs with HttpContext.Current a System.Web context for its URL (on the calling thread, up to the first
+        /// wait), the previous one back after.</summary>
+        public Func<IOwinContext, Task> Build()
+        {
+            OwinMiddleware pipeline = Build(new NotFound());
+            return context =>
+            {
+                HttpContext previous = HttpContext.Current;
+                HttpContext.Current = SystemWebContext(context.Request);
+                try { return pipeline.Invoke(context); }
+                finally { HttpContext.Current = previous; }
+            };
+        }
+
+        /// <summary>Under Mono the first HttpRequest starts System.Web's HttpRuntime, which hands the process's
+        /// configuration to System.Web's (a web application's web.config files: here none, and within a request it
+        /// throws); the process's own configuration, this host's web.config, is put back.</summary>
+        static HttpContext SystemWebContext(IOwinRequest request)
+        {
+            FieldInfo configSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            object own = configSystem?.GetValue(null);
+            var context = new HttpContext(new HttpRequest(string.Empty, request.Uri.GetLeftPart(UriPartial.Path), request.QueryString.Value ?? string.Empty), new HttpResponse(TextWriter.Null));
+            configSystem?.SetValue(null, own);
+            return context;
+        }
 
         internal OwinMiddleware Build(OwinMiddleware last)
         {
