@@ -131,6 +131,31 @@ namespace Pelmevia.Tests
         }
 
         [Fact]
+        public void J2_EnumerateFileSystem_ATagWithoutFilesStillPostsTheFoundFiles()
+        {
+            var dir = Folder(
+                "profilec_ApiFunction=public-api/assets/attach",
+                "profilec_FirstRowIsHeader=true",
+                "profilec_EnumerateFileSystem=true",
+                "profilec_FileTypeMapping={1: .pdf .txt}{2: .jpg}",
+                "profilec_Mapping={Tag:AssetTag}{Path:FilePath}",
+                "profilec_JsonTemplate={\"AssetTag\":\"$(tag)\",\"FilePath\":\"$(path)\"}");
+            foreach (var file in new[] { "R-77/manual.txt", "R-77/photo.jpg", "R-78/skip.doc" })
+            {
+                Directory.CreateDirectory(Path.Combine(dir, Path.GetDirectoryName(file)));
+                File.WriteAllText(Path.Combine(dir, file), "x");
+            }
+            File.WriteAllText(Path.Combine(dir, "list.csv"), "AssetTag,Folder\r\nT-77,R-77\r\nT-78,R-78\r\n");
+
+            var output = _hosts.Run(dir, Tool, "-profilecFile list.csv");
+
+            Assert.DoesNotContain("InvalidDataException", output);
+            var posted = Posted("/public-api/assets/attach");
+            Assert.Equal(new[] { "manual.txt", "photo.jpg" }, posted.Select(r => Path.GetFileName((string)r["FilePath"])).OrderBy(n => n));
+            Assert.All(posted, r => Assert.Equal("T-77", (string)r["AssetTag"]));
+        }
+
+        [Fact]
         public void J3_ExtractsStaffToCsvFile_KeepingTheOldFile()
         {
             var dir = Folder();

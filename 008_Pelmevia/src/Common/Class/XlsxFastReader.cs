@@ -135,7 +135,8 @@ namespace Pelmevia.Common.Class
 
         /// <summary>
         /// The next row; null at the end of the file. The first row is the header row when
-        /// isFirstRowHeader is set, and is skipped when dontSkipFirstRow is cleared.
+        /// isFirstRowHeader is set, and is skipped when dontSkipFirstRow is cleared. A row shorter than
+        /// the header holds the fields it has; a longer one is an error unless AllowErraticRowLengthIfAny.
         /// </summary>
         public virtual ReadRowResult Read(bool isFirstRowHeader)
         {
@@ -152,7 +153,7 @@ namespace Pelmevia.Common.Class
             if (fields == null) return null;
 
             var headers = LastHeaders ?? new string[0];
-            if (!BehaviorFlag.HasFlag(CsvRfc4180ReadFormatter.BehaviorFlag.AllowErraticRowLengthIfAny) && headers.Length > 0 && fields.Count != headers.Length)
+            if (!BehaviorFlag.HasFlag(CsvRfc4180ReadFormatter.BehaviorFlag.AllowErraticRowLengthIfAny) && headers.Length > 0 && fields.Count > headers.Length)
                 throw new InvalidDataException($"Row {_rowIndex1 + 1} of {_file?.Name} has {fields.Count} fields, the header has {headers.Length}");
 
             var result = new ReadRowResult { RowIndex1 = ++_rowIndex1, Dictionary = new InvariantCultureIgnoreCaseDictionary() };
