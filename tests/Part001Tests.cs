@@ -55,6 +55,30 @@ namespace Pelmevia.Tests
         }
 
         [Fact]
+        public async Task BigCommerce_UpdatesQuantityOfTheProductById()
+        {
+            var bc = NewCart("BigCommerce", _url, "token", "abc123");
+            await bc.BaseInvokeAsync("POST", "/stores/{store_hash}/{api_version}/catalog/products",
+                new[] { new { name = "Gadget", sku = "B-0", inventory_level = 5 }, new { name = "Widget", sku = "B-1", inventory_level = 2 } });
+            var id = Assert.Single((await bc.ProductsFindByAsync("B-1", null)).ObjectFromDeserializedContentString)["id", null].ToString();
+
+            await bc.ProductUpdateQuantityAsync(12.7m, id, null);
+
+            var again = await bc.ProductsFindByAsync("B-1", null);
+            Assert.Equal("12", Assert.Single(again.ObjectFromDeserializedContentString)["inventory_level", null].ToString());
+        }
+
+        [Fact]
+        public async Task BigCommerce_ListCall_GoesToItsStore()
+        {
+            var listed = await NewCart("BigCommerce", _url, "token", "abc123")
+                .InvokeAndReturnDictionaryListAsync("GET", "/stores/{store_hash}/{api_version}/catalog/brands", null, null);
+
+            Assert.Equal(200, listed.StatusCode);
+            Assert.Contains("GET /stores/abc123/v3/catalog/brands 200", _server.Log);
+        }
+
+        [Fact]
         public async Task WooCommerce_FindsProductBySku_AndUpdatesItsQuantity()
         {
             var woo = NewCart("WooCommerceApi", _url, "ck_key", "cs_secret");

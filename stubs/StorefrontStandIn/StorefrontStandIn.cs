@@ -1,6 +1,7 @@
 // Stand-in for the storefront and shipping services that part 001's clients call (ShipStation, BigCommerce,
 // WooCommerce, Api2Cart), which can't be reached here. It answers from what it was sent: records posted or put
-// are kept in memory by collection and read back by the listings, filtered by the query's fields.
+// are kept in memory by collection (a JSON array body: each record) and read back by the listings, filtered by the
+// query's fields other than paging, sorting and include ones (PagingKeys), in the shape each client decodes.
 //
 //   mono StorefrontStandIn.exe --port 5090 [--rate-limit N]   (or new StorefrontStandIn(...).Start() in-process)
 //
@@ -20,7 +21,10 @@ namespace StorefrontStandIn
 {
     public class StorefrontStandIn
     {
-        static readonly string[] PagingKeys = { "page", "pageSize", "per_page", "limit", "orderby", "order", "sort", "direction", "api_key", "store_key", "params" };
+        static readonly string[] PagingKeys = { "page", "pageSize", "per_page", "limit", "start", "count", "orderby", "order", "sort", "direction",
+            "sortBy", "sortDir", "includeShipmentItems", "includeOrderItems", "showInactive", "api_key", "store_key", "params" };
+        /// <summary>ShipStation's listings that are bare JSON arrays; its others come as {"&lt;collection&gt;": […], "total", …}.</summary>
+        static readonly string[] BareLists = { "warehouses", "carriers", "stores", "users", "tags", "packages", "services" };
         readonly HttpListener _listener = new HttpListener();
         readonly object _gate = new object();
         readonly Dictionary<string, List<JObject>> _collections = new Dictionary<string, List<JObject>>(StringComparer.OrdinalIgnoreCase);
@@ -119,7 +123,7 @@ namespace StorefrontStandIn
             var segments = path.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
             var filter = query.AllKeys.Where(k => k != null && !PagingKeys.Contains(k, StringComparer.OrdinalIgnoreCase) && !k.Contains(":"))
                 .ToDictionary(k => k, k => query[k]);
-            var input = body.Trim().Length == 0 ? new JObject() : JObject.Parse(body);
+            var input = body.Trim().Length == 0 ? new JObject() : JToken.Parse(body);
             var method = request.HttpMethod;
             switch (service)
             {
@@ -127,7 +131,9 @@ namespace StorefrontStandIn
                     return Rest(segments.Skip(path.StartsWith("/wp-json/wc/") ? 3 : 0).ToArray(), method, input, filter, "id", ref status, query["page"], query["per_page"]);
                 case "bigcommerce": // /stores/<hash>/v3/catalog/<collection>[/<id>…]: {"data": …, "meta": …}
                     return new JObject { ["data"] = Rest(segments.Skip(4).ToArray(), method, input, filter, "id", ref status, query["page"], query["limit"]), ["meta"] = new JObject() };
-                case "api2cart": // /<version>/<entity>.<action>.json with the fields in the query
+                // /<version>/<entity>.<action>.json with the fields in the query; <entity>.list lists under the entity's last
+                // name ("category"; account.cart's under "carts"), another read (webhook.events) under its own
+                case "api2cart":
                 {
                     var call = segments.Last().Substring(0, segments.Last().Length - 5);
                     string entity = call.Substring(0, call.LastIndexOf('.')), action = call.Substring(entity.Length + 1);
@@ -135,27 +141,39 @@ namespace StorefrontStandIn
                     if (action == "add") return Envelope(Create(entity, fields, "id"));
                     fields.Remove("id");
                     if (action == "update") return Envelope(Update(entity, "id", query["id"], fields, ref status));
-                    return Envelope(new JObject { [entity.Split('.').Last() + "s"] = new JArray(List(entity, filter)) });
+                    var listed = action == "list" ? entity : call;
+                    return Envelope(new JObject { [listed == "account.cart" ? "carts" : listed.Split('.').Last()] = new JArray(List(listed, filter)) });
                 }
-                default: // ShipStation: /<collection>[/create…|/<id>], listings as {"<collection>": […], "total", "page", "pages"}
+                default: // ShipStation: /<collection>[/create…|/list<collection>|/<id>], listings as {"<collection>": […], "total", "page", "pages"} or BareLists
                 {
                     var name = segments[0];
+                    if (segments.Length > 1 && segments[1].StartsWith("list")) segments = new[] { name = segments[1].Substring(4) };
                     var idName = name.TrimEnd('s') + "Id";
                     if (method == "POST" && segments.Length > 1 && segments[1].StartsWith("create"))
-                        return Create(name, input, idName);
+                        return Create(name, (JObject)input, idName);
                     var answer = Rest(segments, method, input, filter, idName, ref status, query["page"], query["pageSize"]);
-                    return answer is JArray list ? new JObject { [name] = list, ["total"] = list.Count, ["page"] = 1, ["pages"] = 1 } : answer;
+                    return answer is JArray list && !BareLists.Contains(name) ? new JObject { [name] = list, ["total"] = list.Count, ["page"] = 1, ["pages"] = 1 } : answer;
                 }
             }
         }
 
-        /// <summary>An odd number of segments names a collection (listed, or added to by POST); an even one an item (read, or merged by PUT).</summary>
-        JToken Rest(string[] rest, string method, JObject input, Dictionary<string, string> filter, string idName, ref int status, string page, string size)
+        /// <summary>
+        /// A path ending in a number names an item (read, or merged by PUT), any other a collection (listed, or added to by
+        /// POST; an array body adds each record, or for PUT merges each into the record of its id).
+        /// </summary>
+        JToken Rest(string[] rest, string method, JToken input, Dictionary<string, string> filter, string idName, ref int status, string page, string size)
         {
-            if (rest.Length % 2 == 0)
-                return Update(string.Join("/", rest.Take(rest.Length - 1)), idName, rest.Last(), input, ref status);
+            if (long.TryParse(rest.Last(), out _))
+                return Update(string.Join("/", rest.Take(rest.Length - 1)), idName, rest.Last(), (JObject)input, ref status);
             var name = string.Join("/", rest);
-            return method == "POST" ? Create(name, input, idName) : Page(List(name, filter), page, size);
+            if (input is JArray records)
+            {
+                var answers = new JArray();
+                foreach (JObject record in records)
+                    answers.Add(method == "POST" ? Create(name, record, idName) : Update(name, idName, record[idName]?.ToString(), record, ref status));
+                return answers;
+            }
+            return method == "POST" ? Create(name, (JObject)input, idName) : Page(List(name, filter), page, size);
         }
 
         List<JObject> Collection(string name)

@@ -136,12 +136,12 @@ namespace Pelmevia.Common.Class
             return BaseInvokeAsync(httpMethod, url, model, null);
         }
 
-        /// <summary>Invokes and reads the answer as a JSON array (or a single object) of dictionaries.</summary>
+        /// <summary>Invokes through BaseInvokeAsync and reads the answer as a JSON array (or a single object) of dictionaries.</summary>
         public virtual async Task<InvocationResult<List<InvariantCultureIgnoreCaseDictionary>>> InvokeAndReturnDictionaryListAsync(
             string httpVerb, string url, object postData, InvariantCultureIgnoreCaseDictionary additionalHeaders)
         {
-            var r1 = await InvokeAsync(httpVerb, url, postData,
-                () => additionalHeaders?.Select(x => new KeyValuePair<string, string>(x.Key, x.Value?.ToString())).ToArray());
+            var r1 = await BaseInvokeAsync(httpVerb, url, postData,
+                additionalHeaders?.Select(x => new KeyValuePair<string, string>(x.Key, x.Value?.ToString())).ToArray());
             var ret = new InvocationResult<List<InvariantCultureIgnoreCaseDictionary>>();
             r1.CopyInto(ret);
             ret.ObjectFromDeserializedContentString = InvariantCultureIgnoreCaseDictionary

@@ -26,15 +26,16 @@ namespace Pelmevia.Common.ExtensionMethods
             { "{api_key}", "{api_version}", "{store_key}", "{store_hash}", "{apiVersion}", "{since_id}", "{sinceId}" };
 
         /// <summary>
-        /// Fills "{api_key}", "{api_version}", "{store_key}", "{store_hash}", … with the values in that order;
-        /// a null value and any other placeholder are left as they are.
+        /// Fills "{api_key}", "{api_version}", "{store_key}", "{store_hash}", … with the values in that order; a null
+        /// value, a value written as a placeholder ("{since_id}": kept for a later fill) and any other placeholder are
+        /// left as they are.
         /// </summary>
         public static string ToStringFromCurlyBracePlaceholders(this string template, StringMultipleReplacementOptions options, params string[] values)
         {
             var dict = new Dictionary<string, string>(StringComparer.InvariantCultureIgnoreCase);
             for (int ix = 0; ix < Math.Min(values?.Length ?? 0, POSITIONAL_PLACEHOLDERS.Length); ix++)
             {
-                if (values[ix] != null) dict[POSITIONAL_PLACEHOLDERS[ix]] = values[ix];
+                if (values[ix] != null && !values[ix].StartsWith("{")) dict[POSITIONAL_PLACEHOLDERS[ix]] = values[ix];
             }
             return StringMultipleReplacement.ReplacePlaceHolders(template, "{", "}", StringComparison.InvariantCultureIgnoreCase, dict);
         }
