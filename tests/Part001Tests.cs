@@ -105,6 +105,7 @@ namespace Pelmevia.Tests
 
             var product = Assert.IsType<WooCommerceProductModel>(Assert.Single(found.ObjectFromDeserializedContentString));
             Assert.Equal("W-3-red", Assert.Single(product.variants).sku);
+            Assert.Equal(JObject.Parse(posted.ContentString)["id"].ToObject<long>(), product.id);
         }
 
         [Fact]
@@ -118,6 +119,62 @@ namespace Pelmevia.Tests
             var updated = await a2c.ProductUpdateQuantityAsync(4.9m, id, null);
 
             Assert.Equal("4", ((JObject)updated.ObjectFromDeserializedContentString["result", null])["quantity"].ToString());
+        }
+
+        [Fact]
+        public async Task Api2Cart_ListsEveryCategory_ConsecutiveIdsToo()
+        {
+            var a2c = (Api2CartThirdPartyInterfaceCurl)NewCart("Magento", null, null, "storekey");
+            a2c.BaseUri = new Uri(_url);
+            await a2c.Api2cartInvokeNativeApiFunctionAsync("POST", "category.add.json?name=Lamps", null);
+            await a2c.Api2cartInvokeNativeApiFunctionAsync("POST", "category.add.json?name=Rugs", null);
+
+            var listed = await a2c.CategoriesFindAllAsync();
+
+            Assert.Equal(new[] { "Lamps", "Rugs" }, listed.ObjectFromDeserializedContentString.Select(category => category.name));
+        }
+
+        [Fact]
+        public async Task ShipStation_OrderList_SendsBothEndsOfTheDateRange()
+        {
+            var ship = (ShipStation3rdPartyCurl)NewCart("ShipStation", _url, "key", null);
+
+            await ship.ShippingOrderListAsync(createDateStartUtc: new DateTime(2024, 4, 30, 0, 0, 0, DateTimeKind.Utc),
+                createDateEndUtc: new DateTime(2024, 5, 31, 0, 0, 0, DateTimeKind.Utc));
+
+            var sent = Uri.UnescapeDataString(Assert.Single(_server.Log));
+            Assert.Contains("&createDateStart=2024-04-29T17:00:00", sent);
+            Assert.Contains("&createDateEnd=2024-05-30T17:00:00", sent);
+        }
+
+        [Fact]
+        public async Task ShipStation_LabelBody_CarriesEachAddresssCompanyAndPostalCode()
+        {
+            var ship = (ShipStation3rdPartyCurl)NewCart("ShipStation", _url, "key", null);
+            var label = new ShippingLabelCreateForOrderRequestModel { carrierCode = "ups", serviceCode = "ups_ground" };
+            label.SetShipFrom("Pelmevia Warehouse", "1 Congress Ave", null, "Austin", "TX", "78701");
+            label.SetShipToDestination("Rose Books", "2 Burnside St", null, "Portland", "OR", "97201");
+
+            await ship.ShippingLabelCreateForOrderShipmentAsync(label);
+
+            var shipment = Assert.Single((await ship.ShippingOrderShipmentListAsync()).ObjectFromDeserializedContentString);
+            var from = JObject.FromObject(shipment["shipFrom", null]);
+            var to = JObject.FromObject(shipment["shipTo", null]);
+            Assert.Equal(("Pelmevia Warehouse", "78701"), ((string)from["company"], (string)from["postalCode"]));
+            Assert.Equal(("Rose Books", "97201"), ((string)to["company"], (string)to["postalCode"]));
+        }
+
+        [Fact]
+        public async Task ShipStation_WarehouseCreatedThenUpdated_IsReadBack()
+        {
+            var ship = (ShipStation3rdPartyCurl)NewCart("ShipStation", _url, "key", null);
+            var created = await ship.ShippingWarehouseCreateOrUpdateAsync(new ShipStationWarehouseModel { warehouseName = "East DC" });
+            var id = created.ObjectFromDeserializedContentString.warehouseId;
+
+            await ship.ShippingWarehouseCreateOrUpdateAsync(new ShipStationWarehouseModel { warehouseId = id, warehouseName = "East DC 2" });
+
+            var warehouse = Assert.Single((await ship.ShippingWarehouseFromAddressListAllAsync(null)).ObjectFromDeserializedContentString);
+            Assert.Equal((id, "East DC 2"), (warehouse.warehouseId, warehouse.warehouseName));
         }
 
         [Fact]

@@ -194,9 +194,8 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
             // it commercial.
             bool isres = company.IsNullOrEmpty();
             // Country falls back to "US" when blank, and a blank phone is normalised by the same
-            // fallback helper. postalCode and company are accepted but not copied into the
-            // address.
-            var add = new ShipStationAddressModel { street1 = street1, street2 = street2, street3 = null, city = city, state = state, country = (country.FallbackIfNullEmptyWhitespacesStringEx("US")), phone = (phone.FallbackIfNullEmptyWhitespacesStringEx()), residential = isres };
+            // fallback helper.
+            var add = new ShipStationAddressModel { company = company, street1 = street1, street2 = street2, street3 = null, city = city, state = state, postalCode = postalCode, country = (country.FallbackIfNullEmptyWhitespacesStringEx("US")), phone = (phone.FallbackIfNullEmptyWhitespacesStringEx()), residential = isres };
             shipFrom = add;
             return add;
         }
@@ -205,8 +204,8 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
             company = company.FallbackIfNullEmptyWhitespacesStringEx();
             bool isres = company.IsNullOrEmpty();
             // Built the same way as the ship-from address: blank company means residential, blank
-            // country means "US", and postalCode and company are not copied.
-            var add = new ShipStationAddressModel { street1 = street1, street2 = street2, street3 = null, city = city, state = state, country = (country.FallbackIfNullEmptyWhitespacesStringEx("US")), phone = (phone.FallbackIfNullEmptyWhitespacesStringEx()), residential = isres };
+            // country means "US".
+            var add = new ShipStationAddressModel { company = company, street1 = street1, street2 = street2, street3 = null, city = city, state = state, postalCode = postalCode, country = (country.FallbackIfNullEmptyWhitespacesStringEx("US")), phone = (phone.FallbackIfNullEmptyWhitespacesStringEx()), residential = isres };
             shipTo = add;
             return add;
         }

@@ -845,7 +845,7 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
                 foreach (var category in categoryDictList)
                 {
                     long categoryId = category.id.GetValueOrDefault(0);
-                    if (categoryId > id64)
+                    if (categoryId >= id64)
                     {
                         id64 = categoryId + 1;
                         list.Add(category);

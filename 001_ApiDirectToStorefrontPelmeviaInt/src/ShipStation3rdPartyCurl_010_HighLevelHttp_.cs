@@ -676,8 +676,7 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
               // since if we can/do swap the INTERNAL variables by reference,  data shall reflect the actual swapped values used
               SwapDateRange(ref createDateStartUtc, ref createDateEndUtc);
               if (createDateStartUtc != null) (ConvertUtcToShipStationTime(createDateStartUtc, true)).FluentNullSafeEval(formattedStringXx => { url.Append("&createDateStart=" + UrlEncode(formattedStringXx)); });
-              // The end bound is sent as "createDate", not "createDateEnd".
-              if (createDateEndUtc != null) (ConvertUtcToShipStationTime(createDateEndUtc, true)).FluentNullSafeEval(formattedStringXx => { url.Append("&createDate=" + UrlEncode(formattedStringXx)); });
+              if (createDateEndUtc != null) (ConvertUtcToShipStationTime(createDateEndUtc, true)).FluentNullSafeEval(formattedStringXx => { url.Append("&createDateEnd=" + UrlEncode(formattedStringXx)); });
             }     //  else
             var r1 = await BaseInvokeAsync(httpMethod: "GET", url: url.ToString());
             var ret = new InvocationResult<List<ShipStationOrderShipmentModel>>();

@@ -31,11 +31,9 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
 		[IgnoreDataMember]
 		public override long? id
 		{
-			// The id is read from the "parent_id" key, not an "id" key, so setting id and
-			// parent_id overwrite each other.
-			get => this["parent_id", ""]?.ToString().TryParseValueOrNullable<long>();
+			get => this["id", ""]?.ToString().TryParseValueOrNullable<long>();
 			// Assigning null stores 0 rather than removing the key.
-			set => this["parent_id"] = value ?? default(long);
+			set => this["id"] = value ?? default(long);
 		}
 
 		[IgnoreDataMember]

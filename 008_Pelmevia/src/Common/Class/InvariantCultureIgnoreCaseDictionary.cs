@@ -83,7 +83,9 @@ namespace Pelmevia.Common.Class
 
                 if (propertiesToGet == null || propertiesToGet.Count == 0)
                 {
-                    propertiesToGet = propertyDescriptorDictionary.Keys.ToList();
+                    // A model that is itself a dictionary keeps its fields, not the collection's own Comparer, Count, Keys and Values.
+                    var collectionProperties = poco is IDictionary ? typeof(InvariantCultureIgnoreCaseDictionary).GetPropertyDescriptorDictionary() : null;
+                    propertiesToGet = propertyDescriptorDictionary.Keys.Where(name => collectionProperties?.ContainsKey(name) != true).ToList();
                 }
 
                 foreach (var varPocoPropName in propertiesToGet)
