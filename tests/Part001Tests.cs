@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using ApiDirectToStorefront.Pelmevia.Integration;
 using Newtonsoft.Json.Linq;
+using Pelmevia.Common.Class;
 using Xunit;
 
 namespace Pelmevia.Tests
@@ -132,6 +133,60 @@ namespace Pelmevia.Tests
             var order = Assert.Single(listed.ObjectFromDeserializedContentString);
             Assert.Equal(created.ObjectFromDeserializedContentString.orderId, order.orderId);
             Assert.Equal("order", order.modelTypeIsOrderFullfilOrShipping__);
+        }
+
+        [Fact]
+        public async Task ShipStation_MarksAnOrderShipped_AndHoldsAndRestoresAnother()
+        {
+            var ship = (ShipStation3rdPartyCurl)NewCart("ShipStation", _url, "key", null);
+            var toShip = (await ship.ShippingOrderCreateNewOrUpdateByOrderKeyAsync("KEY-2",
+                new ShipStationOrderCreateUpdateRequestModel { orderNumber = "SO-2", orderStatus = "awaiting_shipment" })).ObjectFromDeserializedContentString;
+            var toHold = new ShipStationOrderShipmentModel { orderId = (await ship.ShippingOrderCreateNewOrUpdateByOrderKeyAsync("KEY-3",
+                new ShipStationOrderCreateUpdateRequestModel { orderNumber = "SO-3", orderStatus = "awaiting_shipment" })).ObjectFromDeserializedContentString.orderId };
+
+            await ship.ShippingOrderMarkAsShippedAsync(toShip.orderId.Value, "ups", "1Z-2");
+            await ship.ShippingOrderHoldOrReleaseUntilDateAsync(toHold, DateTime.UtcNow.AddDays(3));
+
+            var shipped = Assert.Single((await ship.ShippingOrderListAsync(orderStatus: "shipped")).ObjectFromDeserializedContentString);
+            Assert.Equal(new[] { "SO-2", "1Z-2" }, new[] { shipped.orderNumber, shipped["trackingNumber", null]?.ToString() });
+            Assert.Equal("SO-3", Assert.Single((await ship.ShippingOrderListAsync(orderStatus: "on hold")).ObjectFromDeserializedContentString).orderNumber);
+            await ship.ShippingOrderHoldOrReleaseUntilDateAsync(toHold, null);
+            Assert.Equal("SO-3", Assert.Single((await ship.ShippingOrderListAsync(orderStatus: "awaiting shipment")).ObjectFromDeserializedContentString).orderNumber);
+        }
+
+        [Fact]
+        public async Task ShipStation_LabelForAnOrder_IsAShipmentUntilVoided()
+        {
+            var ship = (ShipStation3rdPartyCurl)NewCart("ShipStation", _url, "key", null);
+            var orderId = (await ship.ShippingOrderCreateNewOrUpdateByOrderKeyAsync("KEY-4",
+                new ShipStationOrderCreateUpdateRequestModel { orderNumber = "SO-4", orderStatus = "awaiting_shipment" })).ObjectFromDeserializedContentString.orderId;
+
+            var label = (await ship.ShippingLabelCreateForOrderShipmentAsync(
+                new ShippingLabelCreateForOrderRequestModel { orderId = orderId, carrierCode = "ups", serviceCode = "ups_ground" })).ObjectFromDeserializedContentString;
+            var voided = (await ship.ShippingLabelVoidALabelAsync(label.shipmentId)).ObjectFromDeserializedContentString;
+
+            Assert.False(label.HasError());
+            Assert.NotEmpty(label.GetLabelDataAsPdfByteArray());
+            Assert.Equal(-label.shipmentId, voided.shipmentId);
+            var shipment = Assert.Single((await ship.ShippingOrderShipmentListAsync(orderId: orderId)).ObjectFromDeserializedContentString);
+            Assert.Equal(new[] { label.GetTrackingNumber(), "SO-4", "True" },
+                new[] { shipment["trackingNumber", null]?.ToString(), shipment.orderNumber, shipment["voided", null]?.ToString() });
+        }
+
+        [Fact]
+        public async Task Api2Cart_RegistersWebhooksForANewStore_ListsAndDeletesThem()
+        {
+            var a2c = (Api2CartThirdPartyInterfaceCurl)NewCart("Magento", null, null, "storekey");
+            a2c.BaseUri = new Uri(_url);
+            await a2c.Api2cartAccountCreateNewOrDieTryingAsync(new InvariantCultureIgnoreCaseDictionary { ["cart_id"] = "Magento1212", ["store_url"] = "http://shop.example" },
+                events => { events["order#add"] = "http://127.0.0.1/order"; events["product#update"] = "http://127.0.0.1/product"; return events; }, true);
+
+            var listed = (await a2c.Api2cartWebhookListRegisteredCallbacksForStoreAsync()).Item1.ObjectFromDeserializedContentString;
+            var deleted = await a2c.Api2cartWebhookDeleteAllFromStoreKeyAsync();
+
+            Assert.Equal(new[] { "order#add", "product#update" }, listed.Select(x => x.entity_action_dictionary_key__).OrderBy(x => x));
+            Assert.Equal(0, deleted.Item3);
+            Assert.Empty((await a2c.Api2cartWebhookListRegisteredCallbacksForStoreAsync()).Item1.ObjectFromDeserializedContentString);
         }
 
         [Fact]

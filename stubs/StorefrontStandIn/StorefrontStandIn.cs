@@ -1,7 +1,8 @@
 // Stand-in for the storefront and shipping services that part 001's clients call (ShipStation, BigCommerce,
 // WooCommerce, Api2Cart), which can't be reached here. It answers from what it was sent: records posted or put
 // are kept in memory by collection (a JSON array body: each record) and read back by the listings, filtered by the
-// query's fields other than paging, sorting and include ones (PagingKeys), in the shape each client decodes.
+// query's fields other than paging, sorting and include ones (PagingKeys), in the shape each client decodes. Action
+// calls (ShipStation's <collection>/<action>, Api2Cart's create and delete) act on the record they name.
 //
 //   mono StorefrontStandIn.exe --port 5090 [--rate-limit N]   (or new StorefrontStandIn(...).Start() in-process)
 //
@@ -97,7 +98,7 @@ namespace StorefrontStandIn
             var query = request.QueryString;
             var basic = request.Headers["Authorization"]?.StartsWith("Basic ") == true
                 ? Encoding.UTF8.GetString(Convert.FromBase64String(request.Headers["Authorization"].Substring(6))) : null;
-            var service = path.StartsWith("/stores/") ? "bigcommerce" : path.EndsWith(".json") ? "api2cart"
+            var service = path.StartsWith("/stores/") && path.Split('/').Length > 3 ? "bigcommerce" : path.EndsWith(".json") ? "api2cart"
                 : path.StartsWith("/wp-json/wc/") || basic?.StartsWith("ck_") == true ? "woo" : "shipstation";
             var key = service == "bigcommerce" ? request.Headers["X-Auth-Token"]
                 : service == "api2cart" ? (query["api_key"] ?? request.Headers["api_key"]) : basic;
@@ -137,8 +138,18 @@ namespace StorefrontStandIn
                 {
                     var call = segments.Last().Substring(0, segments.Last().Length - 5);
                     string entity = call.Substring(0, call.LastIndexOf('.')), action = call.Substring(entity.Length + 1);
+                    // a store's webhooks and carts are kept with their store_key (else left out of the fields, as api_key is)
+                    if (query["store_key"] != null && (entity == "webhook" || entity.EndsWith("cart"))) filter["store_key"] = query["store_key"];
                     var fields = JObject.FromObject(filter);
-                    if (action == "add") return Envelope(Create(entity, fields, "id"));
+                    if (action == "add") fields.Merge(input);
+                    if (call == "account.cart.add") fields["store_key"] = Guid.NewGuid().ToString("n");
+                    if (action == "add" || action == "create") return Envelope(Create(entity, fields, "id"));
+                    if (action == "delete") // cart.delete by store_key, another by id; one not held: 404 and return_code 101
+                    {
+                        var removed = (JObject)(entity == "cart" ? Delete("account.cart", "store_key", query["store_key"], ref status) : Delete(entity, "id", query["id"], ref status));
+                        removed["deleted"] = status == 200;
+                        return Envelope(removed, status == 200 ? 0 : 101);
+                    }
                     fields.Remove("id");
                     if (action == "update") return Envelope(Update(entity, "id", query["id"], fields, ref status));
                     var listed = action == "list" ? entity : call;
@@ -149,6 +160,8 @@ namespace StorefrontStandIn
                     var name = segments[0];
                     if (segments.Length > 1 && segments[1].StartsWith("list")) segments = new[] { name = segments[1].Substring(4) };
                     var idName = name.TrimEnd('s') + "Id";
+                    var acted = segments.Length > 1 ? Act(path.Substring(1), method, (JObject)input, query["carrierCode"], ref status) : null;
+                    if (acted != null) return acted;
                     if (method == "POST" && segments.Length > 1 && segments[1].StartsWith("create"))
                         return Create(name, (JObject)input, idName);
                     var answer = Rest(segments, method, input, filter, idName, ref status, query["page"], query["pageSize"]);
@@ -174,6 +187,66 @@ namespace StorefrontStandIn
                 return answers;
             }
             return method == "POST" ? Create(name, (JObject)input, idName) : Page(List(name, filter), page, size);
+        }
+
+        /// <summary>
+        /// ShipStation's actions (&lt;collection&gt;/&lt;action&gt;, DELETE &lt;collection&gt;/&lt;id&gt;) on the record that the body's id
+        /// (a carrier: its code) names; null for another call. Those answering {"success", "message"} answer an id not held as Update does.
+        /// </summary>
+        JToken Act(string call, string method, JObject input, string carrierCode, ref int status)
+        {
+            string name = call.Split('/')[0], idName = name.TrimEnd('s') + "Id", id = input[idName]?.ToString();
+            JToken done = null;
+            switch (method == "DELETE" ? "DELETE" : call)
+            {
+                case "DELETE":
+                    done = Delete(name, idName, call.Split('/')[1], ref status);
+                    break;
+                case "orders/markasshipped":
+                    return Update(name, idName, id, new JObject { ["orderStatus"] = "shipped", ["carrierCode"] = input["carrierCode"],
+                        ["trackingNumber"] = input["trackingNumber"], ["shipDate"] = input["shipDate"] ?? DateTime.UtcNow.ToString("yyyy-MM-dd") }, ref status);
+                case "orders/holduntil":
+                case "orders/restorefromhold":
+                    done = Update(name, idName, id, new JObject { ["orderStatus"] = call.EndsWith("holduntil") ? "on_hold" : "awaiting_shipment",
+                        ["holdUntilDate"] = input["holdUntilDate"] }, ref status);
+                    break;
+                case "orders/assignuser":
+                    foreach (var orderId in input["orderIds"])
+                        if (status == 200) done = Update(name, idName, orderId.ToString(), new JObject { ["userId"] = input["userId"] }, ref status);
+                    break;
+                case "orders/createlabelfororder": // the label: a shipment of the order, with a tracking number and the label's data
+                case "shipments/createlabel":
+                    var order = name == "orders" ? Update(name, idName, id, new JObject(), ref status) : new JObject();
+                    if (status != 200) return order;
+                    input["orderNumber"] = order["orderNumber"];
+                    var shipment = Create("shipments", input, "shipmentId");
+                    shipment["trackingNumber"] = $"{input["carrierCode"]}-{shipment["shipmentId"]}";
+                    shipment["labelData"] = Convert.ToBase64String(Encoding.UTF8.GetBytes(shipment.ToString()));
+                    shipment["voided"] = false;
+                    return shipment;
+                case "shipments/voidlabel":
+                    done = Update(name, idName, id, new JObject { ["voided"] = true, ["voidDate"] = DateTime.UtcNow.ToString("s") }, ref status);
+                    break;
+                case "carriers/getcarrier":
+                case "carriers/addfunds":
+                    var carrier = Update(name, "code", carrierCode ?? input["carrierCode"]?.ToString(), new JObject(), ref status);
+                    if (status != 200 || method == "GET") return carrier;
+                    carrier["balance"] = ((decimal?)carrier["balance"] ?? 0) + (decimal)input["amount"];
+                    return new JObject((JObject)carrier) { ["success"] = true };
+                case "stores/deactivate":
+                case "stores/reactivate":
+                    done = Update(name, idName, id, new JObject { ["active"] = call.EndsWith("reactivate") }, ref status);
+                    break;
+                case "webhooks/subscribe":
+                    return new JObject { ["id"] = Create(name, new JObject { ["Url"] = input["target_url"], ["HookType"] = input["event"],
+                        ["StoreId"] = input["store_id"], ["Name"] = input["friendly_name"], ["Active"] = true }, idName)[idName] };
+                case "accounts/registeraccount":
+                    return new JObject { ["success"] = true, ["message"] = call, ["sellerId"] = Create(name, input, "sellerId")["sellerId"],
+                        ["apiKey"] = Guid.NewGuid().ToString("n"), ["apiSecret"] = Guid.NewGuid().ToString("n") };
+                default:
+                    return null;
+            }
+            return status == 200 ? new JObject { ["success"] = true, ["message"] = call } : done;
         }
 
         List<JObject> Collection(string name)
@@ -212,6 +285,14 @@ namespace StorefrontStandIn
             return item;
         }
 
-        static JObject Envelope(JToken result) => new JObject { ["return_code"] = 0, ["return_message"] = "", ["result"] = result };
+        /// <summary>Removes the record whose idName is id (looked up as Update does: 404 when not held).</summary>
+        JToken Delete(string name, string idName, string id, ref int status)
+        {
+            var item = Update(name, idName, id, new JObject(), ref status);
+            Collection(name).Remove(item as JObject);
+            return item;
+        }
+
+        static JObject Envelope(JToken result, int returnCode = 0) => new JObject { ["return_code"] = returnCode, ["return_message"] = "", ["result"] = result };
     }
 }
