@@ -26,6 +26,16 @@ namespace Pelmevia.Tests
         static ApiDirectToStorefrontBaseClassCurl NewCart(string cartId, string url, string token, string storeKey) =>
             ApiDirectToStorefrontBaseClassCurl.NewCart(cartId, url, token, storeKey, null);
 
+        ShipStation3rdPartyCurl ShipStation() => (ShipStation3rdPartyCurl)NewCart("ShipStation", _url, "key", null);
+
+        /// <summary>Api2Cart's client has a fixed address of its own; it is pointed at the stand-in.</summary>
+        Api2CartThirdPartyInterfaceCurl Api2Cart()
+        {
+            var a2c = (Api2CartThirdPartyInterfaceCurl)NewCart("Magento", null, null, "storekey");
+            a2c.BaseUri = new Uri(_url);
+            return a2c;
+        }
+
         [Fact]
         public void NewCart_PicksEachPlatformsClient()
         {
@@ -112,8 +122,7 @@ namespace Pelmevia.Tests
         [Fact]
         public async Task Api2Cart_UpdatesQuantityOfTheProductById()
         {
-            var a2c = (Api2CartThirdPartyInterfaceCurl)NewCart("Magento", null, null, "storekey");
-            a2c.BaseUri = new Uri(_url);
+            var a2c = Api2Cart();
             var added = await a2c.Api2cartInvokeNativeApiFunctionAsync("POST", "product.add.json?name=Widget&sku=W-2&quantity=1", null);
             var id = ((JObject)added.ObjectFromDeserializedContentString["result", null])["id"].ToString();
 
@@ -125,8 +134,7 @@ namespace Pelmevia.Tests
         [Fact]
         public async Task Api2Cart_ListsEveryCategory_ConsecutiveIdsToo()
         {
-            var a2c = (Api2CartThirdPartyInterfaceCurl)NewCart("Magento", null, null, "storekey");
-            a2c.BaseUri = new Uri(_url);
+            var a2c = Api2Cart();
             await a2c.Api2cartInvokeNativeApiFunctionAsync("POST", "category.add.json?name=Lamps", null);
             await a2c.Api2cartInvokeNativeApiFunctionAsync("POST", "category.add.json?name=Rugs", null);
 
@@ -138,7 +146,7 @@ namespace Pelmevia.Tests
         [Fact]
         public async Task ShipStation_OrderList_SendsBothEndsOfTheDateRange()
         {
-            var ship = (ShipStation3rdPartyCurl)NewCart("ShipStation", _url, "key", null);
+            var ship = ShipStation();
 
             await ship.ShippingOrderListAsync(createDateStartUtc: new DateTime(2024, 4, 30, 0, 0, 0, DateTimeKind.Utc),
                 createDateEndUtc: new DateTime(2024, 5, 31, 0, 0, 0, DateTimeKind.Utc));
@@ -151,7 +159,7 @@ namespace Pelmevia.Tests
         [Fact]
         public async Task ShipStation_LabelBody_CarriesEachAddresssCompanyAndPostalCode()
         {
-            var ship = (ShipStation3rdPartyCurl)NewCart("ShipStation", _url, "key", null);
+            var ship = ShipStation();
             var label = new ShippingLabelCreateForOrderRequestModel { carrierCode = "ups", serviceCode = "ups_ground" };
             label.SetShipFrom("Pelmevia Warehouse", "1 Congress Ave", null, "Austin", "TX", "78701");
             label.SetShipToDestination("Rose Books", "2 Burnside St", null, "Portland", "OR", "97201");
@@ -168,7 +176,7 @@ namespace Pelmevia.Tests
         [Fact]
         public async Task ShipStation_WarehouseCreatedThenUpdated_IsReadBack()
         {
-            var ship = (ShipStation3rdPartyCurl)NewCart("ShipStation", _url, "key", null);
+            var ship = ShipStation();
             var created = await ship.ShippingWarehouseCreateOrUpdateAsync(new ShipStationWarehouseModel { warehouseName = "East DC" });
             var id = created.ObjectFromDeserializedContentString.warehouseId;
 
@@ -181,7 +189,7 @@ namespace Pelmevia.Tests
         [Fact]
         public async Task ShipStation_ListsTheOrderItWasSent()
         {
-            var ship = (ShipStation3rdPartyCurl)NewCart("ShipStation", _url, "key", null);
+            var ship = ShipStation();
             var created = await ship.ShippingOrderCreateNewOrUpdateByOrderKeyAsync("KEY-1",
                 new ShipStationOrderCreateUpdateRequestModel { orderNumber = "SO-1", orderStatus = "awaiting_shipment" });
 
@@ -195,7 +203,7 @@ namespace Pelmevia.Tests
         [Fact]
         public async Task ShipStation_MarksAnOrderShipped_AndHoldsAndRestoresAnother()
         {
-            var ship = (ShipStation3rdPartyCurl)NewCart("ShipStation", _url, "key", null);
+            var ship = ShipStation();
             var toShip = (await ship.ShippingOrderCreateNewOrUpdateByOrderKeyAsync("KEY-2",
                 new ShipStationOrderCreateUpdateRequestModel { orderNumber = "SO-2", orderStatus = "awaiting_shipment" })).ObjectFromDeserializedContentString;
             var toHold = new ShipStationOrderShipmentModel { orderId = (await ship.ShippingOrderCreateNewOrUpdateByOrderKeyAsync("KEY-3",
@@ -214,7 +222,7 @@ namespace Pelmevia.Tests
         [Fact]
         public async Task ShipStation_LabelForAnOrder_IsAShipmentUntilVoided()
         {
-            var ship = (ShipStation3rdPartyCurl)NewCart("ShipStation", _url, "key", null);
+            var ship = ShipStation();
             var orderId = (await ship.ShippingOrderCreateNewOrUpdateByOrderKeyAsync("KEY-4",
                 new ShipStationOrderCreateUpdateRequestModel { orderNumber = "SO-4", orderStatus = "awaiting_shipment" })).ObjectFromDeserializedContentString.orderId;
 
@@ -233,8 +241,7 @@ namespace Pelmevia.Tests
         [Fact]
         public async Task Api2Cart_RegistersWebhooksForANewStore_ListsAndDeletesThem()
         {
-            var a2c = (Api2CartThirdPartyInterfaceCurl)NewCart("Magento", null, null, "storekey");
-            a2c.BaseUri = new Uri(_url);
+            var a2c = Api2Cart();
             await a2c.Api2cartAccountCreateNewOrDieTryingAsync(new InvariantCultureIgnoreCaseDictionary { ["cart_id"] = "Magento1212", ["store_url"] = "http://shop.example" },
                 events => { events["order#add"] = "http://127.0.0.1/order"; events["product#update"] = "http://127.0.0.1/product"; return events; }, true);
 

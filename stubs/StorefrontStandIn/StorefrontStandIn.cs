@@ -160,7 +160,7 @@ namespace StorefrontStandIn
                     var name = segments[0];
                     if (segments.Length > 1 && segments[1].StartsWith("list")) segments = new[] { name = segments[1].Substring(4) };
                     var idName = name.TrimEnd('s') + "Id";
-                    var acted = segments.Length > 1 ? Act(path.Substring(1), method, (JObject)input, query["carrierCode"], ref status) : null;
+                    var acted = segments.Length > 1 ? Act(path.Substring(1), name, idName, method, (JObject)input, query["carrierCode"], ref status) : null;
                     if (acted != null) return acted;
                     if (method == "POST" && segments.Length > 1 && segments[1].StartsWith("create"))
                         return Create(name, (JObject)input, idName);
@@ -193,9 +193,9 @@ namespace StorefrontStandIn
         /// ShipStation's actions (&lt;collection&gt;/&lt;action&gt;, DELETE &lt;collection&gt;/&lt;id&gt;) on the record that the body's id
         /// (a carrier: its code) names; null for another call. Those answering {"success", "message"} answer an id not held as Update does.
         /// </summary>
-        JToken Act(string call, string method, JObject input, string carrierCode, ref int status)
+        JToken Act(string call, string name, string idName, string method, JObject input, string carrierCode, ref int status)
         {
-            string name = call.Split('/')[0], idName = name.TrimEnd('s') + "Id", id = input[idName]?.ToString();
+            var id = input[idName]?.ToString();
             JToken done = null;
             switch (method == "DELETE" ? "DELETE" : call)
             {
