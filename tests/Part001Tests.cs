@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using ApiDirectToStorefront.Pelmevia.Integration;
@@ -90,6 +91,20 @@ namespace Pelmevia.Tests
         }
 
         [Fact]
+        public async Task BigCommerce_ProductsRead_HandsEachProductToTheCallback()
+        {
+            var bc = Assert.IsType<ApiDirectToStorefrontBigCommerceApiCurl>(NewCart("BigCommerce", _url, "token", "abc123"));
+            await bc.BaseInvokeAsync("POST", "/stores/{store_hash}/{api_version}/catalog/products",
+                new[] { new { name = "Gadget", sku = "B-0" }, new { name = "Widget", sku = "B-1" } });
+            var seen = new List<string>();
+
+            var read = await bc.ProductsReadAsync(40, product => seen.Add(product.name));
+
+            Assert.Equal(new[] { "Gadget", "Widget" }, seen);
+            Assert.Equal(2, read.ObjectFromDeserializedContentString.Count);
+        }
+
+        [Fact]
         public async Task WooCommerce_FindsProductBySku_AndUpdatesItsQuantity()
         {
             var woo = NewCart("WooCommerceApi", _url, "ck_key", "cs_secret");
@@ -110,7 +125,7 @@ namespace Pelmevia.Tests
         {
             var woo = NewCart("WooCommerceApi", _url, "ck_key", "cs_secret");
             var posted = await woo.BaseInvokeAsync("POST", "products", new { name = "Lamp", sku = "W-3" });
-            await woo.BaseInvokeAsync("POST", $"products/{JObject.Parse(posted.ContentString)["id"]}/variations", new { sku = "W-3-red" });
+            await woo.BaseInvokeAsync("POST", $"/v3/products/{JObject.Parse(posted.ContentString)["id"]}/variations", new { sku = "W-3-red" });
 
             var found = await woo.ProductsFindByAsync("W-3", null);
 
@@ -129,6 +144,17 @@ namespace Pelmevia.Tests
             var updated = await a2c.ProductUpdateQuantityAsync(4.9m, id, null);
 
             Assert.Equal("4", ((JObject)updated.ObjectFromDeserializedContentString["result", null])["quantity"].ToString());
+        }
+
+        [Fact]
+        public async Task Api2Cart_NativeCallWithoutApiKey_SendsTheKeyByName()
+        {
+            var a2c = Api2Cart();
+            a2c.ApiKeyPlainText = "a2c-account-key-2468";
+
+            await a2c.Api2cartInvokeNativeApiFunctionAsync("POST", "product.add.json?name=Scarf&sku=A2C-S-1&quantity=6", null);
+
+            Assert.Contains("POST /v1.1/product.add.json?name=Scarf&sku=A2C-S-1&quantity=6&api_key=a2c-account-key-2468 200", _server.Log);
         }
 
         [Fact]

@@ -476,9 +476,9 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
             if (!urlTemplate.ContainsAnySubstringEx(StringComparison.InvariantCultureIgnoreCase, "{api_key}"))
             {
                 if (urlTemplate.IndexOfAny(new char[] { '=', '?', '&' }) > 4)
-                    urlTemplate += "&{api_key}";
+                    urlTemplate += "&api_key={api_key}";
                 else
-                    urlTemplate += "?{api_key}";
+                    urlTemplate += "?api_key={api_key}";
             }
             var r1 = await BaseInvokeAsync(httpVerb, urlTemplate, putPostModel, this.GetApiHeaderKeyValuePairs());
             var ret = new InvocationResult<InvariantCultureIgnoreCaseDictionary>();

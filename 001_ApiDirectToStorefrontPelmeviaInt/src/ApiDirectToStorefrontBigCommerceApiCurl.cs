@@ -152,6 +152,7 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
                     foreach (var xx in xxlistxx)
                     {
                         modelsList.Add(xx);
+                        callback?.Invoke(xx);
 
                         var idx = xx.id ?? 0;
                         // Products without an id count as 0 and never move sinceId.

@@ -504,8 +504,8 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
 			var ret = new InvocationResult<List<ProductVariantModel>>();
 			var list = new List<ProductVariantModel>();
 
-			// /products/58616/variations
-			var url000xx = $"/products/{UrlEncode(productIdToReadFrom)}/variations?per_page={40}&orderby={"id"}&order={"asc"}";
+			// /v3/products/58616/variations
+			var url000xx = $"/v3/products/{UrlEncode(productIdToReadFrom)}/variations?per_page={40}&orderby={"id"}&order={"asc"}";
 
 			for (var page1 = 1;
 				page1 < TWO_BILLION;

@@ -128,8 +128,13 @@ namespace StorefrontStandIn
             var method = request.HttpMethod;
             switch (service)
             {
-                case "woo": // [/wp-json/wc/v3]/<collection>[/<id>[/<collection>]]: bare arrays and objects
-                    return Rest(segments.Skip(path.StartsWith("/wp-json/wc/") ? 3 : 0).ToArray(), method, input, filter, "id", ref status, query["page"], query["per_page"]);
+                case "woo": // /wp-json/wc/v3/<collection>[/<id>[/<collection>]]: bare arrays and objects; a shop has no API elsewhere
+                    if (!path.StartsWith("/wp-json/wc/v3/"))
+                    {
+                        status = 404;
+                        return new JObject { ["code"] = "rest_no_route" };
+                    }
+                    return Rest(segments.Skip(3).ToArray(), method, input, filter, "id", ref status, query["page"], query["per_page"]);
                 case "bigcommerce": // /stores/<hash>/v3/catalog/<collection>[/<id>…]: {"data": …, "meta": …}
                     return new JObject { ["data"] = Rest(segments.Skip(4).ToArray(), method, input, filter, "id", ref status, query["page"], query["limit"]), ["meta"] = new JObject() };
                 // /<version>/<entity>.<action>.json with the fields in the query; <entity>.list lists under the entity's last
