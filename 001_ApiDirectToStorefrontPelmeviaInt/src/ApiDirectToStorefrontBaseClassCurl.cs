@@ -69,7 +69,7 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
             for (Int32 ix0 = 0; ix0 < count; ix0++)
             {
                 Decimal xx = ratios[ix0];
-                if (xx < ratio) break;
+                if (xx > ratio) break;
                 await Task.Delay(millisecondsSlice);
                 ttl += millisecondsSlice;
             }
