@@ -183,14 +183,15 @@ public class ProductVariantModel : IdNameDictionaryModel, IDirectStoreFrontIdStr
             }
             else
             {
-                // Any other char becomes a single dash, unless the previous char already was a
-                // dash or underscore, so "a  b" becomes "a-b" and "a _b" becomes "a_b".
-                ch = '-';
+                // Any other char becomes a single dash (an underscore when dashes are disallowed),
+                // unless the previous char already was a dash or underscore, so "a  b" becomes
+                // "a-b" and "a _b" becomes "a_b".
+                ch = allowDashes ? '-' : '_';
                 if (chLast != ch && chLast != '-' && chLast != '_')
                     sb.Append(ch);
             }
 
-            // chLast holds the mapped char, so a run of illegal chars is tracked as dashes and
+            // chLast holds the mapped char, so a run of illegal chars is tracked as separators and
             // collapses with neighbouring separators.
             chLast = ch;
         }
