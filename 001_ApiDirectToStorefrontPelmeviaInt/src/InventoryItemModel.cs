@@ -197,10 +197,10 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
     #endregion IDirectStoreFront Methods
     
     /// <summary>
-    /// This is declared virtual, not override, so it hides the base method. A call through an
-    /// IdNameDictionaryModel reference runs the base version and gets "".
+    /// This overrides the base method, so a call through an IdNameDictionaryModel reference
+    /// runs this version.
     /// </summary>
-    public virtual string GetStoreFrontEntityId()
+    public override string GetStoreFrontEntityId()
     {
       string rv;
       {
