@@ -411,21 +411,21 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
 
         /// <summary>
         /// The input is multiplied into pounds with the factor shown. For example, an input of 1
-        /// gives 2204622621.8488003 pounds.
+        /// gives 2240000000 pounds.
         /// </summary>
         public static ShipStationWeightUnitModel FromImperialMegaton(decimal value)
         {
-            return new ShipStationWeightUnitModel() { value = value * 2204622621.848800300m
+            return new ShipStationWeightUnitModel() { value = value * 2240000000m
                 , units = "pounds"
             };
         }
         /// <summary>
-        /// The input is multiplied by 2000000000 and labelled pounds. For example, an input of 0.5
-        /// gives 1000000000 pounds.
+        /// The input is multiplied by 1000000000 kg, divided by 0.45359237 kg per pound and labelled
+        /// pounds. For example, an input of 0.5 gives about 1102311310.92 pounds.
         /// </summary>
         public static ShipStationWeightUnitModel FromMetricMegatonne(decimal value)
         {
-            return new ShipStationWeightUnitModel() { value = value * 2000000000m
+            return new ShipStationWeightUnitModel() { value = value * 1000000000m / 0.45359237m
                 , units = "pounds"
             };
         }
