@@ -70,10 +70,10 @@ namespace BulkAttachmentImporter
         /// </summary>
         public async Task OperationWithRetryForPostAsync(string baseurl, string token, TimeSpan delay)
         {
-            int retryCount = 0;
+            int maxRetries = retryCount;
             int currentRetry = 0;
 
-            while (currentRetry < retryCount)
+            while (currentRetry < maxRetries)
             {
                 try
                 {
@@ -109,10 +109,10 @@ namespace BulkAttachmentImporter
         /// <param name="delay">The delay before each attempt</param>
         async public Task OperationWithRetryForPostAsync(List<KeyValuePair<string, List<AttachmentUploadAttributes>>> associatedmodel, WtFormId currentForm, TimeSpan delay)
         {
-            int retryCount = 0;
+            int maxRetries = retryCount;
             int currentRetry = 0;
 
-            while (currentRetry < retryCount)
+            while (currentRetry < maxRetries)
             {
                 try
                 {
@@ -145,10 +145,10 @@ namespace BulkAttachmentImporter
         /// </summary>
         async public Task OperationForExistedTagAsync(List<KeyValuePair<string, List<AttachmentUploadAttributes>>> associatedmodel, WtFormId currentForm, TimeSpan delay)
         {
-            int retryCount = 0;
+            int maxRetries = retryCount;
             int currentRetry = 0;
 
-            while (currentRetry < retryCount)
+            while (currentRetry < maxRetries)
             {
                 try
                 {
