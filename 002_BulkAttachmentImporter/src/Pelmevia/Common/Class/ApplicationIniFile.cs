@@ -41,10 +41,10 @@ namespace Pelmevia.Common.Class
                     ?? this["PublicApiTimeoutSeconds"]
                     ?? this["PublicApiTimeout"];
 
-                // A TimeSpan form is tried first, so "00:01:30" gives 90. A plain integer such as
-                // "45" is the fallback. The -1 and -2 values only mark a failed parse.
-                var seconds = (int?)value.TryParseValueOrNullable<TimeSpan>()?.TotalSeconds ?? -1;
-                seconds = seconds > 0 ? seconds : value.TryParseValueOrNullable<int>() ?? -2;
+                // A plain integer such as "45" is tried first. A TimeSpan form is the fallback, so
+                // "00:01:30" gives 90. The -1 and -2 values only mark a failed parse.
+                var seconds = value.TryParseValueOrNullable<int>() ?? -1;
+                seconds = seconds > 0 ? seconds : (int?)value.TryParseValueOrNullable<TimeSpan>()?.TotalSeconds ?? -2;
 
                 // A zero, negative or unparseable value returns null instead of a timeout.
                 return seconds > 0 ? seconds : (int?)default;
