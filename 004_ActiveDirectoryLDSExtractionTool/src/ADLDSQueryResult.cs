@@ -759,7 +759,7 @@ namespace ActiveDirectoryLDSExtractionTool
                 .Append(this.UserAccountControlIsLockedOrDisabled)
                 .Append(",")
                 .Append("\"0x")
-                .Append((((int?)(this.UserAccountControl)).Value).ToString("x8"))
+                .Append((((int?)(this.UserAccountControl)) ?? 0).ToString("x8"))
                 .Append(" -- ")
                 .Append(this.UserAccountControl)
                 .Append("\",")
@@ -1038,7 +1038,7 @@ namespace ActiveDirectoryLDSExtractionTool
                 (
                     new StringBuilder()
                     .Append("0x")
-                    .Append((((int?)UserAccountControl).Value).ToString("x8"))
+                    .Append((((int?)UserAccountControl) ?? 0).ToString("x8"))
                     .Append(" -- ")
                     .Append(UserAccountControl)
                 ).ToString();
