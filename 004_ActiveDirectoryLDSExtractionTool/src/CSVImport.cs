@@ -293,10 +293,9 @@ namespace ActiveDirectoryLDSExtractionTool
                 }
             }
 
-            // async lambda assigned to an Action, so Parallel.ForEach gets back control at the
-            // first await, not when the post completes. MaxDegreeOfParallelism = 1 only limits how
-            // many bodies are started at once.
-            Action<List<IgnoreCaseNameValueDictionary<object>>, ParallelLoopState> action = async (item, state) =>
+            // Each body waits for its post to complete, so with MaxDegreeOfParallelism = 1 the
+            // batches are sent one after another.
+            Action<List<IgnoreCaseNameValueDictionary<object>>, ParallelLoopState> action = (item, state) =>
             {
                 Console.WriteLine($"---Reading Batch ---{count.ToString()}");
                 // The counter restarts at zero once it has reached the total, so progress lines
@@ -307,7 +306,7 @@ namespace ActiveDirectoryLDSExtractionTool
                 }
                 watch = System.Diagnostics.Stopwatch.StartNew();
                 watch.Start();
-                PelmeviaResult resultUpdate = await UpdateDataOnPelmevia(item).ConfigureAwait(false);
+                PelmeviaResult resultUpdate = UpdateDataOnPelmevia(item).GetAwaiter().GetResult();
                 watch.Stop();
 
                 var elapsedMs = watch.ElapsedMilliseconds;
@@ -580,7 +579,7 @@ namespace ActiveDirectoryLDSExtractionTool
                 {
                     response = await taskwithmsg.ConfigureAwait(false);
                     responseData = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
-                }).ConfigureAwait(false);
+                }).Unwrap().ConfigureAwait(false);
                 stopWatch.Stop();
                 var elapsedMs = stopWatch.ElapsedMilliseconds;
                 if (response == null)
@@ -848,8 +847,8 @@ namespace ActiveDirectoryLDSExtractionTool
         }
 
         /// <summary>
-        /// Reads the whole file into a queue and starts the upload in a background task that this
-        /// method does not await. The value returned is the error flag at the time the method
+        /// Reads the whole file into a queue and awaits the upload, which runs in a background
+        /// task. The value returned is the error flag at the time the method
         /// exits.
         /// </summary>
         public static async Task<bool> ReadDataToModel(string csvFilePath, int numberOfRecords)
@@ -900,6 +899,8 @@ namespace ActiveDirectoryLDSExtractionTool
                 // field.
                 var readChunks = Task.Factory.StartNew(() =>
                 {
+                    try
+                    {
                     var recordsPerBatch = PublicApiHelper.PublicApiRecordsPerBatch;
                     using (var reader = new StreamReader(csvFilePath, false))
                     using (var csv = new CsvReader(reader, System.Globalization.CultureInfo.InvariantCulture))
@@ -965,12 +966,16 @@ namespace ActiveDirectoryLDSExtractionTool
                             } while (dr.Read());
                         }
                     }
-                    // Must run after the last Add. Otherwise the consumer's ToList below never
-                    // returns.
-                    inputChunks.CompleteAdding();
+                    }
+                    finally
+                    {
+                        // Must run after the last Add. Otherwise the consumer's ToList below never
+                        // returns.
+                        inputChunks.CompleteAdding();
+                    }
                 });
 
-                Task.Factory.StartNew(async () =>
+                await Task.Run(async () =>
                 {
                     // Blocks until the producer finishes, so every row is held in memory before
                     // the first batch is sent.
