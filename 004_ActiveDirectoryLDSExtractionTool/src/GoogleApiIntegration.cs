@@ -385,13 +385,14 @@ namespace ActiveDirectoryLDSExtractionTool
                         foreach (DataColumn column in dt.Columns)
                         {
                             // The substring test can pass while the exact lookup below finds
-                            // nothing. In that case kvp.Key is null, which ends in an exception
-                            // that is logged as a failed CSV load.
+                            // nothing. In that case kvp.Key is null and the column is skipped.
                             if (IsColumnExisted(dic.Select(x => x.Value).ToList(), column.ColumnName))
                             {
                                 // Go to Dictionary and get key by value and rename the column in the data table (just for the place where is value) 
                                 KeyValuePair<string, string> kvp = dic.FirstOrDefault(x => string.Equals(x.Value, column.ColumnName, StringComparison.InvariantCultureIgnoreCase));
                                 string key = kvp.Key;
+                                if (key == null)
+                                    continue;
                                 column.ColumnName = key;
                                 writer.WriteField(column.ColumnName);
                                 colnames.Add(column.ColumnName);
@@ -573,7 +574,7 @@ namespace ActiveDirectoryLDSExtractionTool
                         {
                             response = await taskwithmsg.ConfigureAwait(false);
                             responseData = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
-                        }).ConfigureAwait(false);
+                        }).Unwrap().ConfigureAwait(false);
                         // A page that isn't a success leaves pageToken as it was. If the first
                         // call fails, the token stays empty and the loop ends; if a later page
                         // fails, the same page is requested again with no limit.
@@ -701,8 +702,8 @@ namespace ActiveDirectoryLDSExtractionTool
 
         /// <summary>
         /// Streams the CSV as batches of up to pageSize rows and posts them in parallel, with a
-        /// wait of waitMakingProducer ms (25 s) after each batch. The async lambda in
-        /// Parallel.ForEach is not awaited, so the method can return before the posts finish.
+        /// wait of waitMakingProducer ms (25 s) after each batch. Each Parallel.ForEach body waits
+        /// for its post, so the method returns after the posts finish.
         /// </summary>
         public static async Task<bool> ReadDataToMappedModel(string csvFilePath, int numberOfRecords)
         {
@@ -798,7 +799,7 @@ namespace ActiveDirectoryLDSExtractionTool
 
                 var partitoner = Partitioner.Create(GetPartitions(), EnumerablePartitionerOptions.NoBuffering);
 
-                await Task.Run(() => Parallel.ForEach(partitoner, async (item, state) =>
+                await Task.Run(() => Parallel.ForEach(partitoner, (item, state) =>
                 {
                     Console.WriteLine("---Reading Batch ---" + count.ToString());
                     if (count == numberOfRecords)
@@ -807,7 +808,7 @@ namespace ActiveDirectoryLDSExtractionTool
                     watch = Stopwatch.StartNew();
                     watch.Start();
 
-                    var result = await GoogleUpdateDataOnPelmevia(item).ConfigureAwait(false);
+                    var result = GoogleUpdateDataOnPelmevia(item).GetAwaiter().GetResult();
 
                     watch.Stop();
 
@@ -937,14 +938,13 @@ namespace ActiveDirectoryLDSExtractionTool
                 string responseData = null;
                 var watch = System.Diagnostics.Stopwatch.StartNew();
                 watch.Start();
-                // ContinueWith with an async lambda returns a Task<Task>, and only the outer task
-                // is awaited. response and responseData may still be unset when the checks below
-                // run.
+                // ContinueWith with an async lambda returns a Task<Task>, which is unwrapped so
+                // response and responseData are set before the checks below run.
                 await client.PostAsync(_uriFinal, jsonContent).ContinueWith(async taskwithmsg =>
                 {
                     response = await taskwithmsg.ConfigureAwait(false);
                     responseData = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
-                }).ConfigureAwait(false);
+                }).Unwrap().ConfigureAwait(false);
                 watch.Stop();
                 if (response == null)
                     throw new ApplicationException(string.Format("HTTP response from HttpClient.PostAsync() is null: {0}", _uriFinal));
@@ -1050,7 +1050,7 @@ namespace ActiveDirectoryLDSExtractionTool
                 {
                     response = await taskwithmsg.ConfigureAwait(false);
                     valid = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
-                }).ConfigureAwait(false);
+                }).Unwrap().ConfigureAwait(false);
                 if (response == null)
                     throw new ApplicationException(String.Format("HTTP response from HttpClient.PostAsync() is null: {0}", _uriFinal));
                 if (response.IsSuccessStatusCode == true && response.ReasonPhrase == "invalid_token")
@@ -1140,7 +1140,7 @@ namespace ActiveDirectoryLDSExtractionTool
                 {
                     response = await taskwithmsg.ConfigureAwait(false);
                     responseContent = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
-                }).ConfigureAwait(false);
+                }).Unwrap().ConfigureAwait(false);
                 if (response == null)
                     throw new ApplicationException(string.Format("HTTP response from HttpClient.GetAsync() is null: {0}", _uriFinal));
                 if (response.IsSuccessStatusCode == true && response.ReasonPhrase == "invalid_token")
@@ -1272,10 +1272,9 @@ namespace ActiveDirectoryLDSExtractionTool
                     inputChunks.CompleteAdding();
                 });
 
-                // This is fire-and-forget: the task is not awaited, so the method returns HasError
-                // before any batch is posted. Callers therefore see false unless an earlier step
-                // set it.
-                Task.Factory.StartNew(async () =>
+                // The async work is unwrapped and awaited, so the method returns HasError only
+                // after every batch has been posted.
+                await Task.Factory.StartNew(async () =>
                 {
                     // ToList drains the collection until CompleteAdding, so paging starts only
                     // after the whole CSV has been read.
@@ -1338,7 +1337,7 @@ namespace ActiveDirectoryLDSExtractionTool
                     {
                         Console.WriteLine("\npress any key to exit the process...");
                     }).ConfigureAwait(false);
-                });
+                }).Unwrap().ConfigureAwait(false);
             }
             catch (Exception ex)
             {
