@@ -333,7 +333,8 @@ namespace ActiveDirectoryLDSExtractionTool
                     using (var content = new StringContent(json))
                     {
                         content.Headers.ContentType.MediaType = mediaType;
-                        message.Content = content;
+                        if (!string.IsNullOrEmpty(json) || !string.Equals(verb, "GET", StringComparison.OrdinalIgnoreCase))
+                            message.Content = content;
 
                         message.Method = new HttpMethod(verb);
                         message.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(mediaType));
