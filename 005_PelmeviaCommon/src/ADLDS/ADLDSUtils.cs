@@ -329,7 +329,7 @@ namespace Pelmevia.Common.ADLDS
           dictionary[resultPropertyName]  = resultArrayCount > 0 ? resultPropertyValueCollection[0] : null;
           for (int m = 1; m < resultArrayCount; m++)
           {
-            dictionary["name[" + m.ToString("0000000000") + "]"] = resultPropertyValueCollection[m]; // add support for multiple attribute values
+            dictionary[resultPropertyName + "[" + m.ToString("0000000000") + "]"] = resultPropertyValueCollection[m]; // add support for multiple attribute values
           }
         }
       }
@@ -429,7 +429,7 @@ namespace Pelmevia.Common.ADLDS
           throw new InvalidOperationException("existingUserPrincipal..GetUnderlyingObject() did not return an object of type DirectoryEntry");
         }
       }
-      using (DirectoryEntry root = authType == AuthenticationTypes.Secure
+      using (DirectoryEntry root = authType.HasFlag(AuthenticationTypes.Secure)
                                    ? new DirectoryEntry(domainOrStartPath, accountName, password)
                                    : new DirectoryEntry(domainOrStartPath))
       {
