@@ -285,7 +285,7 @@ namespace Pelmevia.Common.Class
             this.ReadAllProfileSectionKeys(false);
 
             //preload reader - ensure init completed for this section/key value pair
-            InvariantCultureIgnoreCaseDictionary<string> allKeys = this.ReadAllProfileSectionKeys(false);
+            InvariantCultureIgnoreCaseDictionary<string> allKeys = this.ReadAllProfileSectionKeys(false) ?? new InvariantCultureIgnoreCaseDictionary<string>();
 
             //preprocess requested key/section as "Section.Key" so we don't have to constantly recompute this
             string targetSectionKeyName = (section ?? ApplicationIniFileReaderWriter.IniCommonSectionName)
@@ -310,7 +310,7 @@ namespace Pelmevia.Common.Class
             }
             else //loop through at least as many values as are found
             {
-                bool needDelimiterOnFirstRead = !lineSeparators.IsNullOrEmpty();
+                bool needDelimiterOnFirstRead = false;
                 StringBuilder sbResult = new StringBuilder();
 
                 //get value if key indicated directly matches
@@ -319,7 +319,7 @@ namespace Pelmevia.Common.Class
                 if (!keyValue.IsNullOrEmpty())
                 {
                     sbResult.Append(keyValue);
-                    needDelimiterOnFirstRead = false;
+                    needDelimiterOnFirstRead = !lineSeparators.IsNullOrEmpty();
                 }
 
                 //search for other keyname pairs that contain the suffix indicated
@@ -371,7 +371,7 @@ namespace Pelmevia.Common.Class
                             sbResult.Append(lineSeparators);
                         }
                         sbResult.Append(keyValue);
-                        needDelimiterOnFirstRead = false;
+                        needDelimiterOnFirstRead = !lineSeparators.IsNullOrEmpty();
                     }
                 }
 
