@@ -154,15 +154,15 @@ namespace Pelmevia.Common.Class
                     .Append("Caller File Name  : ").AppendLine(filePath)
                     .Append("Caller Line Number: ").AppendLine(lineNumber.ToString())
                     .Append("HelpLink          : ").AppendLine(sqlException.HelpLink)
-                    .Append("Class             : ").AppendLine(sqlException.Class.ToString("0x00"))
+                    .Append("Class             : ").AppendLine("0x" + sqlException.Class.ToString("X2"))
                     .Append("ClientConnectionId: ").AppendLine(sqlException.ClientConnectionId.ToString())
                     .Append("Error Code        : ").AppendLine(sqlException.ErrorCode.ToString())
-                    .Append("HResult           : ").AppendLine(sqlException.HResult.ToString("0x0"))
+                    .Append("HResult           : ").AppendLine("0x" + sqlException.HResult.ToString("X8"))
                     .Append("Line Number       : ").AppendLine(sqlException.LineNumber.ToString())
                     .Append("Number            : ").AppendLine(sqlException.Number.ToString())
                     .Append("Procedure         : ").AppendLine(sqlException.Procedure)
                     .Append("Server            : ").AppendLine(sqlException.Server)
-                    .Append("State             : ").AppendLine(sqlException.State.ToString("0x00"));
+                    .Append("State             : ").AppendLine("0x" + sqlException.State.ToString("X2"));
             }
             else
             {
