@@ -15,10 +15,16 @@ namespace Pelmevia.Common.Class {
 			UpgradeToWriteLock();
 		}
 
+		private bool _reacquireReadLock;
+
 		private void UpgradeToWriteLock() {
-			// Takes an upgradeable read lock on the lock of the given ReadLockSlim, not a write
-			// lock.
-			Lock.EnterUpgradeableReadLock();
+			// A plain read lock cannot be upgraded in place, so it is released first and taken
+			// again when this write lock is disposed.
+			if (Lock.IsReadLockHeld) {
+				Lock.ExitReadLock();
+				_reacquireReadLock = true;
+			}
+			Lock.EnterWriteLock();
 		}
 
 		protected override void Dispose(bool disposing) {
@@ -26,13 +32,17 @@ namespace Pelmevia.Common.Class {
 				return;
 			}
 			try {
-				// Either lock kind may be held depending on the constructor used; each is released
-				// only if held.
+				// Each lock kind is released only if held; a read lock given up on construction is
+				// taken again.
 				if (Lock.IsUpgradeableReadLockHeld) {
 					Lock.ExitUpgradeableReadLock();
 				}
 				if (Lock.IsWriteLockHeld) {
 					Lock.ExitWriteLock();
+				}
+				if (_reacquireReadLock) {
+					_reacquireReadLock = false;
+					Lock.EnterReadLock();
 				}
 			}
 			// you are here because you're disposing multiple times ... it's okay not to do anything here and just return
