@@ -500,10 +500,10 @@ namespace Pelmevia.Common.Class
     //int
     {
         TypeMappingKey.Create<bool, int>(),
-        new Func<object, object>(o => ((bool)o) ? (int)0 : (int)1) },
+        new Func<object, object>(o => ((bool)o) ? (int)1 : (int)0) },
     {
         TypeMappingKey.Create<bool, int?>(),
-        new Func<object, object>(o => ((bool)o) ? (int)0 : (int)1) },
+        new Func<object, object>(o => ((bool)o) ? (int)1 : (int)0) },
 
     #endregion bool -> X
 
@@ -1647,6 +1647,10 @@ namespace Pelmevia.Common.Class
         private static object ConvertSendMailOptions(object o, char cSeparator)
         {
             var s = (string)o;
+            if (s == null)
+            {
+                return null;
+            }
             var options = SendMailOptions.None;
             var tokens = s.Split(cSeparator);
             for (var i = 0; i < tokens.Length; ++i)
