@@ -291,10 +291,17 @@ namespace Pelmevia.Common.Class
             if (rawSecondsSinceUnixEpoc != null)
             {
                 
-                // Values beyond the range DateTimeOffset accepts throw here instead of returning
-                // the fallback.
-                var rtVal1 = assumeMillisecondsInstead ? DateTimeOffset.FromUnixTimeMilliseconds(rawSecondsSinceUnixEpoc.Value)
-                    : DateTimeOffset.FromUnixTimeSeconds(rawSecondsSinceUnixEpoc.Value);
+                // Values beyond the range DateTimeOffset accepts keep the fallback.
+                DateTimeOffset rtVal1;
+                try
+                {
+                    rtVal1 = assumeMillisecondsInstead ? DateTimeOffset.FromUnixTimeMilliseconds(rawSecondsSinceUnixEpoc.Value)
+                        : DateTimeOffset.FromUnixTimeSeconds(rawSecondsSinceUnixEpoc.Value);
+                }
+                catch (ArgumentOutOfRangeException)
+                {
+                    return retVal;
+                }
                 DateTime rtVal2 = rtVal1.UtcDateTime;
                 // Years outside 1582 to 2999 keep the fallback, which stops a seconds value
                 // misread as milliseconds, or the reverse, from giving a far-off date.
