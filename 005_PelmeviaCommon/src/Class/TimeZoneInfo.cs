@@ -146,7 +146,7 @@ namespace Pelmevia.Common.Class
     internal List<T> LocalUTCConversion<T>(List<T> list, LocalUTCDelegate d, HashSet<object> objectsChecked = null)
     {
         if (list != null)
-            list.ConvertAll((iItem) => LocalUTCConversion((object)iItem, d, objectsChecked));
+            list = list.ConvertAll((iItem) => (T)LocalUTCConversion((object)iItem, d, objectsChecked));
 
         return list;
     }
@@ -202,7 +202,7 @@ namespace Pelmevia.Common.Class
                 // Reached only when each helper above returned null, which this chain treats as
                 // meaning the value was not a list, a string-keyed dictionary or any dictionary.
                 Type docType = ob.GetType();
-                string docNamespace = docType.Namespace;
+                string docNamespace = docType.Namespace ?? string.Empty;
                 // Only classes outside the System and Microsoft namespaces are walked. This keeps
                 // reflection out of framework types such as strings and streams.
                 bool docIsFundamental = docType.IsClass && !docNamespace.StartsWith("System.") && !docNamespace.StartsWith("Microsoft.");
@@ -685,8 +685,8 @@ namespace Pelmevia.Common.Class
                     {
                         // An abbreviation listed more than once, such as CST, is not cached,
                         // because the zone chosen depends on iUserOffsetInMinutes. A unique one,
-                        // such as JST, is cached. This count compares case-sensitively.
-                        int foundAbv = Abbreviations.Count((a) => string.Equals(a.abbreviation, timezoneString));
+                        // such as JST, is cached. This count ignores case, as the cache keys do.
+                        int foundAbv = Abbreviations.Count((a) => string.Equals(a.abbreviation, timezoneString, StringComparison.InvariantCultureIgnoreCase));
                         if (2 > foundAbv)
                             m_mapTimeZoneInfo[timezoneString] = tzInfo;
                     }
