@@ -200,7 +200,7 @@ namespace Pelmevia.Common.ExtensionMethods
 			}
 			// The dictionary is rebuilt in place: any enumerable value is copied into a
 			// List<object> and optionally reduced by valueSelector, keeping the list when the
-			// selector returns null. Strings are enumerable too, so they become lists of
+			// selector returns null. Strings are kept as they are, not split into
 			// characters.
 			if (kvp1 is OrdinalIgnoreCaseDictionary oicDict)
 			{
@@ -209,7 +209,7 @@ namespace Pelmevia.Common.ExtensionMethods
 				foreach (var kvp2 in listTemp)
 				{
 					var subValue = kvp2.Value;
-					var subListValues = subValue as IEnumerable;
+					var subListValues = subValue is string ? null : subValue as IEnumerable;
 					if (subListValues != null)
 					{
 						var listOfObjects = new List<object>();
@@ -357,7 +357,8 @@ namespace Pelmevia.Common.ExtensionMethods
 				return dict;
 			foreach (string key in keys)
 			{
-				var existingValue = dict[key];
+				if (!dict.TryGetValue(key, out TValue existingValue))
+					continue;
 				string maybePascalValue = key.FromSnakeToPascalCodingConventionEx();
 				// Only keys whose Pascal form differs and also exists are merged. When both exist,
 				// a non-null snake value wins and the Pascal entry is dropped; a null snake value
