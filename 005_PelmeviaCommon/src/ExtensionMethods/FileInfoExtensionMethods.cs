@@ -206,7 +206,7 @@ public static class FileInfoExtensionMethods {
 		var numReadsRequired	     = (int) ( maxBytes / readBlockSize ) + ( maxBytes % readBlockSize == 0 ? 0 : 1 );
 		var bytesRemaining		     = maxBytes;
 		byte[] buffer			     = new byte[ readBlockSize ];
-		for( int icounter1 = 1; icounter1 <= numReadsRequired; ) {
+		for( int icounter1 = 1; bytesRemaining > 0; ) {
 			// The last block shrinks so no more than maxBytes are read in total.
 			if( bytesRemaining < readBlockSize )
 				readBlockSize		= (int) bytesRemaining;
@@ -284,7 +284,7 @@ public static class FileInfoExtensionMethods {
 			newPathName							 = newfinfo.FullName;
 			var dir    							 = newfinfo.Directory;
 			// With no generations kept, an existing target is deleted so MoveTo can succeed.
-			if( numGenerationsToPreserve <= 0 && newfinfo.Exists ) {
+			if( numGenerationsToPreserve <= 0 && newfinfo.Exists && !fileinfo.FullName.IsEqualToAny( System.StringComparison.Ordinal, newPathName ) ) {
 				newfinfo.Delete();
 			} else if( !newfinfo.Directory.Exists ) {
 				newfinfo.Directory.Create();
