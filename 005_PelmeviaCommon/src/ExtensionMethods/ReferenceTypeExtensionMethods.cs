@@ -633,11 +633,11 @@ namespace Pelmevia.Common.ExtensionMethods
 
                                 var val = prop.GetValue(item);
                                 dstprop.SetValue(dest, val);
-                            } else if (prop.ComponentType.IsValueType
-                                        && dstprop.ComponentType.IsValueType) {
+                            } else if (prop.PropertyType.IsValueType
+                                        && dstprop.PropertyType.IsValueType) {
 
                                 var val = prop.GetValue(item);
-                                val = psc.ConvertFromUnknownType(val, dstprop.ComponentType);
+                                val = psc.ConvertFromUnknownType(val, dstprop.PropertyType);
                                 if (null != val) {
                                     dstprop.SetValue(dest, val);
                                 }
