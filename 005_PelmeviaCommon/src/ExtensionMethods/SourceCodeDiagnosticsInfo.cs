@@ -137,11 +137,11 @@ namespace Pelmevia.Common.ExtensionMethods
         /// <returns>A <see cref="System.String" /> that represents this instance.</returns>
         public override string ToString()
         {
-            // Directory is null for a root or placeholder path, which makes d.Name throw.
+            // Directory is null for a root or placeholder path, so d.Name is read with a null check.
             // CallerSourceFile is also null after the parameterless constructor.
-            DirectoryInfo d = this.CallerSourceFile.Directory;
-            string f = System.IO.Path.Combine(d.Name, this.CallerSourceFile.Name);
-            return f + "#" + this.LineNumber.ToString() + "{" + this.CallerType.FullName + "." + this.MemberName + "}";
+            DirectoryInfo d = this.CallerSourceFile?.Directory;
+            string f = System.IO.Path.Combine(d?.Name ?? string.Empty, this.CallerSourceFile?.Name ?? string.Empty);
+            return f + "#" + this.LineNumber.ToString() + "{" + this.CallerType?.FullName + "." + this.MemberName + "}";
         }
         /// <summary>
         /// Gets a short string.
