@@ -15,11 +15,12 @@ public static class StopWatchExtensionMethods {
 		) {
 		var stopwatchWasNotSent	= stopwatch == null;
 		T result				= default;
+		var stopwatchStartedHere	= false;
 		TimeSpan deltaspan		= TimeSpan.Zero;
 		if( timedActionHandler != null ) {
 			stopwatch = stopwatch ?? new(); 
 			if( !stopwatch.IsRunning ) {
-				stopwatchWasNotSent = true;
+				stopwatchStartedHere = true;
 				stopwatch.Start();
 			}
 			var	flashtimeBefore= stopwatch.Elapsed;
@@ -30,6 +31,8 @@ public static class StopWatchExtensionMethods {
 		}
 		if( stopwatchWasNotSent && stopwatch != null )	{ 
 			stopwatch.Reset();
+			stopwatch.Stop();
+		} else if( stopwatchStartedHere ) {
 			stopwatch.Stop();
 		}
 		
