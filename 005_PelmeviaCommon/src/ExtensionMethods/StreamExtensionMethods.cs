@@ -66,11 +66,17 @@ namespace Pelmevia.Common.ExtensionMethods
         public static byte[] ReadAllBytes(this Stream strm)
         {
             // The cast assumes the stream is seekable and shorter than int.MaxValue bytes. A
-            // single Read call may fill fewer bytes than requested, leaving the rest zero.
+            // single Read call may fill fewer bytes than requested, so reading repeats until the
+            // buffer is full or the stream ends.
             var streamLen = (int)strm.Length;
             strm.Seek(0, SeekOrigin.Begin);
             var bytes = new byte[streamLen];
-            strm.Read(bytes, 0, streamLen);
+            var offset = 0;
+            int read;
+            while (offset < streamLen && 0 < (read = strm.Read(bytes, offset, streamLen - offset)))
+            {
+                offset += read;
+            }
             return bytes;
         }
 
