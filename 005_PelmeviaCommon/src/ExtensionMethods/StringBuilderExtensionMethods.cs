@@ -529,6 +529,7 @@ namespace Pelmevia.Common.ExtensionMethods
 			{
 				var msg = string.Format("Conversion of uri string '{0}' to UriKind.{1} has failed", uriString, kind.ToString());
 				var ex = new UriFormatException(msg);
+				throw ex;
 			}
 			return uri;
 		}
@@ -1257,7 +1258,8 @@ namespace Pelmevia.Common.ExtensionMethods
 				return candidate.IndexOf(pattern!, strcomp) >= 0;
 			}
 
-			if (oper.ContainsAllPatternsSequentially(StringComparison.InvariantCultureIgnoreCase, "not", "eq"))
+			if (oper.ContainsAllPatternsSequentially(StringComparison.InvariantCultureIgnoreCase, "not", "eq")
+				|| string.Equals(oper, "neq", StringComparison.InvariantCultureIgnoreCase))
 			{
 				return String.Compare(candidate, pattern, strcomp) != 0;
 			}
@@ -1608,10 +1610,9 @@ namespace Pelmevia.Common.ExtensionMethods
 			if (str!.Length == 1) return shouldApplyCamelCasing ? str.ToLowerInvariant() : char.ToUpperInvariant(str[0]).ToString();
 
 			var retval = str!;
-			var newPrefix = !string.IsNullOrWhiteSpace(prefix) ? prefix! : string.Empty;
-			// The prefix is added whether or not str already starts with it, because newPrefix is
-			// already set to it.
-			if (newPrefix.Length > 0 && !retval.StartsWith(prefix!, StringComparison.CurrentCultureIgnoreCase))
+			var newPrefix = string.Empty;
+			// The prefix is added only when str does not already start with it.
+			if (!string.IsNullOrWhiteSpace(prefix) && !retval.StartsWith(prefix!, StringComparison.CurrentCultureIgnoreCase))
 			{
 				newPrefix = prefix!;
 			}
@@ -1938,6 +1939,7 @@ namespace Pelmevia.Common.ExtensionMethods
 
 					if (uom.StartsWith("da", StringComparison.InvariantCultureIgnoreCase)
 						|| uom.StartsWith("dy", StringComparison.InvariantCultureIgnoreCase)
+						|| uom.StartsWith("dd", StringComparison.InvariantCultureIgnoreCase)
 						)
 						days = val;
 					else if (uom.StartsWith("hr", StringComparison.InvariantCultureIgnoreCase)
