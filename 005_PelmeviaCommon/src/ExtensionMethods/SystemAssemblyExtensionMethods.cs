@@ -383,7 +383,7 @@ namespace Pelmevia.Common.ExtensionMethods
                         exitCode = process.ExitCode;
                         // Reading StandardOutput throws InvalidOperationException when output is
                         // not redirected, which is the case under shell execute.
-                        if (process.StandardOutput != null)
+                        if (process.StartInfo.RedirectStandardOutput && process.StartInfo.RedirectStandardError)
                         {
                             // The whole stream is read only when no event data arrived, to avoid
                             // appending output twice. Output large enough to fill the pipe can
