@@ -71,6 +71,10 @@ namespace Pelmevia.Common.ExtensionMethods
             if (!StringBuilderExtensionMethods.IsNullOrEmpty(scheme))
             {
                 builder.Scheme = scheme;
+                if (uri.IsDefaultPort)
+                {
+                    builder.Port = -1;
+                }
             }
 
             if ((optionalPortNumber > 0) && (optionalPortNumber < Int32.MaxValue))
