@@ -138,6 +138,7 @@ namespace Pelmevia.Common.ExtensionMethods
         {
             // Index passed to the body runs across all selected nodes, not per node.
             int cnt = 0;
+            bool stop = false;
 
             var mfs = xroot.SelectNodes(xpath, namespaceMgr);
 
@@ -145,6 +146,9 @@ namespace Pelmevia.Common.ExtensionMethods
             {
                 foreach (XmlNode xnode in mfs)
                 {
+                    if (stop)
+                        break;
+
                     if (xnode is XmlElement xel)
                     {
                         // GetElementsByTagName searches all descendants, not only direct children,
@@ -159,10 +163,12 @@ namespace Pelmevia.Common.ExtensionMethods
                         else
                             foreach (XmlElement xel2 in childElements)
                             {
-                                // A false result stops only the inner loop; the outer loop
-                                // continues with the next selected node.
+                                // A false result stops the inner loop and the outer loop.
                                 if (!body(cnt++, xel2))
+                                {
+                                    stop = true;
                                     break;
+                                }
                             }
                     }
                 }
