@@ -77,7 +77,9 @@ namespace Pelmevia.Common.Auth
 				eLog = EPelmeviaLogLevel.INFO;
 			else if (TraceEventType.Verbose == (eventType & TraceEventType.Verbose))				
 				eLog = EPelmeviaLogLevel.DEBUG;
-			// state must not be null.
+			// A null state only asks whether the level is enabled.
+			if (null == state)
+				return PelmeviaLogger.IsLevelActive(eLog);
 			string sState = state.ToString();
 			int iIndex = -1;
 			// The level is overridden only when the state text names the event type and equals an
