@@ -78,7 +78,7 @@ namespace OneLogin.Saml
 
         public Response LoadXmlFromBase64(string response)
         {
-            ASCIIEncoding enc = new ASCIIEncoding();
+            UTF8Encoding enc = new UTF8Encoding();
             LoadXml(enc.GetString(Convert.FromBase64String(response)));
             return this;
         }
@@ -386,7 +386,7 @@ namespace OneLogin.Saml
                 string group = groupClaimsSeparate[index];
 
                 if (group.StartsWith(groupPrefix))
-                    group = group.Substring(groupPrefix.Length, group.IndexOf(',') - groupPrefix.Length);
+                    group = group.IndexOf(',') < 0 ? group.Substring(groupPrefix.Length) : group.Substring(groupPrefix.Length, group.IndexOf(',') - groupPrefix.Length);
                 else if (group.Contains(groupSuffix))
                     group = group.Substring(group.IndexOf(groupSuffix) + groupSuffix.Length, group.Length - (group.IndexOf(groupSuffix) + groupSuffix.Length));
 
