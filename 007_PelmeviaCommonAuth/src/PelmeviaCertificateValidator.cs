@@ -54,6 +54,8 @@ namespace Pelmevia.Common.Auth
                 return true;
             else if ((sslPolicyErrors & SslPolicyErrors.RemoteCertificateChainErrors) != 0)
             {
+                if ((sslPolicyErrors & SslPolicyErrors.RemoteCertificateNameMismatch) != 0)
+                    return false;
                 // ignore errors caused by chains that end in self-signed certificates.
                 if (chain != null && chain.ChainStatus != null)
                 {
