@@ -338,7 +338,7 @@ namespace Pelmevia.Common.Auth
                     string queryString = Request.Uri.Query;
                     NameValueCollection queryDictionary = HttpUtility.ParseQueryString(queryString);
                     string sURL = ticket.Properties.RedirectUri;
-                    if(!string.IsNullOrEmpty(FederatedStateModel.Decode(queryDictionary["OS"]))) sURL = sURL + "&OS=" + queryDictionary["OS"];
+                    if(!string.IsNullOrEmpty(FederatedStateModel.Decode(queryDictionary["OS"]))) sURL = WtHelper.AddURLParameter(sURL, "OS", queryDictionary["OS"], true);
 
                     Response.Redirect(sURL);
                     logscope.SuccessfulCompletion = true;
