@@ -68,7 +68,10 @@ namespace Pelmevia.Common.Auth
             }
 
             // The relative CallUrl resolves against the base href written above.
-            sbJs.AppendLine($"document.location = '{System.Web.HttpUtility.JavaScriptStringEncode(CallUrl)}';");
+            if (NewTab)
+                sbJs.AppendLine($"if (!window.open('{System.Web.HttpUtility.JavaScriptStringEncode(CallUrl)}', '_blank')) document.location = '{System.Web.HttpUtility.JavaScriptStringEncode(CallUrl)}';");
+            else
+                sbJs.AppendLine($"document.location = '{System.Web.HttpUtility.JavaScriptStringEncode(CallUrl)}';");
             sbJs.AppendLine("</script>");
             return sbHtml.ToString() + sbJs.ToString();
         }
