@@ -972,12 +972,12 @@ namespace Pelmevia.Common.ADLDS
             // ObjectSecurityIdString, and stays empty when there is none.
             ManagerObjectSid.FluentNullSafeEval<byte[]>(xx => mgrObjSidString = "0x" + BitConverter.ToString(xx).Replace("-", ""));
 
-            // UserAccountControl.Value throws InvalidOperationException when the flags could not
-            // be read, so this line requires a convertible useraccountcontrol value. The column
+            // When the flags could not be read, the UserAccountControl column is left empty. The column
             // reads, for example, "0x00000200 -- " followed by the enum's name.
+            ADLDSAccountControlFlags? uac = UserAccountControl;
             StringBuilder output = new StringBuilder()
                 .Append(UserAccountControlIsLockedOrDisabled).Append(',')
-                .Append('\"').Append("0x").Append(((int)UserAccountControl.Value).ToString("x8")).Append(" -- ").Append(UserAccountControl).Append("\",")
+                .Append('\"').Append(uac.HasValue ? "0x" + ((int)uac.Value).ToString("x8") + " -- " + uac : string.Empty).Append("\",")
                 .Append(SAMAccountType).Append(',')
                 .Append(SAMAccountName).Append(',')
                 .Append('\"').Append(EmployeeNumber.Replace("\"", "\"\"")).Append("\",")
@@ -1072,8 +1072,8 @@ namespace Pelmevia.Common.ADLDS
             // value is used.
             if (!dict.ContainsKey("SAMAccountName"))
                 dict["SAMAccountName"] = SAMAccountName;
-            // As in ToCsvLine, this throws when useraccountcontrol cannot be converted.
-            dict["UserAccountControl"] = new StringBuilder().Append("0x").Append(((int)UserAccountControl.Value).ToString("x8")).Append(" -- ").Append(UserAccountControl).ToString();
+            // As in ToCsvLine, this is left empty (null) when useraccountcontrol cannot be converted.
+            dict["UserAccountControl"] = UserAccountControl.HasValue ? new StringBuilder().Append("0x").Append(((int)UserAccountControl.Value).ToString("x8")).Append(" -- ").Append(UserAccountControl).ToString() : null;
             dict["ObjectGuid"] = ObjectGuid;
             // This reads with a default of null, so a missing key does not throw.
             // DistinguishedName never returns null, which means the fallback to DN never applies.
