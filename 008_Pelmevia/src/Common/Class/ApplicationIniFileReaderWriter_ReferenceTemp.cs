@@ -187,7 +187,7 @@ namespace Pelmevia.Common.Class
         {
             ReadAllProfileSectionKeys();
 
-            var dictBySectionAndKeyName = this.ReadAllProfileSectionKeys();
+            var dictBySectionAndKeyName = this.ReadAllProfileSectionKeys() ?? new InvariantCultureIgnoreCaseDictionary<string>();
             foreach(var kvp in dictBySectionAndKeyName)
             {
                 Debug.WriteLine("\t" + kvp.Key + "=" + kvp.Value);
@@ -237,7 +237,7 @@ namespace Pelmevia.Common.Class
                     }
                     if (!sVal.IsNullOrEmpty())
                     {
-                        if (bFirstLinePending) result.Append(lineSeparators);
+                        if (!bFirstLinePending) result.Append(lineSeparators);
                         result.Append(sVal);
                         bFirstLinePending = false;
                     }
