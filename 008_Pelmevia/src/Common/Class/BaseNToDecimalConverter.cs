@@ -142,6 +142,21 @@ namespace Pelmevia.Common.Class
         {
             UseMappingPatternAlphaAtoAlphaZOnly();
             var initializeFromString = JsonSerializer.TryParseDeserialize<BaseNToDecimalConverter>(serializedJsonDataString);
+            if (initializeFromString?.GeneratorTemplateInitialSeedValue == null)
+            {
+                var stored = JsonSerializer.TryParseDeserialize<StoredState>(serializedJsonDataString);
+                if (stored?.InitialSeed != null)
+                {
+                    initializeFromString = new BaseNToDecimalConverter
+                    {
+                        GeneratorTemplateStaticPrefix = stored.PrefixStr,
+                        GeneratorTemplateStaticSuffix = stored.SuffixStr,
+                        MappingPattern = stored.MappingPattern,
+                        GeneratorTemplateIncrementBy = stored.IncrementBy,
+                        GeneratorTemplateInitialSeedValue = stored.InitialSeed
+                    };
+                }
+            }
             if (initializeFromString?.GeneratorTemplateInitialSeedValue != null)
             {
                 this.GeneratorTemplateStaticPrefix = initializeFromString.GeneratorTemplateStaticPrefix;
@@ -153,6 +168,15 @@ namespace Pelmevia.Common.Class
         }
 
         private Dictionary<Char, Int32> _mapCharToBaseValue;
+
+        private class StoredState
+        {
+            public string PrefixStr { get; set; }
+            public string MappingPattern { get; set; }
+            public string SuffixStr { get; set; }
+            public string InitialSeed { get; set; }
+            public int IncrementBy { get; set; } = 1;
+        }
 
         /// <summary>
         /// Null, empty or whitespace input keeps the current pattern and returns its existing map.
@@ -296,6 +320,11 @@ namespace Pelmevia.Common.Class
                 Int32 baseMultValue;
                 if (baseToDec_map.TryGetValue(c, out baseMultValue))
                 {
+                    if (baseMultValue > 0 && idxBaseMultiplier > (IntegerOverflowCheck - currentValue) / baseMultValue)
+                    {
+                        currentValue = IntegerOverflowCheck;
+                        break;
+                    }
                     currentValue += (baseMultValue * idxBaseMultiplier);
                     if (currentValue >= IntegerOverflowCheck) // overflow
                     {
@@ -304,7 +333,9 @@ namespace Pelmevia.Common.Class
                 }
 
                 // Grows the weight for each position, including skipped characters.
-                idxBaseMultiplier *= mapPatternLen;
+                idxBaseMultiplier = idxBaseMultiplier > IntegerOverflowCheck / mapPatternLen
+                    ? IntegerOverflowCheck
+                    : idxBaseMultiplier * mapPatternLen;
             }
             return currentValue;
         }
