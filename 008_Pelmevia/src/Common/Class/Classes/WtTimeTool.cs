@@ -413,11 +413,11 @@ namespace Pelmevia.Common.Class.Classes
                     if (character.Length > 0)
                     {
                         //fullstring compares between moment and AM for determining AM.
-                        if (character.IndexOf(m_sAM, StringComparison.CurrentCultureIgnoreCase) > -1 || character.IndexOf(m_sAM.Substring(0, 1)) > -1)
+                        if (character.IndexOf(m_sAM, StringComparison.CurrentCultureIgnoreCase) > -1 || character.ToLower().IndexOf(m_sAM.Substring(0, 1).ToLower()) > -1)
                         {
                             m_bIsAM = true;
                         }
-                        else if (character.IndexOf(m_sPM, StringComparison.CurrentCultureIgnoreCase) > -1 || character.IndexOf(m_sPM.Substring(0, 1)) > -1)
+                        else if (character.IndexOf(m_sPM, StringComparison.CurrentCultureIgnoreCase) > -1 || character.ToLower().IndexOf(m_sPM.Substring(0, 1).ToLower()) > -1)
                         {
                             m_bIsAM = false;
                         }
@@ -701,9 +701,9 @@ namespace Pelmevia.Common.Class.Classes
             Boolean bSuccess = true;
             Int32 nBeginPayPeriod = 1; // used for calculating if we are at the begining or end of the month for pay period type 3
             DateTime dt = DateTime.Today;
-            // Types 2 and 3 take their day and month from this UTC date. Types 0 and 1 use the
+            // Types 2 and 3 take their day and month from this local date. Types 0 and 1 use the
             // local week start in dt.
-            DateTime dtNow = DateTime.UtcNow;
+            DateTime dtNow = DateTime.Today;
             Int32 nDaysInMonth = 0;
             Int32 nDaysInPrevMonth = 0;
 
