@@ -152,6 +152,8 @@ namespace Pelmevia.Common.Class
                 scalarFormattingProvider = ConverterScalarValuesAsStringsProvider;
 
             scalarFormattingProvider = scalarFormattingProvider ?? new Func<object, int, object>((oooo, unusedInt) => { return oooo; } );  //  By default, use an identity scalar value provider.
+            var innerScalarFormattingProvider = scalarFormattingProvider;
+            scalarFormattingProvider = (oooo, unusedInt) => innerScalarFormattingProvider(oooo, maxStringLengthToCapture ?? 0);
 
             // An empty mapping is treated as no mapping, and the property is cleared so later
             // calls take the same path.
@@ -394,7 +396,7 @@ namespace Pelmevia.Common.Class
                     // Ordinal comparison, so a change in letter case alone counts as a change.
                     if (String.Compare((string)oldScalarValue, (string)newValueTypeConverted, StringComparison.Ordinal) != 0)
                     {
-                        delta[propName] = new OldNewValuePair<object> { OldValue = (string)oldScalarValue, NewValue = newValueTypeConverted };
+                        delta[propName] = new OldNewValuePair<object> { OldValue = scalarFormattingProvider((string)oldScalarValue, 0), NewValue = scalarFormattingProvider(newValueTypeConverted, 0) };
                         return;
                     }
                 }
