@@ -328,10 +328,10 @@ namespace Pelmevia.Common.Class
                         {
                             if ((toReturn = g_replacementRegex) == null)
                             {
-                                // The alternation takes the first key that matches, so when one
-                                // key is a prefix of another ("__op_A" and "__op_AB"), the shorter
-                                // key can match first if it comes earlier.
-                                toReturn = g_replacementRegex = new Regex(string.Join("|",values.Keys.Select(k => Regex.Escape("__op_"+k))));
+                                // The alternation takes the first key that matches, so longer keys
+                                // are listed first; when one key is a prefix of another ("__op_A"
+                                // and "__op_AB"), the longer key is tried before the shorter one.
+                                toReturn = g_replacementRegex = new Regex(string.Join("|",values.Keys.OrderByDescending(k => k.Length).Select(k => Regex.Escape("__op_"+k))));
                             }
                         }
 
