@@ -44,16 +44,16 @@ namespace Pelmevia.Common.Class
             {
                 return obj.ToString();
             });
-            // The DateTime is relabelled as UTC without shifting its clock value, so a local time
-            // is written as if it were already UTC. Round-trip "o" then ends the text with "Z".
+            // A local DateTime is shifted to UTC; other kinds are relabelled as UTC without shifting
+            // their clock value. Round-trip "o" then ends the text with "Z".
             _scalarConverter.OverridePrivateConverter<DateTime?, String>((obj) =>
             {
-                return obj != null ? DateTime.SpecifyKind(((DateTime?)obj).Value, DateTimeKind.Utc).ToString("o") : string.Empty;
+                return obj != null ? (((DateTime?)obj).Value.Kind == DateTimeKind.Local ? ((DateTime?)obj).Value.ToUniversalTime() : DateTime.SpecifyKind(((DateTime?)obj).Value, DateTimeKind.Utc)).ToString("o") : string.Empty;
             });
-            // Same relabelling as the nullable case: the Kind is overwritten, never converted.
+            // Same handling as the nullable case: local times are converted, other kinds relabelled.
             _scalarConverter.OverridePrivateConverter<DateTime, String>((obj) =>
             {
-                return DateTime.SpecifyKind((DateTime)obj, DateTimeKind.Utc).ToString("o");
+                return (((DateTime)obj).Kind == DateTimeKind.Local ? ((DateTime)obj).ToUniversalTime() : DateTime.SpecifyKind((DateTime)obj, DateTimeKind.Utc)).ToString("o");
             });
 
             // DateTimeOffset keeps its own offset in the "o" output.
@@ -269,7 +269,7 @@ namespace Pelmevia.Common.Class
             var scalarConverter = this._scalarConverter;
             char fieldSeperator = this.FieldSeparator;
             char quoteChar = this.QuoteChar;
-            string _quoteCharPlusQuoteChar = this.QuoteChar + this.QuoteChar.ToString();
+            string _quoteCharPlusQuoteChar = this.QuoteChar > '\0' ? this.QuoteChar + this.QuoteChar.ToString() : null;
             int _rawDataValuesLen = (rawDataPropertyValues != null) ? rawDataPropertyValues.Length : 0;
 
             // A null or empty array writes no fields; only the optional line end follows.
