@@ -278,7 +278,7 @@ namespace Pelmevia.Common.Class
                 string sql = @"
                     begin try
                         UPDATE
-	                    [PelmeviaConfig].[dbo].[scheduler_action]		
+	                    [dbo].[scheduler_action]		
 	                    SET [scheduler_action_key_prefix]
 		                    = SUBSTRING( '(DELETED)' + [scheduler_action_key_prefix] + FORMAT(getutcdate(), N'_(yyyy_MMdd_HHmmss)' ) , 1, 128 ) 
 		                    , scheduler_action_operation = 'DEL' 
@@ -288,9 +288,9 @@ namespace Pelmevia.Common.Class
 				                    ELSE N'DELETED)' + [scheduler_action].[scheduler_action_group]
 				                    END 
 	                    OUTPUT inserted.* 
-	                    WHERE	scheduler_action_key_prefix	= @prefix
+	                    WHERE	scheduler_action_key_prefix	<LIKE_PREFIX> @prefix
 	                    AND		scheduler_action_group		= @group
-	                    AND		scheduler_action_key		= @key	
+	                    AND		scheduler_action_key		<LIKE_KEY000> @key	
                         ;
 			        end try
 			        begin catch
