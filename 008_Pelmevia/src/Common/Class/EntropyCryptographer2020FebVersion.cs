@@ -183,8 +183,7 @@ namespace Pelmevia.Common.Class
                 int randomIndex0)
         {
             byte[] encryptedBytes = null;
-            if (plainTextData != null
-                && plainTextData.Length > 0)
+            if (plainTextData != null)
             {
                 using (var disposer = new DisposerList())
                 {
