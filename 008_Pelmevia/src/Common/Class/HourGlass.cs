@@ -27,7 +27,7 @@ namespace Pelmevia.Common.Class
                 try
                 {
                     Form form1 = Form.ActiveForm;
-                    // With no active form, the cursor state is left unchanged.
+                    // With no active form, the cursor state is set directly.
                     if (form1 != null)
                     {
                         // Called from a worker thread, the change is queued to the form's UI
@@ -37,6 +37,7 @@ namespace Pelmevia.Common.Class
                             form1.BeginInvoke(new SafeCallDelegate(Set), value);
                         else Set(value);
                     }
+                    else Set(value);
                 }
                 catch (Exception)
                 {
