@@ -410,7 +410,8 @@ namespace Pelmevia.Common.Class
                 if (jobj.Count == 0) return new List<T>(); //since it actually explicitely was an empty list
                 // A dictionary whose only value is a sequence is the wrapped-list shape built from
                 // the empty-string key, and that sequence is unwrapped here.
-                if (jobj.Count == 1 && jobj.Values.First() is IEnumerable<object>)
+                if (jobj.Count == 1 && jobj.Values.First() is IEnumerable<object>
+                    && (!(jobj.Values.First() is JToken) || jobj.Values.First() is JArray))
                 {
                     var items = jobj.Values.First() as IEnumerable<object>;
                     var listItems2 = items.Select(xx => FromNewtonsoftJObject<T>(xx)).ToList();
