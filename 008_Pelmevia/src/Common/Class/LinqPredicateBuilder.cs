@@ -65,7 +65,7 @@ namespace Pelmevia.Common.Class
 
         private static readonly MethodInfo _toLowerMethod = typeof(string).GetMethod("ToLower", System.Type.EmptyTypes);
 
-        private static readonly MethodInfo _containsMethod = typeof(string).GetMethod("Contains");
+        private static readonly MethodInfo _containsMethod = typeof(string).GetMethod("Contains", new Type[] { typeof(string) });
 
         private static readonly MethodInfo _startsWithMethod = typeof(string).GetMethod("StartsWith", new Type[] { typeof(string) });
 
@@ -517,6 +517,7 @@ namespace Pelmevia.Common.Class
             // it.
             if (isFirstSortCriteria && mandatoryFallbackSortPropertyName.IsNullOrEmpty())
                 throw new ArgumentNullException("mandatoryFallbackSortPropertyName", "mandatoryFallbackSortPropertyName must be specified!");
+            if (!mandatoryFallbackSortPropertyName.IsNullOrEmpty())
             queryableSource =
                 ApplyOrderByToProjection<TProjectionModel>(
                     ref isFirstSortCriteria,
@@ -623,6 +624,7 @@ namespace Pelmevia.Common.Class
                       CreateIEnumerableContainsCallExpression<decimal>(this._scalarConverter, ref expr, literalSortByValues);
                   else if(bhdfvw == typeof(DateTime))
                       CreateIEnumerableContainsCallExpression<DateTime>(this._scalarConverter, ref expr, literalSortByValues);
+                  typeOfSomeKeyPropertyToSortBy = expr.Type;
             }
 
 
@@ -1069,7 +1071,7 @@ namespace Pelmevia.Common.Class
             operatorMap["string.NotInList"] = relationalLambda;
             operatorMap["string.IsNotInList"] = relationalLambda;
 
-            relationalLambda = (builder, p, v) => builder.IsExactMatchToAny(p, null);
+            relationalLambda = (builder, p, v) => builder.IsExactMatchToAny(p, new object[] { null });
             operatorMap["IsNull"] = relationalLambda;
             operatorMap["IsDbNull"] = relationalLambda;
             operatorMap["Is Null"] = relationalLambda;
@@ -1307,12 +1309,12 @@ namespace Pelmevia.Common.Class
                 {
                     // With a null comparand, the operator-map entry is never called. A
                     // not-equal-to-null test is built when the operator contains "!=" or "not" in
-                    // any case, and an equal-to-null test is built for every other operator,
+                    // any case or is "neq", and an equal-to-null test is built for every other operator,
                     // including "isempty".
                     if (literalComparandValue == null)
                     {
                         Expression nullComparison;
-                        if (relationalOperator.IndexOf("!=") >= 0 || relationalOperator.IndexOf("Not", StringComparison.InvariantCultureIgnoreCase) >= 0)
+                        if (relationalOperator.IndexOf("!=") >= 0 || relationalOperator.IndexOf("Not", StringComparison.InvariantCultureIgnoreCase) >= 0 || string.Equals(compactRelationalOperator, "neq", StringComparison.InvariantCultureIgnoreCase))
                             nullComparison = BuildBinaryExpression(propertyName, '!', null);
                         else
                             nullComparison = BuildBinaryExpression(propertyName, '=', null);
@@ -1362,7 +1364,7 @@ namespace Pelmevia.Common.Class
                     xx => propertyName,
                     xx => relationalOperator,
                     xx => literalValue,
-                    null);
+                    customFieldIQueryables);
             }
             return this;
         }
