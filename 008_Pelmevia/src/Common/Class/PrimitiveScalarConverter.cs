@@ -128,8 +128,8 @@ namespace Pelmevia.Common.Class {
 				{ TypeMappingKey.Create<string, byte>()			        , (o) => { return byte.TryParse(o as string, out var x) ? (byte?)x : null; } },
 				{ TypeMappingKey.Create<byte , bool>()					, (o) => (0 != (byte)o) },
 				{ TypeMappingKey.Create<byte , bool?>()					, (o) => (0 != (byte)o) },
-				{ TypeMappingKey.Create<bool , byte>()					, (o) => (byte)(((bool)o) ? 0 : 1) },
-				{ TypeMappingKey.Create<bool , byte?>()					, (o) => (byte)(((bool)o) ? 0 : 1) },
+				{ TypeMappingKey.Create<bool , byte>()					, (o) => (byte)(((bool)o) ? 1 : 0) },
+				{ TypeMappingKey.Create<bool , byte?>()					, (o) => (byte)(((bool)o) ? 1 : 0) },
 				{ TypeMappingKey.Create<char , string>()			    , (o) => o.ToString() },
 				{ TypeMappingKey.Create<string, char>()			        , (o) => { return char.TryParse(o as string, out var x) ? (char?)x : null; } },
 				{ TypeMappingKey.Create<char , bool>()					, (o) => 0 != ((char)o) },
@@ -140,26 +140,26 @@ namespace Pelmevia.Common.Class {
 				{ TypeMappingKey.Create<string, short>()			    , (o) => { return short.TryParse(o as string, out var x) ? (short?)x : null; } },
 				{ TypeMappingKey.Create<short, bool>()					, (o) => 0 != ((short)o) },
 				{ TypeMappingKey.Create<short, bool?>()					, (o) => 0 != ((short)o) },
-				{ TypeMappingKey.Create<bool , short>()					, (o) => (short)(((bool)o) ? 0 : 1) },
-				{ TypeMappingKey.Create<bool , short?>()				, (o) => (short)(((bool)o) ? 0 : 1) },
+				{ TypeMappingKey.Create<bool , short>()					, (o) => (short)(((bool)o) ? 1 : 0) },
+				{ TypeMappingKey.Create<bool , short?>()				, (o) => (short)(((bool)o) ? 1 : 0) },
 				{ TypeMappingKey.Create<int  , string>()			    , (o) => o.ToString() },
 				{ TypeMappingKey.Create<string, int>()			        , (o) => { return int.TryParse(o as string, out var x) ? (int?)x : null; } },
 				{ TypeMappingKey.Create<int  , bool>()					, (o) => 0 != ((int)o) },
 				{ TypeMappingKey.Create<int  , bool?>()					, (o) => 0 != ((int)o) },
-				{ TypeMappingKey.Create<bool , int>()					, (o) => ((bool)o) ? 0 : 1 },
-				{ TypeMappingKey.Create<bool , int?>()					, (o) => ((bool)o) ? 0 : 1 },
+				{ TypeMappingKey.Create<bool , int>()					, (o) => ((bool)o) ? 1 : 0 },
+				{ TypeMappingKey.Create<bool , int?>()					, (o) => ((bool)o) ? 1 : 0 },
 				{ TypeMappingKey.Create<long , string>()			    , (o) => o.ToString() },
 				{ TypeMappingKey.Create<string, long>()			        , (o) => { return long.TryParse(o as string, out var x) ? (long?)x : null; } },
 				{ TypeMappingKey.Create<long , bool>()					, (o) => 0 != ((long)o) },
 				{ TypeMappingKey.Create<long , bool?>()					, (o) => 0 != ((long)o) },
-				{ TypeMappingKey.Create<bool , long>()					, (o) => (long)(((bool)o) ? 0 : 1) },
-				{ TypeMappingKey.Create<bool , long?>()					, (o) => (long)(((bool)o) ? 0 : 1) },
+				{ TypeMappingKey.Create<bool , long>()					, (o) => (long)(((bool)o) ? 1 : 0) },
+				{ TypeMappingKey.Create<bool , long?>()					, (o) => (long)(((bool)o) ? 1 : 0) },
 				{ TypeMappingKey.Create<decimal , string>()			    , (o) => o.ToString() },
 				{ TypeMappingKey.Create<string, decimal>()			    , (o) => { return decimal.TryParse(o as string, out var x) ? (decimal?)x : null; } },
 				{ TypeMappingKey.Create<decimal , bool>()				, (o) => decimal.Zero != ((decimal)o) },
 				{ TypeMappingKey.Create<decimal , bool?>()				, (o) => decimal.Zero != ((decimal)o) },
-				{ TypeMappingKey.Create<bool , decimal>()				, (o) => (decimal)(((bool)o) ? 0 : 1) },
-				{ TypeMappingKey.Create<bool , decimal?>()				, (o) => (decimal)(((bool)o) ? 0 : 1) },
+				{ TypeMappingKey.Create<bool , decimal>()				, (o) => (decimal)(((bool)o) ? 1 : 0) },
+				{ TypeMappingKey.Create<bool , decimal?>()				, (o) => (decimal)(((bool)o) ? 1 : 0) },
 				{ TypeMappingKey.Create<float , string>()			    , (o) => o.ToString() },
 				{ TypeMappingKey.Create<string, float>()			    , (o) => { return float.TryParse(o as string, out var x) ? (float?)x : null; } },
 				{ TypeMappingKey.Create<float , bool>()					, (o) => 0 != ((float)o) },
@@ -170,8 +170,8 @@ namespace Pelmevia.Common.Class {
 				{ TypeMappingKey.Create<string, double>()			    , (o) => { return double.TryParse(o as string, out var x) ? (double?)x : null; } },
 				{ TypeMappingKey.Create<double , bool>()				, (o) => 0 != ((double)o) },
 				{ TypeMappingKey.Create<double , bool?>()				, (o) => 0 != ((double)o) },
-				{ TypeMappingKey.Create<bool , double>()				, (o) => (double)(((bool)o) ? 0 : 1) },
-				{ TypeMappingKey.Create<bool , double?>()				, (o) => (double)(((bool)o) ? 0 : 1) },
+				{ TypeMappingKey.Create<bool , double>()				, (o) => (double)(((bool)o) ? 1 : 0) },
+				{ TypeMappingKey.Create<bool , double?>()				, (o) => (double)(((bool)o) ? 1 : 0) },
 				{ TypeMappingKey.Create<string, SendMailOptions>()	    , (o) => ConvertSendMailOptions(o, '|') },
 				#endregion // BINARY_CONVERTERS_STRING_TO_SOMETHING
 				#region BINARY_CONVERTERS_BYTE_TO_SOMETHING
@@ -746,7 +746,7 @@ namespace Pelmevia.Common.Class {
 			if (null != enumType && null != str && 0 < str.Length) {
 				// The lookup is kept in a static field so reflection runs only once. It selects
 				// the TryParse overload with three parameters.
-				var methodInfo = _methodInfoEnumTryParse ?? (_methodInfoEnumTryParse = (typeof(Enum).GetMethods(BindingFlags.Static | BindingFlags.Public).Where(x => ((x.GetParameters()).Length == 3) && (x.Name == "TryParse")).FirstOrDefault()));
+				var methodInfo = _methodInfoEnumTryParse ?? (_methodInfoEnumTryParse = (typeof(Enum).GetMethods(BindingFlags.Static | BindingFlags.Public).Where(x => ((x.GetParameters()).Length == 3) && (x.Name == "TryParse") && x.IsGenericMethodDefinition && (x.GetParameters()[0].ParameterType == typeof(string))).FirstOrDefault()));
 				var actualTryParse = _methodInfoEnumTryParse.MakeGenericMethod(new Type[] { enumType });
 				// The third slot receives the out value after the Invoke call.
 				object[] args = new object[] { str, ignoreCase, null };
