@@ -127,8 +127,11 @@ namespace Pelmevia.Common.Class {
         // propertyInfo or property container  (member instance)
         {
           // Chained member access produces a dotted path, so "x.Customer.Name" gives
-          // "Customer.Name". The root parameter or constant is left out.
+          // "Customer.Name". The root parameter or constant is left out, and so is a captured
+          // local variable (a field of the compiler's closure class), so "customer.Name" gives "Name".
           rr = member.Expression != null && member.Expression.NodeType == ExpressionType.MemberAccess
+               && !(((MemberExpression)member.Expression).Expression is ConstantExpression
+                    && ((MemberExpression)member.Expression).Member.DeclaringType.IsDefined(typeof(System.Runtime.CompilerServices.CompilerGeneratedAttribute), false))
              ? GetMemberName(member.Expression, shouldThrowExceptionIfFailed) + "." + member.Member.Name
              : member.Member.Name
              ;
