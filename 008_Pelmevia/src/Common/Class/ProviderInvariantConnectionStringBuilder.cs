@@ -466,7 +466,7 @@ namespace Pelmevia.Common.Class {
       string rr = string.Empty;
 
       // removing passwords and adding back later.
-      var old = new { Pwd = this["pwd", null], Pass = this["Pass", null], PassPhrase = this["PassPhrase", null], Password = this["Password", null], EdmxSubKeyValue = this["provider connection string", null] };
+      var old = new { Pwd = this["pwd", null], Pass = this["Pass", null], PassPhrase = this["PassPhrase", null], Password = this["Password", null], Passwd = this["Passwd", null], EdmxSubKeyValue = this["provider connection string", null] };
       // The Disposer restores the saved values even if masking throws. Values that were empty are
       // not restored and are left as they were.
       using (new Disposer(() => { 
@@ -476,6 +476,7 @@ namespace Pelmevia.Common.Class {
         if (!string.IsNullOrEmpty(old.Pass))            this["Pass"] = old.Pass;
         if (!string.IsNullOrEmpty(old.PassPhrase))      this["PassPhrase"] = old.PassPhrase;
         if (!string.IsNullOrEmpty(old.Password))        this["Password"] = old.Password;
+        if (!string.IsNullOrEmpty(old.Passwd))          this["Passwd"] = old.Passwd;
       } )
       ) {
         // password-stuff
@@ -494,6 +495,7 @@ namespace Pelmevia.Common.Class {
         if (!string.IsNullOrWhiteSpace(old.Pass)) this["Pass"] = shouldReplacePasswordWithAsterisks ? "****" : EntropyCryptographer.TryEncrypt(old.Pass);
         if (!string.IsNullOrWhiteSpace(old.PassPhrase)) this["PassPhrase"] = shouldReplacePasswordWithAsterisks ? "****" : EntropyCryptographer.TryEncrypt(old.PassPhrase);
         if (!string.IsNullOrWhiteSpace(old.Password)) this["Password"] = shouldReplacePasswordWithAsterisks ? "****" : EntropyCryptographer.TryEncrypt(old.Password);
+        if (!string.IsNullOrWhiteSpace(old.Passwd)) this["Passwd"] = shouldReplacePasswordWithAsterisks ? "****" : EntropyCryptographer.TryEncrypt(old.Passwd);
         // /stuff computed string 
         rr = this.ConnectionString;
       } // using
