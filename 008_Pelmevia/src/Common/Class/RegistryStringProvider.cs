@@ -88,7 +88,7 @@ namespace Pelmevia.Common.Class
                         using (RegistryKey RealKey = key.CreateSubKey(m_sSection, RegistryKeyPermissionCheck.ReadWriteSubTree))
                         {
                             if (value == null)
-                                RealKey.DeleteValue(m_sKey);
+                                RealKey.DeleteValue(m_sKey, false);
                             else
                                 RealKey.SetValue(m_sKey, value);
 
@@ -98,9 +98,10 @@ namespace Pelmevia.Common.Class
                 }
                 catch (Exception)
                 {
-                    // On a write error, including deleting a value that does not exist, the cache
-                    // becomes an empty string and no exception is raised.
-                    m_sValue = string.Empty;
+                    // On a write error the cache is cleared, so the next read goes back to the
+                    // registry, and the exception is passed on to the caller.
+                    m_sValue = null;
+                    throw;
                 }
             }
         }
