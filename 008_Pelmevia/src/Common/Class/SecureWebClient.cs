@@ -1378,11 +1378,18 @@ namespace Pelmevia.Common.Class
                 Debug("function={0} content={1} mediaType={2}",
                      () => new object[] { function, content, mediaType });
 
+                bool sent = false;
                 var httpResp = await InternalInvokeHttpVerbAsync(async (client) =>
                 {
                     // Clearing Accept drops the media type added by SetDefaultRequestHeaders for
                     // this request.
                     client.DefaultRequestHeaders.Accept.Clear();
+                    if (sent)
+                    {
+                        sc = new StringContent(content, Encoding.UTF8, mediaType);
+                        sc = (null == contentPostingCallback ? null : contentPostingCallback(sc)) ?? sc;
+                    }
+                    sent = true;
                     HttpResponseMessage response = await client.PostAsync(function, sc);
                     return response;
                 });
