@@ -1002,8 +1002,8 @@ namespace Pelmevia.Common.Class
 
         protected virtual string InternalGetMediaType()
         {
-            // When no media type is configured, it is derived from the template type. Form and
-            // text templates both get "application/text".
+            // When no media type is configured, it is derived from the template type. Form
+            // templates get "application/x-www-form-urlencoded" and text templates get "application/text".
             string ret = this.HttpHeaderDictionary.TryGetValueEx2("MediaType", "Media Type", string.Empty).FallbackIfNullEmptyWhitespacesStringEx(null)
                           ?? this.HttpHeaderDictionary.TryGetValueOrDefaultEx("Media-Type", null).FallbackIfNullEmptyWhitespacesStringEx(null);
 
@@ -1022,6 +1022,9 @@ namespace Pelmevia.Common.Class
                         break;
                     case 'X':
                         ret = "application/xml";
+                        break;
+                    case 'F':
+                        ret = "application/x-www-form-urlencoded";
                         break;
                     default:
                         ret = "application/text";
@@ -1055,9 +1058,9 @@ namespace Pelmevia.Common.Class
             var skipHeadersRecommended = new string[]{
                  "MediaType" ,"Media-Type"
                 ,
-                 "AcceptMediaType" ,"Accept-Media-Type" ,"Accept-MediaType"
+                 "AcceptMediaType" ,"Accept-Media-Type" ,"Accept-MediaType" ,"AcceptMedia-Type"
                 ,
-                 "User Agent" ,"User-Agent"
+                 "User Agent" ,"User-Agent" ,"UserAgent"
                 ,
                  "Bearer" ,"BearerToken" ,"Bearer-Token" ,"Basic" ,"BasicAuthentication" ,"BasicAuthenticationHeader" ,"Basic-Authentication" ,"Basic-Authentication-Header"
                 ,
@@ -1641,7 +1644,7 @@ namespace Pelmevia.Common.Class
         //=================================================================================================
         public static string CombineBaseUrlToApiFunction( string baseAddress, string apiFunction )
         {
-            apiFunction = (apiFunction ?? string.Empty).Replace( "//", "/" );
+            apiFunction = apiFunction ?? string.Empty;
             string ret = string.Empty;
             if (string.IsNullOrEmpty( baseAddress ))
             {
@@ -1657,11 +1660,11 @@ namespace Pelmevia.Common.Class
             {
                 ret = apiFunction;
             }
-            else
+            else if (baseAddress != null)
             {
                 if (baseAddress.EndsWith( "/" ))
                     baseAddress = baseAddress.Length == 1 ? "" : baseAddress.Substring( 0, baseAddress.Length - 1 );
-                apiFunction = apiFunction.TrimStart( '/' );
+                apiFunction = apiFunction.Replace( "//", "/" ).TrimStart( '/' );
                 ret = baseAddress + "/" + apiFunction;
             }
             return ret;
