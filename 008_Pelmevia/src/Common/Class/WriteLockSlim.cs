@@ -12,8 +12,14 @@ namespace Pelmevia.Common.Class {
             UpgradeToWriteLock();
         }
 
+        private bool _reacquireReadLock;
+
         private void UpgradeToWriteLock() {
-            Lock.EnterUpgradeableReadLock();
+            if (Lock.IsReadLockHeld) {
+                Lock.ExitReadLock();
+                _reacquireReadLock = true;
+            }
+            Lock.EnterWriteLock();
         }
 
         protected override void Dispose(bool disposing) {
@@ -24,6 +30,10 @@ namespace Pelmevia.Common.Class {
             try {
                 if (Lock.IsUpgradeableReadLockHeld) Lock.ExitUpgradeableReadLock();
                 if (Lock.IsWriteLockHeld) Lock.ExitWriteLock();
+                if (_reacquireReadLock) {
+                    _reacquireReadLock = false;
+                    Lock.EnterReadLock();
+                }
             } catch (Exception ex) {
                 Debug.WriteLine(ex);
             } finally {
