@@ -308,7 +308,7 @@ namespace Pelmevia.Common.ExtensionMethods
                     IEnumerable enumerable = value as IEnumerable;
                     if (enumerable == null)
                     {
-                        enumerable = JsonSerializer.TryParseDeserialize<OrdinalIgnoreCaseDictionary>(enumerable?.ToString());
+                        enumerable = JsonSerializer.TryParseDeserialize<OrdinalIgnoreCaseDictionary>(value?.ToString());
                     }
 
                     if (enumerable == null)
@@ -525,6 +525,8 @@ namespace Pelmevia.Common.ExtensionMethods
 
             foreach (var key in dictKeys)
             {
+                if (!dict.ContainsKey(key))
+                    continue;
                 var value = dict[key];
                 var pascalKey = key.FromSnakeToPascalCodingConventionEx();
                 // When the Pascal-case form of a key is a different key that also exists, the key
@@ -858,7 +860,7 @@ namespace Pelmevia.Common.ExtensionMethods
 
                 foreach (var entity in list)
                 {
-                    if (skipNull || (object)entity != null)
+                    if (!skipNull || (object)entity != null)
                     {
                         TKey key;
                         try { key = keySelector(entity); }
