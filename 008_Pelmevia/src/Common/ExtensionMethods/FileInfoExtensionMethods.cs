@@ -260,9 +260,9 @@ namespace Pelmevia.Common.ExtensionMethods
 
         var dirinfo = fi.Directory;
 
-        // With no generations kept, an existing target is deleted so MoveTo can succeed. Otherwise
-        // the target directory is created if it is missing.
-        if ( numGenerationsToPreserve <= 0 && fi.Exists )
+        // With no generations kept, an existing target other than the file itself is deleted so
+        // MoveTo can succeed. Otherwise the target directory is created if it is missing.
+        if ( numGenerationsToPreserve <= 0 && fi.Exists && !fileinfo.FullName.IsEqualToAny( StringComparison.Ordinal, newPathName ) )
           fi.Delete();
         else if ( !fi.Directory.Exists )
           fi.Directory.Create();
@@ -396,7 +396,7 @@ namespace Pelmevia.Common.ExtensionMethods
       long bytesRemaining = maxBytes;
 
       var buffer = new byte [ readBlockSize ];
-      for ( int icounter1 = 1; icounter1 <= numReadsRequired; icounter1++ )
+      for ( int icounter1 = 1; icounter1 <= numReadsRequired || bytesRemaining > 0; icounter1++ )
       {
         if ( bytesRemaining < readBlockSize )
           readBlockSize = ( int ) bytesRemaining;
@@ -457,8 +457,8 @@ namespace Pelmevia.Common.ExtensionMethods
       {
         System.Diagnostics.Debug.WriteLine( "\r\n\r\n\r\nAttempting read: " + entryFullName + "...\r\n" );
 
-        // This uses a default FileStream, with no explicit access or sharing mode set.
-        using ( var fs = new FileStream( ziparchive.FullName, FileMode.Open ) )
+        // The archive is opened read-only and shared for reading, so other readers are not blocked.
+        using ( var fs = new FileStream( ziparchive.FullName, FileMode.Open, FileAccess.Read, FileShare.Read ) )
         using ( var zipArchive = new System.IO.Compression.ZipArchive( fs, System.IO.Compression.ZipArchiveMode.Read ) )
         {
           var tentry = zipArchive.GetEntry( entryFullName );
