@@ -188,7 +188,7 @@ namespace Pelmevia.Common.ExtensionMethods
                 var userModel = userModels[x];
                 // The raw, non-upper-cased key is used for the lookup. It only matches when the
                 // returned dictionary ignores case.
-                var userModelString = userModelStringValueSelector(userModel);
+                var userModelString = userModel != null ? userModelStringValueSelector(userModel) : null;
                 if (userModelString != null) {
                     if (!dict.TryGetValue(userModelString, out List<TQuerableEntity> listOfMatchingItems)) {
                         listOfMatchingItems = null;
@@ -447,7 +447,7 @@ namespace Pelmevia.Common.ExtensionMethods
                     sql = new StringBuilder ()
                         .AppendLine ("INSERT INTO " + destinationObjectFullName)
                         .AppendLine (" (")
-                        .AppendLine (string.Join (",", columnNames))
+                        .AppendLine (string.Join (",", columnNames.Select (x => "[" + x.Trim (new char[] {'[', ']' }).Replace ("]", "]]") + "]")))
                         .AppendLine (")")
                         .Append ("VALUES (")
                         .Append (string.Join (",", parameterNameList))
