@@ -662,7 +662,7 @@ namespace Pelmevia.Common.ExtensionMethods
                                     ret = true;
                                     }
                                 }
-                            else if (newSrcValue.CompareTo(currDestValue) != 0)
+                            else if (null == newSrcValue || newSrcValue.CompareTo(currDestValue) != 0)
                                 {
                                 pdDest.SetValue(destination, newSrcValue);
                                 ret = true;
