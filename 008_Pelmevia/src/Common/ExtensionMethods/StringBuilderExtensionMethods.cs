@@ -421,9 +421,8 @@ namespace Pelmevia.Common.ExtensionMethods
          if ((uri == null) && shouldThrowException)
          {
             var msg = $"Conversion of uri string '{uriString}' to UriKind.{kind.ToString()} has failed";
-            // The exception object is only created here; it is never thrown, so a failure still
-            // returns null.
-            new System.UriFormatException(msg);
+            // The caller asked for an exception, so a failure is reported by throwing.
+            throw new System.UriFormatException(msg);
          }
 
          return uri;
@@ -1012,7 +1011,7 @@ namespace Pelmevia.Common.ExtensionMethods
          else if(ContainsAllPatternsSequentially(oper, StringComparison.InvariantCultureIgnoreCase, "not", "eq"))
             return string.Compare(candidate, pattern, strcomp) != 0;
          else if(ContainsAllPatternsSequentially(oper, StringComparison.InvariantCultureIgnoreCase, "eq"))
-            return string.Compare(candidate, pattern, strcomp) == 0;
+            return (string.Compare(candidate, pattern, strcomp) == 0) != ContainsAllPatternsSequentially(oper, StringComparison.InvariantCultureIgnoreCase, "neq");
          else 
          {
             oper = oper.ToLowerInvariant();
@@ -1528,7 +1527,7 @@ namespace Pelmevia.Common.ExtensionMethods
 
       /// <summary>
       /// Adds up units such as "2 days 3hr 15min 10sec". Only the start of each unit is checked,
-      /// and "milli" is checked case-sensitively. The "stdye"/"stdyr" units count as 365 days each,
+      /// ignoring case. The "stdye"/"stdyr" units count as 365 days each,
       /// and unknown units are ignored. A number too big for an int makes int.Parse throw.
       /// </summary>
       public static TimeSpan? ToTimeSpanFromNonStandardFormat(this string str)
@@ -1544,18 +1543,17 @@ namespace Pelmevia.Common.ExtensionMethods
                var val = int.Parse(match.Groups["val"].Value);
                //NOTE; careful dd throws off uoms
                var uom = match.Groups["uom"].Value;
-               // Units that start with "mi" are minutes, so a capitalised "Milli" becomes minutes.
-               // Lower-case "milli" also starts with "mi", so it is read as minutes before the
-               // milliseconds test is reached.
+               // Units that start with "mi" are minutes, except "milli" in any case, which is kept
+               // out of the minutes test so it reaches the milliseconds test.
                if (uom.StartsWith("da", StringComparison.InvariantCultureIgnoreCase) || uom.StartsWith("dy", StringComparison.InvariantCultureIgnoreCase))
                   day = val;
                else if (uom.StartsWith("hr", StringComparison.InvariantCultureIgnoreCase) || uom.StartsWith("hh", StringComparison.InvariantCultureIgnoreCase) || uom.StartsWith("hour", StringComparison.InvariantCultureIgnoreCase))
                   hour = val;
-               else if (uom.StartsWith("mi", StringComparison.InvariantCultureIgnoreCase))
+               else if (uom.StartsWith("mi", StringComparison.InvariantCultureIgnoreCase) && !uom.StartsWith("milli", StringComparison.InvariantCultureIgnoreCase))
                   minute = val;
                else if (uom.StartsWith("sec", StringComparison.InvariantCultureIgnoreCase) || uom.StartsWith("ss", StringComparison.InvariantCultureIgnoreCase))
                   second = val;
-               else if (uom.StartsWith("milli"))
+               else if (uom.StartsWith("milli", StringComparison.InvariantCultureIgnoreCase))
                   ms = val;
                else if (uom.StartsWith("stdye", StringComparison.InvariantCultureIgnoreCase) || uom.StartsWith("stdyr", StringComparison.InvariantCultureIgnoreCase))
                   year = val;
@@ -1690,7 +1688,7 @@ namespace Pelmevia.Common.ExtensionMethods
                   pp = closingBracketIndex + 1; // Move the pattern index to the character after the closing bracket
 
                   // Check if the character set matches the current character in the string
-                  if (charSet.Contains(str[ii]) == isNegated)
+                  if (ii >= lengthString || charSet.Contains(str[ii]) == isNegated)
                      return false; // If the character set does not match, the pattern does not match
 
                   ii++; // Move to the next character in the string
@@ -1699,12 +1697,9 @@ namespace Pelmevia.Common.ExtensionMethods
                   // Handle single-character wildcard
                   ii++; // Move to the next character in the string
                   break;
-               // Cases '[', '#' and ' ' read str[ii] without checking ii against the length, so a
-               // pattern longer than the string can throw IndexOutOfRangeException instead of
-               // returning false.
                case '#':
                   // Handle digit wildcard
-                  if (!char.IsDigit(str[ii]))
+                  if (ii >= lengthString || !char.IsDigit(str[ii]))
                   {
                      return false; // If the current character in the string is not a digit, the pattern does not match
                   }
@@ -1712,26 +1707,26 @@ namespace Pelmevia.Common.ExtensionMethods
                   break;
                case ' ':
                   // Handle whitespace wildcard
-                  if (!char.IsWhiteSpace(str[ii]))
+                  if (ii >= lengthString || !char.IsWhiteSpace(str[ii]))
                   {
                      return false; // If the current character in the string is not a whitespace, the pattern does not match
                   }
                   ii++; // Move to the next character in the string
                   break;
-               // '*' does not backtrack. It jumps to the first later occurrence of the next
-               // pattern character, so "abcbd" is not like "*bd": '*' stops at the first 'b', 'c'
-               // fails to match 'd', and there is no second try from the later 'b'. A trailing '*'
-               // matches the rest of the string.
+               // '*' tries each later position in the string in turn and matches the rest of the
+               // pattern from there, so "abcbd" is like "*bd". A trailing '*' matches the rest of
+               // the string.
                case '*':
                   // Handle multi-character wildcard
                   if (pp < lengthPattern)
                   {
-                     char nextPatternChar = pattern[pp]; // Get the next character in the pattern
-                     int indexOfNextChar = str.IndexOf(nextPatternChar, ii); // Find the index of the next character in the string
-                     if (indexOfNextChar < 0)
-                        return false; // If the next character is not found, the pattern does not match
-
-                     ii = indexOfNextChar; // Move the string index to the next character
+                     string restPattern = pattern.Substring(pp); // The rest of the pattern after '*'
+                     for (int kk = ii; kk < lengthString; kk++)
+                     {
+                        if (IsLikeEx(str.Substring(kk), restPattern))
+                           return true; // The rest of the pattern matches from this position
+                     }
+                     return restPattern.Trim('*').Length == 0; // Only more '*' can match an empty remainder
                   }
                   else
                   {
