@@ -303,7 +303,7 @@ namespace Pelmevia.Common.ExtensionMethods
         {
           prc.EnableRaisingEvents =  true;
           // These handlers run only after BeginOutputReadLine or BeginErrorReadLine, which the
-          // init callback may call. Lines are joined without separators.
+          // started callback may call. Lines are joined without separators.
           prc.OutputDataReceived  += ( sender, e ) => { stdoutDataReceived.Append( e.Data ); };
           prc.ErrorDataReceived   += ( sender, e ) => { stdErrorDataReceived.Append( e.Data ); };
         }
@@ -331,12 +331,14 @@ namespace Pelmevia.Common.ExtensionMethods
             // The loop ends here because result is no longer null.
             result = prc.ExitCode;
 
-            if ( !startInfo.UseShellExecute && prc.StandardOutput != null )
+            if ( !startInfo.UseShellExecute )
             {
-              // Reads the streams directly only if no event captured data; once asynchronous
-              // reading has started, this throws.
-              if ( stdoutDataReceived.Length <= 0 ) stdoutDataReceived.Append( prc.StandardOutput.ReadToEnd() );
-              if ( stdErrorDataReceived.Length <= 0 ) stdErrorDataReceived.Append( prc.StandardError.ReadToEnd() );
+              // Waits until any asynchronous readers have delivered all remaining output. The
+              // streams are read directly only if no event captured data; a stream that the
+              // callback already reads asynchronously cannot be read so, and is left to its events.
+              prc.WaitForExit();
+              try { if ( stdoutDataReceived.Length <= 0 ) stdoutDataReceived.Append( prc.StandardOutput.ReadToEnd() ); } catch ( InvalidOperationException ) { }
+              try { if ( stdErrorDataReceived.Length <= 0 ) stdErrorDataReceived.Append( prc.StandardError.ReadToEnd() ); } catch ( InvalidOperationException ) { }
             }
           }
 
