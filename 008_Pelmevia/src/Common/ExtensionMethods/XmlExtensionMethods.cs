@@ -152,10 +152,9 @@ namespace Pelmevia.Common.ExtensionMethods
                             {
                                 if (!body(count++, ixe))
                                 {
-                                    // This break only leaves the inner loop, so the outer loop
-                                    // goes on with the next selected element and body can run
+                                    // Returning here leaves both loops, so body does not run
                                     // again after returning false.
-                                    break;
+                                    return count;
                                 }
                             } // foreach in array
                         } // search for the tag name in the element
