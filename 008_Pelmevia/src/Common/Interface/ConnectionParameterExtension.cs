@@ -21,25 +21,26 @@ namespace Pelmevia.Common.Interface
 
             if (string.IsNullOrEmpty(connectionTemplate))
             {
-                // Default template uses only positional slots 0 server, 1 database, 2 schema.
-                connectionTemplate = @"ServerName={0},DatabaseName={1},SchemaName={2},MultipleActiveResultSets=true";
+                // Default template uses only positional slots 0 server and 1 database.
+                connectionTemplate = @"Server={0};Database={1};MultipleActiveResultSets=true";
             }
             // Names are matched as written, so "{Password}" works but "{password}" is left
             // untouched.
             connectionTemplate = new StringMultipleReplacement("{","}")
                 .LoadTemplateFromText(connectionTemplate)
-                .RegisterPlaceHolderValue("server", p.ServerName)
-                .RegisterPlaceHolderValue("serverName", p.ServerName)
-                .RegisterPlaceHolderValue("database", p.DatabaseName)
-                .RegisterPlaceHolderValue("databaseName", p.DatabaseName)
+                .RegisterPlaceHolderValue("server", EscapeFormatBraces(p.ServerName))
+                .RegisterPlaceHolderValue("serverName", EscapeFormatBraces(p.ServerName))
+                .RegisterPlaceHolderValue("database", EscapeFormatBraces(p.DatabaseName))
+                .RegisterPlaceHolderValue("databaseName", EscapeFormatBraces(p.DatabaseName))
                 .RegisterPlaceHolderValue("timeout", p.DBTimeoutSeconds.ToString())
                 .RegisterPlaceHolderValue("connectionIimeout", p.DBTimeoutSeconds.ToString())
-                .RegisterPlaceHolderValue("userId", p.UserId)
-                .RegisterPlaceHolderValue("user", p.UserId)
-                .RegisterPlaceHolderValue("Password", p.Password)
-                .RegisterPlaceHolderValue("schema", p.SchemaName)
-                .RegisterPlaceHolderValue("schemaName", p.SchemaName)
-                .RegisterPlaceHolderValue("tenantSchema", p.SchemaName)
+                .RegisterPlaceHolderValue("connectionTimeout", p.DBTimeoutSeconds.ToString())
+                .RegisterPlaceHolderValue("userId", EscapeFormatBraces(p.UserId))
+                .RegisterPlaceHolderValue("user", EscapeFormatBraces(p.UserId))
+                .RegisterPlaceHolderValue("Password", EscapeFormatBraces(p.Password))
+                .RegisterPlaceHolderValue("schema", EscapeFormatBraces(p.SchemaName))
+                .RegisterPlaceHolderValue("schemaName", EscapeFormatBraces(p.SchemaName))
+                .RegisterPlaceHolderValue("tenantSchema", EscapeFormatBraces(p.SchemaName))
                 .ToString();
 
 
@@ -47,6 +48,11 @@ namespace Pelmevia.Common.Interface
             connectionTemplate = string.Format(connectionTemplate, p.ServerName, p.DatabaseName, p.SchemaName);
 
             return connectionTemplate;
+        }
+
+        private static string EscapeFormatBraces(string value)
+        {
+            return value?.Replace("{", "{{").Replace("}", "}}");
         }
 
         /// <param name="connectionParm"></param>
