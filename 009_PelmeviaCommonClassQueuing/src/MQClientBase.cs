@@ -161,13 +161,10 @@ namespace Pelmevia.Common.Class.Queuing
 				// given. Otherwise the factory is left unchanged.
 				if (pf12CertificateFile != null && !string.IsNullOrEmpty(certificatePassphrase))
 				{
-					// This assignment writes to the captured variable, so the first resolved host
-					// name is reused on later factory assignments.
-					localDnsHostName = !string.IsNullOrEmpty(localDnsHostName) ? localDnsHostName : WtHelper.GetHostName();
-
 					ConnectionFactory factory = (ConnectionFactory) sender;
 
-					factory.Ssl.ServerName = localDnsHostName;
+					// Without an explicit host name, the broker host name of this factory is used.
+					factory.Ssl.ServerName = !string.IsNullOrEmpty(localDnsHostName) ? localDnsHostName : factory.HostName;
 					factory.Ssl.CertPath = pf12CertificateFile.FullName;
 					factory.Ssl.CertPassphrase = certificatePassphrase;
 					factory.Ssl.Enabled = true;
@@ -488,14 +485,11 @@ namespace Pelmevia.Common.Class.Queuing
 				configureConnection(Connection);
 			}
 
-			// A channel is created only once. A reconnect through ConnectTo keeps the existing
-			// channel.
-			if (Channel == null)
-			{
-				Channel = Connection.CreateModel();
-				SetupIModelChannelProperties(Channel);
-				ConfigureQualityOfServiceToFairDispatchPolicy(Channel);
-			}
+			// A channel is created for every connection, so a reconnect through ConnectTo gets a
+			// channel on the new connection.
+			Channel = Connection.CreateModel();
+			SetupIModelChannelProperties(Channel);
+			ConfigureQualityOfServiceToFairDispatchPolicy(Channel);
 		}
 
 
@@ -545,7 +539,10 @@ namespace Pelmevia.Common.Class.Queuing
 
 					if (Connection != null)
 					{
-						Connection.Close();
+						if (Connection.IsOpen)
+						{
+							Connection.Close();
+						}
 
 						Connection.Dispose();
 
