@@ -297,7 +297,7 @@ namespace Pelmevia.Common.Class.Queuing
 
             if (responseModel != null && responseModel.MsgQueueIdentityId > 9999)
             {
-                var msgEnvelop = JsonSerializer.TryParseDeserialize<MQPublisherEnvelop<MQDefaultSecurityInfo, TPocoMessage>>(result.Data.MsgQueueEnvelop);
+                var msgEnvelop = JsonSerializer.TryParseDeserialize<MQPublisherEnvelop<TSecurity, TPocoMessage>>(result.Data.MsgQueueEnvelop);
 
                 MQPublisherEnvelop<TSecurity, TPocoMessage> clientMsg = new MQPublisherEnvelop<TSecurity, TPocoMessage>() { EnvelopPreamble = responseModel.MsgQueuePreamble, SecInfo = (TSecurity)msgEnvelop?.SecInfo, Payload = (TPocoMessage)msgEnvelop?.Payload };
                 returnValue = new DequeueItem<TSecurity, TPocoMessage>()
@@ -424,8 +424,10 @@ namespace Pelmevia.Common.Class.Queuing
                     if (decryptedMessageActionMessageTimestamp.HasValue)
                     {
                         // Accept only commands stamped within half a minute of now, to limit replay attacks.
-                        string lower = nowUTC.AddSeconds(-(15d+15d)).ToString("o"), upper = nowUTC.AddSeconds(15d+15d).ToString("o");
-                        returnValue = !(string.Compare(decryptedMessageActionEnvelop, lower) < 0 || string.Compare(decryptedMessageActionEnvelop, upper) > 0);
+                        DateTime lower = nowUTC.AddSeconds(-(15d+15d)), upper = nowUTC.AddSeconds(15d+15d);
+                        DateTime stamp = decryptedMessageActionMessageTimestamp.Value;
+                        if (stamp.Kind == DateTimeKind.Local) stamp = stamp.ToUniversalTime();
+                        returnValue = !(stamp < lower || stamp > upper);
                     }
                 }
             }
