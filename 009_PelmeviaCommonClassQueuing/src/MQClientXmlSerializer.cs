@@ -41,7 +41,7 @@ namespace Pelmevia.Common.Class.Queuing
 			// with extra known types.
 			_serializer = _serializer ?? new XmlSerializer(typeof(T));
 
-			Encoding encoding = Encoding.UTF8;
+			Encoding encoding = new UTF8Encoding(false);
 			string rcstring = null;
 
 			using (MemoryStream stream = new MemoryStream())
@@ -53,8 +53,8 @@ namespace Pelmevia.Common.Class.Queuing
 					// otherwise missing from the result.
 					wrtr.Flush();
 
-					// StreamWriter with UTF8 writes a byte-order mark, and decoding keeps it as a
-					// leading U+FEFF in the returned string.
+					// The encoding emits no byte-order mark, so the returned string has no
+					// leading U+FEFF.
 					rcstring = encoding.GetString(stream.ToArray());
 				}
 			}
