@@ -444,7 +444,7 @@ namespace Pelmevia.Common.Class.Queuing
                 secInfo.PublisherQueuePriority = this.DefaultQueueMessagePriority;
 
                 string ret = null;
-                PublishMessageInternalSynch(secInfo, x, string.Format(".{0}", tenantNameOrRoutingSuffix));
+                ret = PublishMessageInternalSynch(secInfo, x, string.Format(".{0}", tenantNameOrRoutingSuffix));
 
                 return ret;
             }
