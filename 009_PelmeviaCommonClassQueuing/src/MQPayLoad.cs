@@ -14,7 +14,7 @@ namespace Pelmevia.Common.Class.Queuing
         NegativeAck = 8,
         FailureAck = 32,
         MessageRejected = 128,
-        RejectAndRepublishForRetry = 256 + 128 + 64 + 32 + 128 + 32, // 128 (BasicReject) => 32 (BasicNegativeAck with Requeue ON) => 64 (RepublishMessage) => 128 (BasicReject MsgCopy) => 32 (BasicNegativeAck Original)
+        RejectAndRepublishForRetry = 256 | 128 | 64 | 32 | 128 | 32, // 128 (BasicReject) => 32 (BasicNegativeAck with Requeue ON) => 64 (RepublishMessage) => 128 (BasicReject MsgCopy) => 32 (BasicNegativeAck Original)
         KillWithExtremePrejudice = 2048,
         /// <summary>
         /// This sum is 32767, which sets every bit from 1 to 16384. A HasFlag test for any other
