@@ -119,10 +119,11 @@ namespace Pelmevia.Common.Logging
 			}
 			if (_remoteDictionaryStore != null)
 			{
-				// Unlike InitWithConnectionParameters, this uses ServiceName and TenantId as
-				// given, without normalising them, so the key may differ from the one that init
+				// Like InitWithConnectionParameters, this normalises ServiceName and TenantId
+				// (without changing the caller's object), so the key matches the one that init
 				// reads.
-				this.m_targetName = loggingParameters.ServiceName + "_" + loggingParameters.TenantId;
+				this.m_targetName = loggingParameters.ServiceName.EvalIfWhiteSpacesNullEmpty(() => "__NamelessLoggableService__").ReplaceNonAlphaNumerics("_")
+					+ "_" + loggingParameters.TenantId.EvalIfWhiteSpacesNullEmpty(() => String.Empty).ToLowerInvariant().ReplaceNonAlphaNumerics("_");
 				var targetName = this.m_targetName.EvalIfWhiteSpacesNullEmpty(() => "((nameless))_");  
 
 				indexes[1] = 1;
@@ -377,7 +378,7 @@ namespace Pelmevia.Common.Logging
 							// Before the failing connection string is logged, its password is
 							// replaced with the output of EntropyCryptographer.TryEncrypt. If the
 							// string cannot be parsed, the exception is swallowed and the string
-							// is logged unchanged.
+							// is left out of the log.
 							var csb = new ProviderInvariantConnectionStringBuilder { ConnectionString = redisConnectionStringThatFailed };
 							if (!string.IsNullOrEmpty(csb.Password))
 							{
@@ -385,7 +386,7 @@ namespace Pelmevia.Common.Logging
 								redisConnectionStringThatFailed = csb.ConnectionString;
 							}
 						}
-						catch { }
+						catch { redisConnectionStringThatFailed = string.Empty; }
 					}
 
 					var msb = new StringBuilder();
