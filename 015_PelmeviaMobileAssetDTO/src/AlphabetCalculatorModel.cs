@@ -230,7 +230,7 @@ namespace Pelmevia.MobileAsset.DTO
             IsRollOverAfter = false;
             RolloverAfterNumber = "Z";
             IsResetAfterRollOver = false;
-            ResetAfterRolloverNumber = "Z";
+            ResetAfterRolloverNumber = "A";
         }
 
         /// <summary>
