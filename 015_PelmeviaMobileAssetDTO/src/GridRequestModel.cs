@@ -997,7 +997,7 @@ namespace Pelmevia.MobileAsset.DTO
 				DateTime localDayStart;
 
 				if (result.Kind == DateTimeKind.Utc && timezoneInfo != null)
-					localDayStart = timezoneInfo.UTCToLocal(result);
+					localDayStart = timezoneInfo.UTCToLocal(result).Date;
 				else if (result.Kind == DateTimeKind.Utc)
 					localDayStart = result;
 				else
