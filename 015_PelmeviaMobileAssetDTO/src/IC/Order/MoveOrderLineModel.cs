@@ -28,11 +28,11 @@ namespace Pelmevia.MobileAsset.DTO.IC.Order
         }
 
         /// <summary>
-        /// Maps back using only the location ids on top of the fields the base copies.
+        /// Maps back using the location and container ids on top of the fields the base copies.
         /// </summary>
         public override OrderLineModel GetOrderLineModel()
         {
-            var orderLineModel = new OrderLineModel(this) { FromLocationId = FromLocationId, ToLocationId = ToLocationId };
+            var orderLineModel = new OrderLineModel(this) { FromLocationId = FromLocationId, ToLocationId = ToLocationId, FromContainerId = FromContainerId, ToContainerId = ToContainerId };
             return orderLineModel;
         }
     }
