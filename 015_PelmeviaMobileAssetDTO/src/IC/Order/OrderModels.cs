@@ -633,6 +633,7 @@ namespace Pelmevia.MobileAsset.DTO.IC.Order
             this.PoNumber = model.AltReferenceNumber;
             this.Customer = model.Customer;
             this.DescriptionText = model.DescriptionText;
+            this.IsCumulativeNotes = model.IsCumulativeNotes;
             this.OrderSiteName = model.OrderSiteName;
             // Assigned through the property so that the tracking text is built from the list.
             this.TrackingNumberInfoList = model.TrackingNumberInfoList;
