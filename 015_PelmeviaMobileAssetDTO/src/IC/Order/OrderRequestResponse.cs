@@ -416,6 +416,7 @@ namespace Pelmevia.MobileAsset.DTO.IC.Order
             ContainerLpn = model.ContainerLpn;
             QuantityRequested = model.QuantityRequested;
             QuantityComplete = model.QuantityComplete;
+            CurrentQuantityComplete = model.CurrentQuantityComplete;
             // model.TrackbyValues must not be null, because Select throws on a null source.
             TrackbyValues = model.TrackbyValues.Select(x => new OrderLineTrackedItemTrackby(x)).ToList();
         }
