@@ -93,7 +93,16 @@ namespace Pelmevia.MobileAsset.DTO.IC.Order
             // not change this line.
             var result = new OrderLineModel((OrderLineModelBase)this)
             {
+                ToLocationId = ToLocationId,
+                ToContainerId = ToContainerId,
+                ItemType = ItemType,
+                ItemName = ItemName,
                 SupplierSku = SupplierSku,
+                TaxCost = TaxCost,
+                ShippingCost = ShippingCost,
+                HandlingCost = HandlingCost,
+                UomAbbreviation = UomAbbreviation,
+                UomName = UomName,
                 Description = ItemDescription,
                 GrandTotalLineCost = GrandTotalLineCost,
 				TrackedItems = TrackedItems.Select(x => new OrderLineTrackedItem(x)).ToList()
