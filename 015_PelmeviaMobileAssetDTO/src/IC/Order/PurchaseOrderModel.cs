@@ -92,6 +92,7 @@ namespace Pelmevia.MobileAsset.DTO.IC.Order
             TotalCost = model.TotalCost;
             GrandTotalCost = model.GrandTotalCost;
             DescriptionText = model.DescriptionText;
+            IsCumulativeNotes = model.IsCumulativeNotes;
             // A Cancelled reason maps to Cancelled, and a FullyReceived or FullyShipped reason
             // maps to FullyReceived. Any other reason, including none, maps to PartialReceived.
             quantityStatus = model.OrderStatusReasonCodeId == OrderStatusReasonCodeEnum.Cancelled ? POQuantity.Cancelled : (model.OrderStatusReasonCodeId == OrderStatusReasonCodeEnum.FullyReceived || model.OrderStatusReasonCodeId == OrderStatusReasonCodeEnum.FullyShipped) ? POQuantity.FullyReceived : POQuantity.PartialReceived;
