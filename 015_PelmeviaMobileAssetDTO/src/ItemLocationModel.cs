@@ -45,6 +45,7 @@ namespace Pelmevia.MobileAsset.DTO
             ItemAvailableQuantity = model.ItemAvailableQuantity;
             SiteName = model.SiteName;
             ChangeType = model.ChangeType;
+            LocationUsageType = model.LocationUsageType;
         }
         #endregion
     }
