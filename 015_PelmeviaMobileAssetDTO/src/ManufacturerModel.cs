@@ -58,7 +58,7 @@ namespace Pelmevia.MobileAsset.DTO
             AttachmentIdsToDelete = new List<int>();
             AttachmentNames = new List<KeyValuePair<int, string>>();
             CustomFields = new List<DcfValueModel>();
-            if (AttachmentNames != null)
+            if (AttachmentNames != null && AttachmentNames.Count > 0)
                 HasAttachment = true;
         }
         #endregion
