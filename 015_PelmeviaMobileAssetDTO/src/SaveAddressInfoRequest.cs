@@ -113,7 +113,7 @@ namespace Pelmevia.MobileAsset.DTO
 
         //To prevent swagger generator from complaining on duplicate Primarynumber field.
         [Newtonsoft.Json.JsonIgnore]
-        public override string PrimaryNumber { get; set; }
+        public override string PrimaryNumber { get { return base.PrimaryNumber; } set { base.PrimaryNumber = value; } }
 
         public SaveManufacturerAddressRequest()
         {
