@@ -77,9 +77,9 @@ namespace Pelmevia.MobileAsset.DTO.Transactions
         /// <returns></returns>
         public TransactionArchiveAndDeleteSummaryResponseModel SetPelmeviaErrorCode(int pelmeviaErrorCode)
         {
-            // These three counts, plus TotalLongCount, TransHistArchiveCount and
-            // TransHistExtensionsDeleteCount, are all set to the error code.
-            // TransHistMainTableDeleteCount and ElapsedMilliseconds keep whatever they held
+            // These three counts, plus TotalLongCount, TransHistArchiveCount,
+            // TransHistExtensionsDeleteCount and TransHistMainTableDeleteCount, are all set to the error code.
+            // ElapsedMilliseconds keeps whatever it held
             // before, so readers must check which fields hold the code.
             this.AssetTransactionLocationKeyDeleteCount = 
             this.AtlkQuantityTrackbyValueDeleteCount =
@@ -88,6 +88,7 @@ namespace Pelmevia.MobileAsset.DTO.Transactions
             // The int code is widened to long here.
             this.TotalLongCount = pelmeviaErrorCode;
             this.TransHistArchiveCount =
+            this.TransHistMainTableDeleteCount =
             this.TransHistExtensionsDeleteCount = pelmeviaErrorCode;
             return this;
         }
