@@ -136,8 +136,8 @@ namespace Pelmevia.MobileAsset.DTO
 					out inconsistentCount
 				);
 
-				// deletedCount is always 0 from CountAssigmentCompletionStatus, so effectiveTotal
-				// equals totalCount here.
+				// Tasks flagged deleted by workflow are counted in deletedCount and left out of
+				// effectiveTotal here.
 				int effectiveTotal = totalCount - deletedCount;
 
 				// Branch order matters: a null task gives Unknown before any other rule is
@@ -216,6 +216,10 @@ namespace Pelmevia.MobileAsset.DTO
 					if (assignmentEntry == null)
 					{
 						inconsistentCount += 1;
+					}
+					else if (assignmentEntry.IsUnitOfWorkDeletedByWorkFlow)
+					{
+						deletedCount += 1;
 					}
 					else if (assignmentEntry.UnitOfWorkAssignmentCompleted)
 					{
