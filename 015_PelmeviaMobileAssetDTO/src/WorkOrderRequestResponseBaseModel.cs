@@ -200,11 +200,14 @@ namespace Pelmevia.MobileAsset.DTO
 					(orderStatusEnum != statusCompleted) &&
 					(orderStatusEnum != statusClosedIncomplete))
 				{
-					// The completion status computed here is not added to the set; this branch
-					// adds Open for any order that is not Completed or ClosedIncomplete.
+					// The completion status computed here is added to the set when it is Completed
+					// or ClosedIncomplete.
 					var statusFromCompleted = CalculatePotentialOrderCompletionStatus() ?? statusUnknown;
 
-					returnValue.Add(statusOpen);
+					if ((statusFromCompleted == statusCompleted) || (statusFromCompleted == statusClosedIncomplete))
+					{
+						returnValue.Add(statusFromCompleted);
+					}
 				}
 
 				return returnValue;
