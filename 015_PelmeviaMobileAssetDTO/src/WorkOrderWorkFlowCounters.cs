@@ -103,6 +103,10 @@ namespace Pelmevia.MobileAsset.DTO
                         {
                             ClosedCompleteCount += 1;
                         }
+                        else
+                        {
+                            IncompleteCount += 1;
+                        }
 
                     }
 
