@@ -51,11 +51,10 @@ namespace Pelmevia.MobileAsset.Model
         public override Int32 ContainerId { get { return LocaKey.AtlkContainerId; } set { LocaKey.AtlkContainerId = (value >= 0) ? value : 0; } }
 
         /// <summary>
-        /// A TrackbyId of 0 does not count as zero here, because this tests for a negative value
-        /// and the setter clamps negatives to 0.
+        /// A TrackbyId of 0 counts as zero here, since the setter clamps negatives to 0.
         /// </summary>
         public virtual bool IsZeroOrNullLocation()
-        { return ((this.LocationId <= 0) && (this.SiteId <= 0) && (this.TrackbyId < 0) && !(this.ContainerId > 0)); }
+        { return ((this.LocationId <= 0) && (this.SiteId <= 0) && (this.TrackbyId <= 0) && !(this.ContainerId > 0)); }
 
         /// <summary>
         /// Only LocationId and SiteId are compared; asset, track-by and container are ignored.
