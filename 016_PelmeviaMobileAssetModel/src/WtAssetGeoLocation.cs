@@ -19,9 +19,9 @@ namespace Pelmevia.MobileAsset.Model
         [XmlIgnore]
         public virtual int Id
         {
-            // Id maps to AssetId, not to AssetGeoLocationId.
-            get { return this.AssetId; }
-            set { this.AssetId = value; }
+            // Id maps to AssetGeoLocationId, not to AssetId.
+            get { return this.AssetGeoLocationId; }
+            set { this.AssetGeoLocationId = value; }
 		}
 
         /// <summary>
