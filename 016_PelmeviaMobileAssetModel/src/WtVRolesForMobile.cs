@@ -40,11 +40,11 @@ namespace Pelmevia.MobileAsset.Model
         public WtVRolesForMobile(object[] value)
         {
             RoleId = value[1] == System.DBNull.Value ? 0 : (int)value[1];
-            // A null access flag counts as true. Missing data grants access instead of denying it.
-            RoleAccessAllSites = value[2] == System.DBNull.Value || (bool)value[2];
-            RoleAccessAllAssetTypes = value[3] == System.DBNull.Value || (bool)value[3];
-            RoleAccessNewSites = value[4] == System.DBNull.Value || (bool)value[4];
-            RoleAccessNewAssetTypes = value[5] == System.DBNull.Value || (bool)value[5];
+            // A null access flag counts as false. Missing data denies access.
+            RoleAccessAllSites = value[2] != System.DBNull.Value && (bool)value[2];
+            RoleAccessAllAssetTypes = value[3] != System.DBNull.Value && (bool)value[3];
+            RoleAccessNewSites = value[4] != System.DBNull.Value && (bool)value[4];
+            RoleAccessNewAssetTypes = value[5] != System.DBNull.Value && (bool)value[5];
             SyncStatus = value[6] == System.DBNull.Value ? 0 : (int)value[6];
         }
 
