@@ -518,7 +518,7 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Clients
         /// <returns>A list of DataType results</returns>
         public virtual async Task<PelmeviaResult<List<TT>>> GetByMultipleAssociatedOwnerIdsAsyncAs<TT>(DcfMultiRequestModel requestModel) where TT : DataTypeModel
         {
-            return await DecodePelmeviaResult<List<TT>>(Client.GetAsync("api/custom-fields/get-multiple-association"), "GetByMultipleAssociatedOwnerIdsAsyncAs", "D:\\PelmeviaSourceCode\\WebDevelopment\\Pelmevia.MobileAsset.Web.Proxy\\WebApiProxy.generated.cs", 34463);
+            return await DecodePelmeviaResult<List<TT>>(Client.PostAsync("api/custom-fields/get-multiple-association", requestModel), "GetByMultipleAssociatedOwnerIdsAsyncAs", "D:\\PelmeviaSourceCode\\WebDevelopment\\Pelmevia.MobileAsset.Web.Proxy\\WebApiProxy.generated.cs", 34463);
         }
 
         /// <summary>
@@ -536,7 +536,7 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Clients
         /// <returns>A list of DataType results</returns>
         public virtual async Task<PelmeviaResult<List<DataTypeModel>>> GetByMultipleAssociatedOwnerIdsAsync(DcfMultiRequestModel requestModel)
         {
-            return await DecodePelmeviaResult<List<DataTypeModel>>(Client.GetAsync("api/custom-fields/get-multiple-association"), "GetByMultipleAssociatedOwnerIdsAsync", "D:\\PelmeviaSourceCode\\WebDevelopment\\Pelmevia.MobileAsset.Web.Proxy\\WebApiProxy.generated.cs", 34481);
+            return await DecodePelmeviaResult<List<DataTypeModel>>(Client.PostAsync("api/custom-fields/get-multiple-association", requestModel), "GetByMultipleAssociatedOwnerIdsAsync", "D:\\PelmeviaSourceCode\\WebDevelopment\\Pelmevia.MobileAsset.Web.Proxy\\WebApiProxy.generated.cs", 34481);
         }
 
         /// <summary>
@@ -545,7 +545,7 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Clients
         /// <returns>A list of DataType results</returns>
         public virtual async Task<HttpResponseMessage> RawGetByMultipleAssociatedOwnerIdsAsync(DcfMultiRequestModel requestModel)
         {
-            HttpResponseMessage httpResult = await Client.GetAsync("api/custom-fields/get-multiple-association");
+            HttpResponseMessage httpResult = await Client.PostAsync("api/custom-fields/get-multiple-association", requestModel);
             return httpResult;
         }
 
