@@ -233,13 +233,13 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Clients
 		/// </summary>
 		public virtual async Task<PelmeviaResult<bool>> ProcessHolidaysAsync(System.DateTime startDate, System.DateTime endDate)
         {
-			var result = await DecodePelmeviaResult<bool>(Client.GetAsync($"api/holidaycode?startDate={startDate:o}&endDate={endDate:o}"));
+			var result = await DecodePelmeviaResult<bool>(Client.GetAsync($"api/holidaycode?startDate={Uri.EscapeDataString(startDate.ToString("o"))}&endDate={Uri.EscapeDataString(endDate.ToString("o"))}"));
 			return result;
 		}
 
 		public virtual async Task<HttpResponseMessage> RawProcessHolidaysAsync(System.DateTime startDate, System.DateTime endDate)
 		{
-			var result = await Client.GetAsync($"api/holidaycode?startDate={startDate:o}&endDate={endDate:o}");
+			var result = await Client.GetAsync($"api/holidaycode?startDate={Uri.EscapeDataString(startDate.ToString("o"))}&endDate={Uri.EscapeDataString(endDate.ToString("o"))}");
 			return result;
 		}
 
