@@ -49,8 +49,8 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Clients
             // carries its offset, and an Unspecified one carries neither.
             var uri = "api/pushclockattendancelog/GetAttendanceLogsOneClockByDateRange?"
                 + "SN=" + Client.In(@"SN", SN)
-                + "&StartDate=" + StartDate.ToString("o")
-                + "&EndDate=" + EndDate.ToString("o");
+                + "&StartDate=" + Uri.EscapeDataString(StartDate.ToString("o"))
+                + "&EndDate=" + Uri.EscapeDataString(EndDate.ToString("o"));
             var result = await DecodePelmeviaResult<List<TT>>(Client.GetAsync(uri));
             return result;
         }
@@ -69,8 +69,8 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Clients
         {
             var uri = "api/pushclockattendancelog/GetAttendanceLogsOneClockByDateRange?"
                 + "SN=" + Client.In(@"SN", SN)
-                + "&StartDate=" + StartDate.ToString("o")
-                + "&EndDate=" + EndDate.ToString("o");
+                + "&StartDate=" + Uri.EscapeDataString(StartDate.ToString("o"))
+                + "&EndDate=" + Uri.EscapeDataString(EndDate.ToString("o"));
             var result = await DecodePelmeviaResult<List<PushClockAttendanceLogModel>>(Client.GetAsync(uri));
             return result;
         }
@@ -83,8 +83,8 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Clients
         {
             var uri = "api/pushclockattendancelog/GetAttendanceLogsOneClockByDateRange?"
                 + "SN=" + Client.In(@"SN", SN)
-                + "&StartDate=" + StartDate.ToString("o")
-                + "&EndDate=" + EndDate.ToString("o");
+                + "&StartDate=" + Uri.EscapeDataString(StartDate.ToString("o"))
+                + "&EndDate=" + Uri.EscapeDataString(EndDate.ToString("o"));
             var response = await Client.GetAsync(uri);
             return response;
         }
@@ -104,8 +104,8 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Clients
             // act.
             var uri = "api/pushclockattendancelog/RequestPunchListOneClock?"
                 + "SN=" + Client.In(@"SN", SN)
-                + "&StartDate=" + StartDate.ToString("o")
-                + "&EndDate=" + EndDate.ToString("o");
+                + "&StartDate=" + Uri.EscapeDataString(StartDate.ToString("o"))
+                + "&EndDate=" + Uri.EscapeDataString(EndDate.ToString("o"));
             var result = await DecodePelmeviaResult<int>(Client.GetAsync(uri));
             return result;
         }
@@ -118,8 +118,8 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Clients
         {
             var uri = "api/pushclockattendancelog/RequestPunchListOneClock?"
                 + "SN=" + Client.In(@"SN", SN)
-                + "&StartDate=" + StartDate.ToString("o")
-                + "&EndDate=" + EndDate.ToString("o");
+                + "&StartDate=" + Uri.EscapeDataString(StartDate.ToString("o"))
+                + "&EndDate=" + Uri.EscapeDataString(EndDate.ToString("o"));
             var response = await Client.GetAsync(uri);
             return response;
         }
