@@ -915,7 +915,7 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Clients
         {
             // Decodes a single OrderSubtypeModel, or TT, with the subtype id taken from the path
             // text.
-            var decodedResult = await this.DecodePelmeviaResult<TT>(this.Client.GetAsync("api/ic/order/OrderSubtype/GetByOrderSubtypeId " + OrderSubtypeId.ToString()));
+            var decodedResult = await this.DecodePelmeviaResult<TT>(this.Client.GetAsync("api/ic/order/OrderSubtype/GetByOrderSubtypeId/" + OrderSubtypeId.ToString()));
 
             return decodedResult;
         }
@@ -931,7 +931,7 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Clients
         /// <returns></returns>
         public virtual async Task<PelmeviaResult<Pelmevia.MobileAsset.DTO.OrderSubtypeModel>> GetByOrderSubtypeIdAsync(int OrderSubtypeId) 
         {
-            var decodedResult = await this.DecodePelmeviaResult<Pelmevia.MobileAsset.DTO.OrderSubtypeModel>(this.Client.GetAsync("api/ic/order/OrderSubtype/GetByOrderSubtypeId " + OrderSubtypeId.ToString()));
+            var decodedResult = await this.DecodePelmeviaResult<Pelmevia.MobileAsset.DTO.OrderSubtypeModel>(this.Client.GetAsync("api/ic/order/OrderSubtype/GetByOrderSubtypeId/" + OrderSubtypeId.ToString()));
 
             return decodedResult;
         }
@@ -943,7 +943,7 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Clients
         /// <returns></returns>
         public virtual async Task<System.Net.Http.HttpResponseMessage> RawGetByOrderSubtypeIdAsync(int OrderSubtypeId) 
         {
-            return await this.Client.GetAsync("api/ic/order/OrderSubtype/GetByOrderSubtypeId " + OrderSubtypeId.ToString());
+            return await this.Client.GetAsync("api/ic/order/OrderSubtype/GetByOrderSubtypeId/" + OrderSubtypeId.ToString());
         }
         public virtual PelmeviaResult<Pelmevia.MobileAsset.DTO.OrderSubtypeModel> GetByOrderSubtypeId(int OrderSubtypeId) 
         {
@@ -957,7 +957,7 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Clients
         public virtual async Task<PelmeviaResult<List<TT>>> RetrieveOrderSubtypeTypesOnOrderTypeAsyncAs<TT>(int OrderTypeId) where TT : Pelmevia.MobileAsset.DTO.OrderSubtypeModel
         {
             // Returns every subtype for one order type id as a list.
-            var decodedResult = await this.DecodePelmeviaResult<List<TT>>(this.Client.GetAsync("api/ic/order/OrderSubtype/RetrieveOrderSubtypeTypesOnOrderType " + OrderTypeId.ToString()));
+            var decodedResult = await this.DecodePelmeviaResult<List<TT>>(this.Client.GetAsync("api/ic/order/OrderSubtype/RetrieveOrderSubtypeTypesOnOrderType/" + OrderTypeId.ToString()));
 
             return decodedResult;
         }
@@ -973,7 +973,7 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Clients
         /// <returns></returns>
         public virtual async Task<PelmeviaResult<List<Pelmevia.MobileAsset.DTO.OrderSubtypeModel>>> RetrieveOrderSubtypeTypesOnOrderTypeAsync(int OrderTypeId) 
         {
-            var decodedResult = await this.DecodePelmeviaResult<List<Pelmevia.MobileAsset.DTO.OrderSubtypeModel>>(this.Client.GetAsync("api/ic/order/OrderSubtype/RetrieveOrderSubtypeTypesOnOrderType " + OrderTypeId.ToString()));
+            var decodedResult = await this.DecodePelmeviaResult<List<Pelmevia.MobileAsset.DTO.OrderSubtypeModel>>(this.Client.GetAsync("api/ic/order/OrderSubtype/RetrieveOrderSubtypeTypesOnOrderType/" + OrderTypeId.ToString()));
 
             return decodedResult;
         }
@@ -985,7 +985,7 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Clients
         /// <returns></returns>
         public virtual async Task<System.Net.Http.HttpResponseMessage> RawRetrieveOrderSubtypeTypesOnOrderTypeAsync(int OrderTypeId) 
         {
-            return await this.Client.GetAsync("api/ic/order/OrderSubtype/RetrieveOrderSubtypeTypesOnOrderType " + OrderTypeId.ToString());
+            return await this.Client.GetAsync("api/ic/order/OrderSubtype/RetrieveOrderSubtypeTypesOnOrderType/" + OrderTypeId.ToString());
         }
         public virtual PelmeviaResult<List<Pelmevia.MobileAsset.DTO.OrderSubtypeModel>> RetrieveOrderSubtypeTypesOnOrderType(int OrderTypeId) 
         {
