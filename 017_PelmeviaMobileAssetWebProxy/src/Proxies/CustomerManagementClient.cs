@@ -381,8 +381,8 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Proxies
         public async Task<PelmeviaResult<List<T>>> GetCustomerAsyncAs<T>(string val) where T : CustomerSearchModel
         {
 
-            // Sends the search text as the val query value, with no encoding.
-            return await SendGetAsyncAs<List<T>>(URLProxyPath.SEARCHACCOUNTSLAZYLOADLIST_FOR_TAKE + $"?val={val}");
+            // Sends the search text as the val query value, escaped for the query string.
+            return await SendGetAsyncAs<List<T>>(URLProxyPath.SEARCHACCOUNTSLAZYLOADLIST_FOR_TAKE + $"?val={System.Uri.EscapeDataString(val ?? string.Empty)}");
 
 
         }
