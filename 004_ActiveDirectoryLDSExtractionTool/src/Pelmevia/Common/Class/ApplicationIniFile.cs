@@ -47,12 +47,12 @@ namespace Pelmevia.Common.Class
                             ?? this["PublicApiTimeout"]
                             ;
 
-                // A TimeSpan form such as "00:01:30" gives 90; a plain "90" would parse as ninety
-                // days, which is why it is tried as a TimeSpan first and falls back to int only
-                // when that gives no positive whole-second count.
-                int timeoutSeconds = (int?)strVal.TryParseValueOrNullable<TimeSpan>()?.TotalSeconds ?? -1;
+                // A plain "90" gives 90; it would parse as a TimeSpan of ninety days, which is why
+                // it is tried as an int first and falls back to a TimeSpan form such as "00:01:30"
+                // (90) only when that gives no positive whole-second count.
+                int timeoutSeconds = strVal.TryParseValueOrNullable<int>() ?? -1;
                 if (timeoutSeconds <= 0)
-                    timeoutSeconds = strVal.TryParseValueOrNullable<int>() ?? -2;
+                    timeoutSeconds = (int?)strVal.TryParseValueOrNullable<TimeSpan>()?.TotalSeconds ?? -2;
                 // Zero, negative or unparseable values all become null, meaning no configured
                 // timeout.
                 return timeoutSeconds <= 0 ? (int?)null : timeoutSeconds;
