@@ -700,7 +700,7 @@ namespace ActiveDirectoryLDSExtractionTool
                 {
                     response = await taskwithmsg.ConfigureAwait(false);
                     valid = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
-                }).ConfigureAwait(false);
+                }).Unwrap().ConfigureAwait(false);
                 if (response == null)
                 {
                     throw new ApplicationException(string.Format("HTTP response from HttpClient.PostAsync() is null: {0}", address));
@@ -805,7 +805,7 @@ namespace ActiveDirectoryLDSExtractionTool
                 {
                     response = await taskwithmsg.ConfigureAwait(false);
                     responseContent = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
-                }).ConfigureAwait(false);
+                }).Unwrap().ConfigureAwait(false);
                 if (response == null)
                 {
                     throw new ApplicationException(string.Format("HTTP response from HttpClient.GetAsync() is null: {0}", address));
