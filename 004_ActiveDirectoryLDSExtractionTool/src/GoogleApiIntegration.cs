@@ -1212,6 +1212,8 @@ namespace ActiveDirectoryLDSExtractionTool
                 var inputChunks = new BlockingCollection<IgnoreCaseNameValueDictionary<Object>>();
                 var readChunks = Task.Factory.StartNew(() =>
                 {
+                    try
+                    {
                     using (var sr = new StreamReader(csvFilePath, false))
                     using (CsvReader csv = new CsvReader(sr, CultureInfo.InvariantCulture))
                     {
@@ -1269,7 +1271,13 @@ namespace ActiveDirectoryLDSExtractionTool
                             while (dr.Read());
                         }
                     }
-                    inputChunks.CompleteAdding();
+                    }
+                    finally
+                    {
+                        // Must run after the last Add, also when reading throws. Otherwise the
+                        // consumer's ToList below never returns.
+                        inputChunks.CompleteAdding();
+                    }
                 });
 
                 // The async work is unwrapped and awaited, so the method returns HasError only
