@@ -509,7 +509,7 @@ public class ProductVariantModel : IdNameDictionaryModel, IDirectStoreFrontIdStr
     /// Where is the Id for an entity on this *front: At Id or AdminId ?
     /// </summary>
     /// <returns>*id (if set, otherwisw AdminId) as string</returns>
-    public virtual string GetStoreFrontEntityId()
+    public override string GetStoreFrontEntityId()
     {
         // A non-empty "id" wins. Otherwise the last segment of admin_graphql_api_id split on '/',
         // ':' or '\' is used, so ".../ProductVariant/123" yields "123". Returns "" when neither is
