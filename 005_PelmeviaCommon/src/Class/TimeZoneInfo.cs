@@ -609,7 +609,7 @@ namespace Pelmevia.Common.Class
             new Abbreviation("WAST","West Africa Summer Time","(UTC+01"),
             new Abbreviation("WAT","West Africa Time","(UTC+01"),
             new Abbreviation("WEST","Western European Summer Time","(UTC+01"),
-            new Abbreviation("WET","Western European Time","(UTC+01"),
+            new Abbreviation("WET","Western European Time","(UTC+00"),
             new Abbreviation("WIB","Western Indonesian Time","(UTC+07"),
             new Abbreviation("WIT","Eastern Indonesian Time","(UTC+09"),
             new Abbreviation("WITA","Central Indonesia Time","(UTC+08"),
