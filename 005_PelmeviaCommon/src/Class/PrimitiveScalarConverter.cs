@@ -374,10 +374,10 @@ namespace Pelmevia.Common.Class
     //byte
     {
         TypeMappingKey.Create<bool, byte>(),
-        new Func<object, object>(o => ((bool)o) ? (byte)0 : (byte)1) },
+        new Func<object, object>(o => ((bool)o) ? (byte)1 : (byte)0) },
     {
         TypeMappingKey.Create<bool, byte?>(),
-        new Func<object, object>(o => ((bool)o) ? (byte)0 : (byte)1) },
+        new Func<object, object>(o => ((bool)o) ? (byte)1 : (byte)0) },
 
     #endregion bool -> X
 
@@ -458,10 +458,10 @@ namespace Pelmevia.Common.Class
     //short
     {
         TypeMappingKey.Create<bool, short>(),
-        new Func<object, object>(o => ((bool)o) ? (short)0 : (short)1) },
+        new Func<object, object>(o => ((bool)o) ? (short)1 : (short)0) },
     {
         TypeMappingKey.Create<bool, short?>(),
-        new Func<object, object>(o => ((bool)o) ? (short)0 : (short)1) },
+        new Func<object, object>(o => ((bool)o) ? (short)1 : (short)0) },
 
     #endregion bool -> X
 
@@ -542,10 +542,10 @@ namespace Pelmevia.Common.Class
     //long
     {
         TypeMappingKey.Create<bool, long>(),
-        new Func<object, object>(o => ((bool)o) ? (long)0 : (long)1) },
+        new Func<object, object>(o => ((bool)o) ? (long)1 : (long)0) },
     {
         TypeMappingKey.Create<bool, long?>(),
-        new Func<object, object>(o => ((bool)o) ? (long)0 : (long)1) },
+        new Func<object, object>(o => ((bool)o) ? (long)1 : (long)0) },
 
     #endregion bool -> X
 
@@ -584,10 +584,10 @@ namespace Pelmevia.Common.Class
     //decimal
     {
         TypeMappingKey.Create<bool, decimal>(),
-        new Func<object, object>(o => ((bool)o) ? (decimal)0 : (decimal)1) },
+        new Func<object, object>(o => ((bool)o) ? (decimal)1 : (decimal)0) },
     {
         TypeMappingKey.Create<bool, decimal?>(),
-        new Func<object, object>(o => ((bool)o) ? (decimal)0 : (decimal)1) },
+        new Func<object, object>(o => ((bool)o) ? (decimal)1 : (decimal)0) },
 
     #endregion bool -> X
 
@@ -668,10 +668,10 @@ namespace Pelmevia.Common.Class
     //double
     {
         TypeMappingKey.Create<bool, double>(),
-        new Func<object, object>(o => ((bool)o) ? (double)0.0d : (double)1.0d) },
+        new Func<object, object>(o => ((bool)o) ? (double)1.0d : (double)0.0d) },
     {
         TypeMappingKey.Create<bool, double?>(),
-        new Func<object, object>(o => ((bool)o) ? (double)0.0d : (double)1.0d) },
+        new Func<object, object>(o => ((bool)o) ? (double)1.0d : (double)0.0d) },
 
     #endregion bool -> X
     #region string -> X
