@@ -1986,10 +1986,10 @@ namespace Pelmevia.Common.Class
             object res = null;
             if (enumType != null && str != null && str.Length > 0)
             {
-                // The only public static Enum.TryParse with three parameters is the generic
-                // (string, bool, out T) overload. It is found once and cached.
+                // The generic (string, bool, out T) overload is picked by its shape, since some
+                // runtimes have other three-parameter TryParse overloads. It is found once and cached.
                 var mi = _methodInfoEnumTryParse
-                ?? (_methodInfoEnumTryParse = typeof(Enum).GetMethods(BindingFlags.Public | BindingFlags.Static).Where(x => x.GetParameters().Length == 3 && x.Name == "TryParse").FirstOrDefault());
+                ?? (_methodInfoEnumTryParse = typeof(Enum).GetMethods(BindingFlags.Public | BindingFlags.Static).Where(x => x.GetParameters().Length == 3 && x.Name == "TryParse" && x.IsGenericMethodDefinition && x.GetParameters()[0].ParameterType == typeof(string)).FirstOrDefault());
                 var mig = mi.MakeGenericMethod(enumType);
                 var args = new object[] { str, ignoreCase, null };
                 // After the call, the out parameter's value is read back from args[2].
