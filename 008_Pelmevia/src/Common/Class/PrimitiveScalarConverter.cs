@@ -453,12 +453,12 @@ namespace Pelmevia.Common.Class {
 
 		/// <summary>
 		/// Turns text such as "A|B" into a combined flags value. Matching ignores case, and unknown
-		/// pieces are skipped. If nothing matches, the result is 0. The input must be a non-null
-		/// string.
+		/// pieces are skipped. If nothing matches, the result is 0. Null text gives null.
 		/// </summary>
 		static object ConvertSendMailOptions(object o, char cSeparator) {
 			SendMailOptions result = 0;
 			string buf = (string)o;
+			if (buf == null) return null;
 			var arrSMO = buf.Split(new char[] { cSeparator });
 			foreach (var s0 in arrSMO) {
 				SendMailOptions v;
