@@ -327,9 +327,10 @@ public class ReadRowResult
         var x = rawTextValueFromXlsxCell.TryParseValueOrNullable<long>();
         if (x != null)
         {
-            // The From-Unix-Time methods throw for values beyond the DateTimeOffset range. A
-            // failed parse returns the fallback.
-            var dtOffset = assumeMillisecondsInstead ? DateTimeOffset.FromUnixTimeMilliseconds(x.Value) : DateTimeOffset.FromUnixTimeSeconds(x.Value); 
+            // Values beyond the DateTimeOffset range, like a failed parse, return the fallback.
+            DateTimeOffset dtOffset;
+            try { dtOffset = assumeMillisecondsInstead ? DateTimeOffset.FromUnixTimeMilliseconds(x.Value) : DateTimeOffset.FromUnixTimeSeconds(x.Value); }
+            catch (ArgumentOutOfRangeException) { return rt; }
             var dt = dtOffset.UtcDateTime; 
             // 1970 - 388 gives 1582. Any result outside the years 1582 to 2999 returns the
             // fallback.
