@@ -364,7 +364,7 @@ namespace Pelmevia.Common.Class
         {
             if (list != null)
             {
-                list.ConvertAll(iItem => LocalUTCConversion(iItem, d, objectsChecked));
+                list = list.ConvertAll(iItem => (T)LocalUTCConversion((object)iItem, d, objectsChecked));
             }
             return list;
         }
@@ -595,11 +595,11 @@ namespace Pelmevia.Common.Class
                     if (tzDesired != null)
                     {
 						// cache the match found in order to improve performance on future requests
-						var iCount = Abbreviations.Count(a => string.Equals(a.abbreviation, timezoneString));
-						// The count uses the default ordinal, case-sensitive comparison, so only
-						// an exact-case abbreviation listed two or more times (for example "CST")
-						// is left uncached. Such abbreviations are resolved again on each call, so
-						// a different user offset can pick a different zone.
+						var iCount = Abbreviations.Count(a => string.Equals(a.abbreviation, timezoneString, StringComparison.InvariantCultureIgnoreCase));
+						// The count ignores case, as the cache keys do, so an abbreviation listed
+						// two or more times (for example "CST" or "cst") is left uncached. Such
+						// abbreviations are resolved again on each call, so a different user
+						// offset can pick a different zone.
 						if( 2 > iCount ) // don't cache ambiguous abbreviations
 							m_mapTimeZoneInfo[timezoneString] = tzDesired;
                     }
