@@ -416,10 +416,10 @@ namespace Pelmevia.Common.Class
     //char
     {
         TypeMappingKey.Create<bool, char>(),
-        new Func<object, object>(o => ((bool)o) ? (char)0 : (char)1) },
+        new Func<object, object>(o => ((bool)o) ? (char)1 : (char)0) },
     {
         TypeMappingKey.Create<bool, char?>(),
-        new Func<object, object>(o => ((bool)o) ? (char)0 : (char)1) },
+        new Func<object, object>(o => ((bool)o) ? (char)1 : (char)0) },
 
     #endregion bool -> X
 
@@ -626,10 +626,10 @@ namespace Pelmevia.Common.Class
     //float
     {
         TypeMappingKey.Create<bool, float>(),
-        new Func<object, object>(o => ((bool)o) ? (float)0.0f : (float)1.0f) },
+        new Func<object, object>(o => ((bool)o) ? (float)1.0f : (float)0.0f) },
     {
         TypeMappingKey.Create<bool, float?>(),
-        new Func<object, object>(o => ((bool)o) ? (float)0.0f : (float)1.0f) },
+        new Func<object, object>(o => ((bool)o) ? (float)1.0f : (float)0.0f) },
 
     #endregion bool -> X
 
