@@ -192,9 +192,8 @@ namespace Pelmevia.Common.ExtensionMethods
 			var kvp1 = configValue as IEnumerable;
 			if (kvp1 == null)
 			{
-				// This runs only when kvp1 is null, so the string passed to parsing is always
-				// null.
-				kvp1 = JsonSerializer.TryParseDeserialize<OrdinalIgnoreCaseDictionary>(kvp1?.ToString());
+				// A value that is not enumerable is parsed from its text.
+				kvp1 = JsonSerializer.TryParseDeserialize<OrdinalIgnoreCaseDictionary>(configValue?.ToString());
 				if (kvp1 == null)
 					return null;
 			}
