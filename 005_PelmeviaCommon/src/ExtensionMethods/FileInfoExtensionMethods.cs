@@ -243,8 +243,8 @@ public static class FileInfoExtensionMethods {
 		) {
 		byte[] result = null;
 		if( !string.IsNullOrEmpty( entryFullName ) ) { 
-			// FileMode.Open without a share flag may fail while another process holds the file.
-			using( var fstream = new FileStream( ziparchive.FullName, FileMode.Open ) ) {
+			// The archive is opened read-only and shared for reading, so other readers are not blocked.
+			using( var fstream = new FileStream( ziparchive.FullName, FileMode.Open, FileAccess.Read, FileShare.Read ) ) {
 				using var zipstream = new ZipArchive( fstream, ZipArchiveMode.Read );
 				var zipentry		= zipstream.GetEntry( entryFullName );
 				if( zipentry != null ) {
