@@ -2146,17 +2146,17 @@ namespace Pelmevia.Common.ExtensionMethods
 
 				case '*': // match 0 or more chars
                     {
-						// '*' jumps to the first later occurrence of the next pattern character
-						// and never backtracks. "a*b" against "axbyb" stops at the first 'b', so
-						// the final iT == strMax check fails.
+						// '*' tries each later position in the string in turn and matches the rest
+						// of the pattern from there, so "a*b" is like "axbyb".
 						if (iP < patternMax)
 						{ // if it's not the last char(<: has been already incremented), do advanced stuff
-							char cLook = pattern[iP];  // get the char after the '%'
-							var iFind = str.IndexOf(cLook, iT); // look for the char
-							if (iFind < 0) // if it could not be found, end with false
-								return false;
-
-							iT = iFind;
+							var restPattern = pattern.Substring(iP); // the rest of the pattern after '*'
+							for (var iFind = iT; iFind <= strMax; iFind++)
+							{
+								if (IsLikeEx(str.Substring(iFind), restPattern))
+									return true;
+							}
+							return false;
 						}
 						else // otherwise end with true
 							iT = strMax;
