@@ -723,14 +723,14 @@ namespace Pelmevia.Common.ExtensionMethods
                         var v0 = (TPropertyType)pdestination.GetValue(destination);
                         var v1 = (TPropertyType)psource.GetValue(sourceObject);
                         // A null destination value is replaced by any non-null source value.
-                        // Otherwise v1.CompareTo(v0) decides, and a null v1 with a non-null v0
-                        // would throw here. The method returns true only when a value was written.
+                        // Otherwise a null v1 is written over the non-null v0, and v1.CompareTo(v0)
+                        // decides for the rest. The method returns true only when a value was written.
                         if (null == v0) {
                             if (null != v1) {
                                 pdestination.SetValue(destination, v1);
                                 ret = true;
                             }
-                        } else if (0 != v1.CompareTo(v0)) {
+                        } else if (null == v1 || 0 != v1.CompareTo(v0)) {
                             pdestination.SetValue(destination, v1);
                             ret = true;
 
