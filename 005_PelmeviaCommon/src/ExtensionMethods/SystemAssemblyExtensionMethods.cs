@@ -387,11 +387,14 @@ namespace Pelmevia.Common.ExtensionMethods
                         {
                             // The whole stream is read only when no event data arrived, to avoid
                             // appending output twice. Output large enough to fill the pipe can
-                            // block the child before it exits.
-                            if (stdoutDataReceived.Length <= 0)
-                                stdoutDataReceived.Append(process.StandardOutput.ReadToEnd());
-                            if (stdErrorDataReceived.Length <= 0)
-                                stdErrorDataReceived.Append(process.StandardError.ReadToEnd());
+                            // block the child before it exits. A stream that the callback already
+                            // reads asynchronously cannot be read so; its remaining events are
+                            // awaited instead.
+                            process.WaitForExit();
+                            try { if (stdoutDataReceived.Length <= 0) stdoutDataReceived.Append(process.StandardOutput.ReadToEnd()); }
+                            catch (InvalidOperationException) { }
+                            try { if (stdErrorDataReceived.Length <= 0) stdErrorDataReceived.Append(process.StandardError.ReadToEnd()); }
+                            catch (InvalidOperationException) { }
                         }
                     }
                     if (!processStartedCallback(process, exitCode, stdoutDataReceived, stdErrorDataReceived))
