@@ -287,9 +287,9 @@ namespace Pelmevia.Common.ExtensionMethods
             => TryConvertValueOrDefaultEx<string, object, TTargetType>(dictionary, key, fallbackValue);
 
         /// <summary>
-        /// Reads a child value as a case-insensitive dictionary. Enumerable values inside it become
-        /// List&lt;object&gt;; the optional selector may replace each list, and a null from the
-        /// selector keeps the list.
+        /// Reads a child value as a case-insensitive dictionary. Enumerable values inside it, other
+        /// than strings, become List&lt;object&gt;; the optional selector may replace each list, and a
+        /// null from the selector keeps the list.
         /// </summary>
         public static OrdinalIgnoreCaseDictionary TryGetChildDictionaryKeyValuePairsEx
             (this IDictionary<string,object> dictionary,
@@ -329,7 +329,7 @@ namespace Pelmevia.Common.ExtensionMethods
                             foreach (var kvp in newList)
                             {
                                 var v = kvp.Value;
-                                var enumerableLocal = v as IEnumerable;
+                                var enumerableLocal = v is string ? null : v as IEnumerable;
                                 if (enumerableLocal != null)
                                 {
                                     var itemList = new List<object>();
