@@ -90,9 +90,10 @@ namespace Pelmevia.Common.ExtensionMethods
     public override string ToString()
     {
       // Only the last folder and the file name are shown, e.g. "Services\Foo.cs#42{Ns.Foo.Bar}".
-      // Throws if CallerSourceFile is null, which the parameterless constructor leaves it.
-      string file = Path.Combine( CallerSourceFile.Directory.Name, CallerSourceFile.Name );
-      return file + "#" + LineNumber + "{" + CallerType.FullName + "." + MemberName +"}";
+      // The parameterless constructor leaves CallerSourceFile and CallerType null, so both are
+      // read with a null check.
+      string file = Path.Combine( CallerSourceFile?.Directory?.Name ?? string.Empty, CallerSourceFile?.Name ?? string.Empty );
+      return file + "#" + LineNumber + "{" + CallerType?.FullName + "." + MemberName +"}";
     }
 
 
