@@ -7,20 +7,22 @@ namespace Pelmevia.Common.ExtensionMethods
     public static class StopWatchExtensionMethods
         {
         /// <summary>
-        /// Times a single call. When this method created or started the stopwatch, it resets and
-        /// stops it afterwards. A stopwatch that was already running is left running.
+        /// Times a single call. A stopwatch this method created is reset and stopped afterwards; one
+        /// it only started is stopped, keeping its time. A stopwatch that was already running is
+        /// left running.
         /// </summary>
         public static T StopwatchCaptureElapsedTimeEx<T>(this Stopwatch stopwatch, Func<T> timedActionHandler, Action<TimeSpan> timingCompletedActionHandler)
             {
             bool isResponsibleForStopping = stopwatch == null;
             T result = default(T);
+            bool startedHere = false;
             TimeSpan elapsedTimeBefore = TimeSpan.Zero;
             if (timedActionHandler != null)
                 {
                 stopwatch = stopwatch ?? new Stopwatch();
                 if (!stopwatch.IsRunning)
                     {
-                    isResponsibleForStopping = true;
+                    startedHere = true;
                     stopwatch.Start();
                     }
 
@@ -36,6 +38,10 @@ namespace Pelmevia.Common.ExtensionMethods
             if(isResponsibleForStopping && stopwatch != null)
                 {
                 stopwatch.Reset();
+                stopwatch.Stop();
+                }
+            else if (startedHere)
+                {
                 stopwatch.Stop();
                 }
             return result;
