@@ -58,14 +58,16 @@ namespace Pelmevia.Common.ExtensionMethods
 
     /// <summary>
     /// Rewinds to the start and reads Length bytes, so the stream must be seekable and no longer
-    /// than int.MaxValue bytes.
+    /// than int.MaxValue bytes. Reading repeats until the buffer is full or the stream ends.
     /// </summary>
     public static byte[] ReadAllBytes( this Stream strm )
     {
       int strmLen = ( int ) strm.Length;
       _ = strm.Seek( 0, SeekOrigin.Begin );
       var  bytes  = new byte[ strmLen ];
-      _ = strm.Read( bytes, 0, strmLen );
+      int offset = 0, read;
+      while ( offset < strmLen && ( read = strm.Read( bytes, offset, strmLen - offset ) ) > 0 )
+        offset += read;
       return bytes;
     }
 
