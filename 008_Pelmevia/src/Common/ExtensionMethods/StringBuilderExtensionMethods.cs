@@ -1541,11 +1541,10 @@ namespace Pelmevia.Common.ExtensionMethods
             foreach (Match match in regex.Matches(str))
             {
                var val = int.Parse(match.Groups["val"].Value);
-               //NOTE; careful dd throws off uoms
                var uom = match.Groups["uom"].Value;
                // Units that start with "mi" are minutes, except "milli" in any case, which is kept
                // out of the minutes test so it reaches the milliseconds test.
-               if (uom.StartsWith("da", StringComparison.InvariantCultureIgnoreCase) || uom.StartsWith("dy", StringComparison.InvariantCultureIgnoreCase))
+               if (uom.StartsWith("da", StringComparison.InvariantCultureIgnoreCase) || uom.StartsWith("dy", StringComparison.InvariantCultureIgnoreCase) || uom.StartsWith("dd", StringComparison.InvariantCultureIgnoreCase))
                   day = val;
                else if (uom.StartsWith("hr", StringComparison.InvariantCultureIgnoreCase) || uom.StartsWith("hh", StringComparison.InvariantCultureIgnoreCase) || uom.StartsWith("hour", StringComparison.InvariantCultureIgnoreCase))
                   hour = val;
