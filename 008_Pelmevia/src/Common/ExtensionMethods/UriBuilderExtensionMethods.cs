@@ -63,6 +63,8 @@ namespace Pelmevia.Common.ExtensionMethods
       if ( !scheme.IsNullOrEmpty() )
       {
         uriBuilder.Scheme = scheme;
+        if ( uri.IsDefaultPort )
+          uriBuilder.Port = -1;
       }
 
       // Zero, negative or int.MaxValue leaves the port from the URI unchanged.
