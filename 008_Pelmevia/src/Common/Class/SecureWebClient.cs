@@ -1447,9 +1447,16 @@ namespace Pelmevia.Common.Class
                 var redo = null == contentPostingCallback ? null : contentPostingCallback(sc);
                 sc = redo ?? sc;
                 Debug("function={0} content={1} mediaType={2}", () => new object[]{function,content,mediaType});
+                bool sent = false;
                 var httpResp = await InternalInvokeHttpVerbAsync(async (client) =>
                 {
                     client.DefaultRequestHeaders.Accept.Clear();
+                    if (sent)
+                    {
+                        sc = new StringContent(content, Encoding.UTF8, mediaType);
+                        sc = (null == contentPostingCallback ? null : contentPostingCallback(sc)) ?? sc;
+                    }
+                    sent = true;
                     var response = await client.PutAsync(function, sc);
                     return response;
                 });
