@@ -57,13 +57,12 @@ namespace Pelmevia.Common.Class
             String retval = null;
             using (MemoryStream ms = new MemoryStream())
             {
-                using (StreamWriter wtr = new StreamWriter(ms, JsonSerializer.Encoding))
+                using (StreamWriter wtr = new StreamWriter(ms, new System.Text.UTF8Encoding(false)))
                 {
                     ser.Serialize(wtr, model);
                     wtr.Flush();
 
-                    // The bytes include the UTF-8 byte order mark written by StreamWriter, so the
-                    // text begins with U+FEFF.
+                    // The writer emits no byte order mark, so the text has no leading U+FEFF.
                     retval = JsonSerializer.Encoding.GetString(ms.ToArray());
                 }
             }
