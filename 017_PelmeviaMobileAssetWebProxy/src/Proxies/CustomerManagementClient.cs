@@ -264,9 +264,8 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Proxies
         public async Task<PelmeviaResult<List<T>>> AssetCheckOutStatusAsyncAs<T>(string CustomerNumber) where T : CustomerCheckOutInfo
         {
 
-            // The customer number goes into the query string as written. A value holding '&' or
-            // '=' changes the query that is sent.
-            return await SendGetAsyncAs<List<T>>(URLProxyPath.CUSTOMERCHECKOUTSTATUS + $"?CustomerNumber={CustomerNumber}");
+            // The customer number goes into the query string escaped for it.
+            return await SendGetAsyncAs<List<T>>(URLProxyPath.CUSTOMERCHECKOUTSTATUS + $"?CustomerNumber={System.Uri.EscapeDataString(CustomerNumber ?? string.Empty)}");
 
         }
 
