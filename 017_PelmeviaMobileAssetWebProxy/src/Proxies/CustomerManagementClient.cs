@@ -419,7 +419,7 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Proxies
         {
 
             // Same shape as the search-text lookup, but against the exact-match path.
-            return await SendGetAsyncAs<List<T>>(URLProxyPath.SEARCHACCOUNTSLAZYLOADLIST_FOR_TAKE_EXACTMATCH + $"?val={val}");
+            return await SendGetAsyncAs<List<T>>(URLProxyPath.SEARCHACCOUNTSLAZYLOADLIST_FOR_TAKE_EXACTMATCH + $"?val={System.Uri.EscapeDataString(val ?? string.Empty)}");
 
 
         }
@@ -530,8 +530,8 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Proxies
         public async Task<PelmeviaResult<List<T>>> GetCustomerDisabledAsyncAs<T>(string val) where T : CustomerSearchModel
         {
 
-            // Disabled-account search. The search text goes in the query string as written.
-            return await SendGetAsyncAs<List<T>>(URLProxyPath.DISABLED_SEARCHACCOUNTSLAZYLOADLIST + $"?val={val}");
+            // Disabled-account search. The search text goes in the query string, escaped for it.
+            return await SendGetAsyncAs<List<T>>(URLProxyPath.DISABLED_SEARCHACCOUNTSLAZYLOADLIST + $"?val={System.Uri.EscapeDataString(val ?? string.Empty)}");
 
 
         }
@@ -568,7 +568,7 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Proxies
         {
 
             // Exact match against disabled accounts.
-            return await SendGetAsyncAs<List<T>>(URLProxyPath.DISABLED_SEARCHACCOUNTSLAZYLOADLIST_FOR_TAKE_EXACTMATCH + $"?val={val}");
+            return await SendGetAsyncAs<List<T>>(URLProxyPath.DISABLED_SEARCHACCOUNTSLAZYLOADLIST_FOR_TAKE_EXACTMATCH + $"?val={System.Uri.EscapeDataString(val ?? string.Empty)}");
 
 
         }
