@@ -48,9 +48,8 @@ namespace Pelmevia.MobileAsset.DTO
             AttachmentIdsToDelete = new List<int>();
             AttachmentNames = new List<AttachmentModel>();
 
-            // AttachmentNames was assigned just above, so this always passes and HasAttachment
-            // always starts true.
-            if (AttachmentNames != null)
+            // AttachmentNames was created empty just above, so HasAttachment starts false.
+            if (AttachmentNames != null && AttachmentNames.Count > 0)
             {
                 this.HasAttachment = true;       
             }

@@ -805,8 +805,8 @@ namespace Pelmevia.MobileAsset.DTO
         public bool HasAttachment { get; set; }
 
         /// <summary>
-        /// Every collection is created here, including AttachmentNames. Because of that, the check
-        /// below always finds it non-null and sets HasAttachment to true.
+        /// Every collection is created here, including AttachmentNames, empty. Because of that,
+        /// HasAttachment starts false.
         /// </summary>
         public ContractModel()
         {
@@ -817,7 +817,7 @@ namespace Pelmevia.MobileAsset.DTO
             CustomFields = new List<DcfValueModel>();
             Assets = new List<ContractAsset>();
             AssetIds = new List<int>();
-            if (AttachmentNames != null)
+            if (AttachmentNames != null && AttachmentNames.Count > 0)
             {
                 HasAttachment = true;
             }
