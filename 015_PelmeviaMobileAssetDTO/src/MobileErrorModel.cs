@@ -790,12 +790,11 @@ namespace Pelmevia.MobileAsset.DTO
         public MobileRolesModel(object[] value)
         {
             RoleId = value[1] == DBNull.Value ? 0 : (int)value[1];
-            // Each access flag defaults to true on DBNull, so an unset flag grants access rather
-            // than denying it.
-            RoleAccessAllSites = value[2] == DBNull.Value ? true : (bool)value[2];
-            RoleAccessAllAssetTypes = value[3] == DBNull.Value ? true : (bool)value[3];
-            RoleAccessNewSites = value[4] == DBNull.Value ? true : (bool)value[4];
-            RoleAccessNewAssetTypes = value[5] == DBNull.Value ? true : (bool)value[5];
+            // Each access flag defaults to false on DBNull, so an unset flag denies access.
+            RoleAccessAllSites = value[2] == DBNull.Value ? false : (bool)value[2];
+            RoleAccessAllAssetTypes = value[3] == DBNull.Value ? false : (bool)value[3];
+            RoleAccessNewSites = value[4] == DBNull.Value ? false : (bool)value[4];
+            RoleAccessNewAssetTypes = value[5] == DBNull.Value ? false : (bool)value[5];
             SyncStatus = value[6] == DBNull.Value ? 0 : (int)value[6];
         }
 
