@@ -1175,7 +1175,7 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Clients
             // DateTimeKind.Utc, an offset such as "+02:00" for Local, and empty for Unspecified.
             // Nothing here converts the value, so a UTC-kind argument is needed to get the "Z"
             // form. The date string is not passed through Client.In.
-            var result = await this.DecodePelmeviaResult<bool>(this.Client.PostAsync(@"api/options/archive-and-delete-old-data?cutoffUtc=" + cutoffUtc.ToString("o"), null));
+            var result = await this.DecodePelmeviaResult<bool>(this.Client.PostAsync(@"api/options/archive-and-delete-old-data?cutoffUtc=" + Uri.EscapeDataString(cutoffUtc.ToString("o")), null));
 
             return result;
         }
@@ -1184,7 +1184,7 @@ namespace Pelmevia.MobileAsset.Web.Proxy.Clients
         {
             // Must format the cutoff exactly as the decoded variant does, so both send the same
             // instant.
-            var result = await this.Client.PostAsync(@"api/options/archive-and-delete-old-data?cutoffUtc=" + cutoffUtc.ToString("o"), null);
+            var result = await this.Client.PostAsync(@"api/options/archive-and-delete-old-data?cutoffUtc=" + Uri.EscapeDataString(cutoffUtc.ToString("o")), null);
 
             return result;
         }
