@@ -50,6 +50,21 @@ namespace Pelmevia.Tests
         }
 
         [Fact]
+        public void Import_OfATagThatAlreadyHasAttachments_ShowsTheExistingTag()
+        {
+            using (var server = new WebApiStandIn("good-token"))
+            {
+                var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+                File.WriteAllText(Path.Combine(folder, "A100.txt"), "note for A100");
+                Import(server, "good-token", WtFormId.Asset, Directory.GetFiles(folder));
+
+                var results = Import(server, "good-token", WtFormId.Asset, Directory.GetFiles(folder));
+
+                Assert.Equal("Attachments exist already for: A100", results.First());
+            }
+        }
+
+        [Fact]
         public void ChoosingTheItemForm_SetsTheApplicationToInventoryControl()
         {
             WithForm(form => Assert.Equal(WtExpApplicationId.InventoryControl, On(form, () =>

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using Pelmevia.Common.Class;
+using Pelmevia.Common.ExtensionMethods;
 using Pelmevia.Common.Interface;
 using Xunit;
 
@@ -218,6 +219,74 @@ namespace Pelmevia.Tests
         {
             Assert.False(new PelmeviaLicense().Decode("AAAA-BBBB-CCCC", "schema", out var value));
             Assert.Null(value);
+        }
+
+        [Fact]
+        public void ScalarConverter_TurnsTrueIntoOneAndFalseIntoZero()
+        {
+            var converter = new PrimitiveScalarConverter();
+            Assert.Equal(1, converter.ConvertFromUnknownType(true, typeof(int)));
+            Assert.Equal(0, converter.ConvertFromUnknownType(false, typeof(int?)));
+            Assert.Equal(1L, converter.ConvertFromUnknownType(true, typeof(long)));
+            Assert.Equal(1.0d, converter.ConvertFromUnknownType(true, typeof(double)));
+        }
+
+        [Fact]
+        public void MoveFileOrRename_ToItsOwnExtensionWithNoGenerationsKept_LeavesTheFileInPlace()
+        {
+            var file = Path.Combine(Path.GetTempPath(), "common-" + Guid.NewGuid().ToString("n") + ".txt");
+            File.WriteAllText(file, "keep me");
+            try
+            {
+                Assert.Null(new FileInfo(file).MoveFileOrRenameEx("txt", true, 0));
+                Assert.Equal("keep me", File.ReadAllText(file));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void RenameKeysToSnakeConvention_SnakeKeyBeforeItsPascalKey_KeepsTheSnakeEntry()
+        {
+            var dict = new Dictionary<string, object> { ["first_name"] = "Ann", ["FirstName"] = "Bob", ["qty"] = 3 };
+
+            dict.RenameKeysToSnakeConventionEx();
+
+            Assert.Equal(2, dict.Count);
+            Assert.Equal("Ann", dict["first_name"]);
+            Assert.Equal(3, dict["qty"]);
+        }
+
+        [Fact]
+        public void BaseNToDecimalConverter_ReadsBackWhatItStored()
+        {
+            var stored = new BaseNToDecimalConverter { GeneratorTemplateStaticPrefix = "PO-", GeneratorTemplateInitialSeedValue = "BA", GeneratorTemplateIncrementBy = 2 }
+                .ToStringForBackendStorage();
+
+            var restored = new BaseNToDecimalConverter(stored);
+
+            Assert.Equal(26m, restored.GetCurrentValueFromSeed());
+            Assert.Equal(new List<string> { "PO-BC" }, restored.GenerateSequentialStringValues(1, false));
+        }
+
+        public class FilterRow
+        {
+            public int Id { get; set; }
+            public string Code { get; set; }
+        }
+
+        [Fact]
+        public void LinqPredicateBuilder_NeqNull_KeepsTheRowsThatHaveAValue()
+        {
+            var rows = new[] { new FilterRow { Id = 1, Code = "A" }, new FilterRow { Id = 2, Code = null } }.AsQueryable();
+
+            var filtered = new LinqPredicateBuilder(typeof(FilterRow))
+                .BuildPredicateFromDataSourceRequest("Code", "neq", null)
+                .GetNonMaterializedIQueryable(rows, false);
+
+            Assert.Equal(new[] { 1 }, filtered.Select(r => r.Id).ToArray());
         }
     }
 }

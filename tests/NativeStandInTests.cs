@@ -29,5 +29,19 @@ namespace Pelmevia.Tests
             Assert.Equal("[Common]\r\nPublicApiToken = \"abc\" \r\n[AttachmentImport]\r\nTokenValidationAPI=/api/check\r\nPublicApiToken=xyz\r\n[New]\r\nKey=1\r\n",
                 File.ReadAllText(path));
         }
+
+        [Fact]
+        public void IniReader_JoinsNumberedKeysWithTheSeparator_AndGivesNothingWhenTheFileIsMissing()
+        {
+            var path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "PelmeviaUtilities.txt");
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            Assert.Equal("", new ApplicationIniFileReaderWriter(path).Read("\r\n", 500, "profilea_Mapping", "ActiveDirectoryLDSImport").ToString());
+
+            File.WriteAllText(path, "[ActiveDirectoryLDSImport]\r\nprofilea_Mapping0={Tag:AssetTag}\r\nprofilea_Mapping1={Name:Description}\r\nprofilea_Mapping2={Photo:PhotoFile}\r\n");
+            var ini = new ApplicationIniFileReaderWriter(path);
+
+            Assert.Equal("{Tag:AssetTag}\r\n{Name:Description}\r\n{Photo:PhotoFile}",
+                ini.Read("\r\n", 500, "profilea_Mapping", "ActiveDirectoryLDSImport").ToString());
+        }
     }
 }

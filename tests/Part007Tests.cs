@@ -105,5 +105,25 @@ namespace Pelmevia.Tests
             Assert.False(new PelmeviaCertificateValidator("u", certificate.GetCertHashString(), false).Validate(null, certificate, null, errors));
             Assert.True(new PelmeviaCertificateValidator("u", "00FF", false).Validate(null, certificate, null, SslPolicyErrors.None));
         }
+
+        [Fact]
+        public void CertificateValidator_WithChainErrorsIgnored_StillRefusesACertificateForAnotherHost()
+        {
+            // The self-signed test certificate of the test above (CN=adfs.example.test).
+            var certificate = new X509Certificate2(Convert.FromBase64String(
+                "MIICFjCCAX+gAwIBAgIUbkCxHb5pEYdiOKdPiE5AVVzGy9EwDQYJKoZIhvcNAQELBQAwHDEaMBgGA1UEAwwRYWRmcy5leGFtcGxlLnRlc3QwIBcNMjYxMjEzMTAzMzAxWhgPMjEyNjExMTkxMDMzMDFaMBwxGjAYBgNVBAMMEWFkZnMuZXhhbXBsZS50ZXN0MIGfMA0GCSqGSIb3DQEBAQUAA4GNADCBiQKBgQCsULX0d8Bhe3Ln7WTtHRaUYf4YiMLHWvCty0XgJyMwnC888IE6UKL3lqaWnczP3LWh36JHRX/WwxQKgKruM+KnCk4V1Cn42TtJTK9x1Dmlv5Ppueusl1k+cR+3UH4cC1cmzDCmrM6tfaR+kzKughBKgkVP/ZK4vz8xLz8jKSx0UwIDAQABo1MwUTAdBgNVHQ4EFgQUpOYbPT89EN2G+3mM59bGEComcCQwHwYDVR0jBBgwFoAUpOYbPT89EN2G+3mM59bGEComcCQwDwYDVR0TAQH/BAUwAwEB/zANBgkqhkiG9w0BAQsFAAOBgQCOMNYraDM7x2T4hAY4qvE1ZsIjnJDA+3j0AdX7tuUnqbnAj+3sTc8+G27/tr9fGYowXrEiCQW2LDgSWQWmFECfYscoEwBF22ZvV2T7R5NjG37Pyt8whUrEzKFhExNAQ+tag4Ssp48qg5FYaD8eKQX2Zil86OONKhVKUcW6mV8d8A=="));
+            var errors = SslPolicyErrors.RemoteCertificateChainErrors | SslPolicyErrors.RemoteCertificateNameMismatch;
+
+            Assert.False(new PelmeviaCertificateValidator("u", certificate.GetCertHashString(), true).Validate(null, certificate, null, errors));
+            Assert.False(new PelmeviaCertificateValidator("u", null, true).Validate(null, certificate, null, errors));
+        }
+
+        [Fact]
+        public void SamlGroupClaims_TakesTheNameOfAGroupWithOrWithoutAPath()
+        {
+            var groups = OneLogin.Saml.Response.ParseGroupClaims(@"CN=Managers,OU=Groups,DC=example,DC=test;CN=Staff;EXAMPLE\Sales");
+
+            Assert.Equal(new[] { "Managers", "Staff", "Sales" }, groups);
+        }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Kendo.DynamicLinq;
 using Pelmevia.Common.Class;
+using Pelmevia.Common.Class.Classes;
 using Pelmevia.MobileAsset.DTO;
 using Pelmevia.MobileAsset.DTO.Transactions;
 using Pelmevia.MobileAsset.DTO.WorkOrder;
@@ -70,6 +71,37 @@ namespace Pelmevia.Tests
 
             Assert.Throws<ArgumentException>(() => key.SetTrackByDateCodeUtc(new DateTime(2020, 1, 2, 10, 15, 0, DateTimeKind.Local)));
             Assert.Throws<ArgumentNullException>(() => key.SetTrackByParameter(1002, ""));
+        }
+
+        [Fact]
+        public void OnDateFilter_WithATimeZone_CoversTheWholeLocalDay()
+        {
+            // 06:30Z on 5 March is 15:30 on 5 March in Tokyo (UTC+9, no daylight saving); the day there runs
+            // from 4 March 15:00Z to 5 March 15:00Z.
+            var r = GridRequestModel.DefaultUserInterfaceCentricDateTimeConversionIntercept(
+                new DateTime(2024, 3, 5, 6, 30, 0, DateTimeKind.Utc), "on date", new TimeZoneInfoId("Asia/Tokyo"));
+
+            Assert.Equal(">=", r.MappedFromOperator);
+            Assert.Equal("<", r.TwinUpperOperator);
+            Assert.Equal(new DateTime(2024, 3, 4, 15, 0, 0, DateTimeKind.Utc), r.ValueAfterConvertingTimeZone);
+            Assert.Equal(new DateTime(2024, 3, 5, 15, 0, 0, DateTimeKind.Utc), r.ValueFortwinUpperOperator);
+        }
+
+        [Fact]
+        public void WorkOrder_WithItsRemainingTasksDone_MayBeCompleted_AndADeletedTaskIsLeftOut()
+        {
+            var line = new WorkOrderLineItemModel { AssetId = 5, QuantityRequested = 1 };
+            line.UnitOfWorkAssignments.Add(new WorkOrderLineItemModel.UnitOfWorkAssignmentModel { UnitOfWorkAssignmentCompleted = true });
+            line.UnitOfWorkAssignments.Add(new WorkOrderLineItemModel.UnitOfWorkAssignmentModel { IsUnitOfWorkDeletedByWorkFlow = true });
+            var order = new WorkOrderSaveRequestModel { OrderStatusEnum = OrderStatusEnum.Open };
+            order.WorkOrderLineItems.Add(line);
+
+            Assert.Equal(OrderStatusEnum.Completed, line.CalculateLineItemNextStatusFromUnitOfWorkAssignments());
+
+            var next = order.CalculateAllowedNextStatusBasedOnCurrentState();
+            Assert.Contains(OrderStatusEnum.Completed, next);
+            Assert.Contains(OrderStatusEnum.Deleted, next);
+            Assert.DoesNotContain(OrderStatusEnum.Open, next);
         }
     }
 }

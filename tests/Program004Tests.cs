@@ -203,6 +203,22 @@ namespace Pelmevia.Tests
         }
 
         [Fact]
+        public void J5_CsvImportPostsTheRowsBeforeARowWithAStrayQuote()
+        {
+            var dir = Folder(
+                "[CSVImport]",
+                "PublicApiUpdateAssetSpecificFields=public-api/assets/CsvStrayQuote",
+                "ApiGetMetaDataForMapping=ImportData/GetMetaData",
+                "ImportMappings={AssetTag:Tag}{Serial:Serial}{Description:Desc}",
+                $"LoggerDirectory={_hosts.Dir}/csvlog");
+            File.WriteAllText(Path.Combine(dir, "assets.csv"), "Tag,Serial,Desc\r\nA-1,S-1,Chair\r\nA-2,S-2,24\" Monitor\r\n");
+
+            _hosts.Run(dir, Tool, "-csv assets.csv", () => Posted("/public-api/assets/CsvStrayQuote").Count >= 1);
+
+            Assert.Equal(new[] { "A-1" }, Posted("/public-api/assets/CsvStrayQuote").Select(r => (string)r["AssetTag"]));
+        }
+
+        [Fact]
         public void J5_ATokenTheServerRefusesStopsTheImportBeforeAnyPost()
         {
             var dir = Folder(
