@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace BulkAttachmentImporter
 {
-    // The window's controls and fields, which MainForm.cs and MainForm.2.cs use.
+    // The window's controls and fields, which MainForm.cs and MainForm.TokenValidation.cs use.
     partial class MainForm
     {
         private IContainer components = null;
