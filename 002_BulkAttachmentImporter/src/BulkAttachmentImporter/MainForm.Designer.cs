@@ -86,7 +86,7 @@ namespace BulkAttachmentImporter
     }
 
     /// <summary>
-    /// A label whose tool tip shows ToolTipTitle over ToolTipDetail; TokeValidation shows either text in label1.
+    /// A label whose tool tip shows ToolTipTitle over ToolTipDetail; TokenValidation shows either text in label1.
     /// </summary>
     internal class ToolTipLabel : Label
     {

@@ -38,12 +38,12 @@ namespace BulkAttachmentImporter
             ImportExceptionLabel.Visible = false;
             hasError = false;
             label1.Text = "";
-            // TokeValidation sets the client's BaseAddress, which a client that has sent a request refuses.
+            // TokenValidation sets the client's BaseAddress, which a client that has sent a request refuses.
             client.Dispose();
             client = new HttpClient();
             var currentForm = (WtFormId)FormImportcomboBox.SelectedItem;
             var baseurl = ApplicationIniFile.Default["PublicApiBaseAddress", "AttachmentImport"];
-            if (await TokeValidation(baseurl, ApplicationIniFile.Default.PublicApiToken) != HttpStatusCode.OK.ToString())
+            if (await TokenValidation(baseurl, ApplicationIniFile.Default.PublicApiToken) != HttpStatusCode.OK.ToString())
             {
                 ImportResultErrorListView.Items.Add(label1.Text);
                 return;
@@ -75,7 +75,7 @@ namespace BulkAttachmentImporter
         }
 
         /// <summary>
-        /// Posts one batch to the path under the base address that TokeValidation set; an error reply throws.
+        /// Posts one batch to the path under the base address that TokenValidation set; an error reply throws.
         /// </summary>
         public async Task<string> PostAttachments(List<AttachmentsUploadAssociatedModel> subList, Dictionary<string, List<AttachmentUploadAttributes>> dict, StringContent stringContent, string path)
         {

@@ -20,7 +20,7 @@ namespace BulkAttachmentImporter
         /// the picked application; every other outcome returns an empty string and reports the
         /// reason through label1.
         /// </summary>
-        public async Task<string> TokeValidation(string baseurl, string token)
+        public async Task<string> TokenValidation(string baseurl, string token)
         {
             var valid = string.Empty;
             var stat = string.Empty;

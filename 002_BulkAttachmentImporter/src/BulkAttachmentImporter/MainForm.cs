@@ -78,7 +78,7 @@ namespace BulkAttachmentImporter
                 try
                 {
                     await Task.Delay(delay).ConfigureAwait(false);
-                    var response = await TokeValidation(baseurl, token).ConfigureAwait(false);
+                    var response = await TokenValidation(baseurl, token).ConfigureAwait(false);
                     break;
                 }
                 catch (Exception exp)
