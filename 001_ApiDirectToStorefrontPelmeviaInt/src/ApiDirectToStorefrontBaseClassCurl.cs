@@ -180,9 +180,9 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
             String url, Object postData,
             Func<KeyValuePair<String, String>[]> headerKeyValuePairsCallbackProvider = null)
             {
-            var xx = await base.InvokeAsync(httpVerb, url, postData, headerKeyValuePairsCallbackProvider);
-            await this.HandleThrottledAsync(xx, 128);
-            return xx;
+            var result = await base.InvokeAsync(httpVerb, url, postData, headerKeyValuePairsCallbackProvider);
+            await this.HandleThrottledAsync(result, 128);
+            return result;
             }
         public virtual InvocationResult<InvariantCultureIgnoreCaseDictionary> BaseInvokeAndDecodeDictionary(String httpVerb,
                     String url, Object postData)
