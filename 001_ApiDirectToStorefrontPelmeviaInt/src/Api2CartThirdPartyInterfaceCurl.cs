@@ -1019,9 +1019,9 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
                 }
                 get
                 {
-                    var xx = this["is_success__", ""].ToString().TryParseValueOrNullable<bool>();
-                    xx ??= !this.HasError();
-                    return xx.Value;
+                    var isSuccess = this["is_success__", ""].ToString().TryParseValueOrNullable<bool>();
+                    isSuccess ??= !this.HasError();
+                    return isSuccess.Value;
                 }
             }
             [System.Runtime.Serialization.IgnoreDataMember]
