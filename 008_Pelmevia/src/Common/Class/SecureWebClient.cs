@@ -1371,26 +1371,15 @@ namespace Pelmevia.Common.Class
             {
                 mediaType = mediaType.EvalIfNullOrEmpty(() => MediaType)
                                 .EvalIfNullOrEmpty(() => "application/json");
-                StringContent sc = new StringContent(content, Encoding.UTF8, mediaType);
-                // The callback may replace the content; returning null keeps the original.
-                var redo = null == contentPostingCallback ? null : contentPostingCallback(sc);
-                sc = redo ?? sc;
                 Debug("function={0} content={1} mediaType={2}",
                      () => new object[] { function, content, mediaType });
 
-                bool sent = false;
                 var httpResp = await InternalInvokeHttpVerbAsync(async (client) =>
                 {
                     // Clearing Accept drops the media type added by SetDefaultRequestHeaders for
                     // this request.
                     client.DefaultRequestHeaders.Accept.Clear();
-                    if (sent)
-                    {
-                        sc = new StringContent(content, Encoding.UTF8, mediaType);
-                        sc = (null == contentPostingCallback ? null : contentPostingCallback(sc)) ?? sc;
-                    }
-                    sent = true;
-                    HttpResponseMessage response = await client.PostAsync(function, sc);
+                    HttpResponseMessage response = await client.PostAsync(function, NewUTF8StringContent(content, mediaType, contentPostingCallback));
                     return response;
                 });
                 return (await this.ProcessHttpResponseAsync<T>(httpResp));
@@ -1443,25 +1432,25 @@ namespace Pelmevia.Common.Class
             {
                 mediaType = mediaType.EvalIfNullOrEmpty(() => MediaType)
                                 .EvalIfNullOrEmpty(() => "application/json");
-                StringContent sc = new StringContent(content, Encoding.UTF8, mediaType);
-                var redo = null == contentPostingCallback ? null : contentPostingCallback(sc);
-                sc = redo ?? sc;
                 Debug("function={0} content={1} mediaType={2}", () => new object[]{function,content,mediaType});
-                bool sent = false;
                 var httpResp = await InternalInvokeHttpVerbAsync(async (client) =>
                 {
                     client.DefaultRequestHeaders.Accept.Clear();
-                    if (sent)
-                    {
-                        sc = new StringContent(content, Encoding.UTF8, mediaType);
-                        sc = (null == contentPostingCallback ? null : contentPostingCallback(sc)) ?? sc;
-                    }
-                    sent = true;
-                    var response = await client.PutAsync(function, sc);
+                    var response = await client.PutAsync(function, NewUTF8StringContent(content, mediaType, contentPostingCallback));
                     return response;
                 });
                 return (await this.ProcessHttpResponseAsync<T>(httpResp));
             }
+        }
+
+        /// <summary>
+        /// New content for each attempt, as a sent content is disposed and can't be sent again.
+        /// The callback may replace the content; returning null keeps the original.
+        /// </summary>
+        private static StringContent NewUTF8StringContent(string content, string mediaType, Func<StringContent, StringContent> contentPostingCallback)
+        {
+            var sc = new StringContent(content, Encoding.UTF8, mediaType);
+            return (null == contentPostingCallback ? null : contentPostingCallback(sc)) ?? sc;
         }
     }
 }
