@@ -785,7 +785,7 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
                     ret.StatusCode = 200;
                 }
                 dict["____root_return_code_message____"] = rcstring + ": " + dict["return_message", "0"]?.ToString();
-                var isSuccess = rcstring.IsEqualToAny(StringComparison.InvariantCultureIgnoreCase, "0", "101");
+                var isSuccess = isDeleted && rcstring.IsEqualToAny(StringComparison.InvariantCultureIgnoreCase, "0", "101");
                 dict["is_success__"] = isSuccess;
                 if (!isSuccess && ret.IsSuccessStatusCode) { ret.IsSuccessStatusCode = false; }
                 if (!isSuccess && ret.StatusCode.GetValueOrDefault(111).IsBetween(100, 299)) { ret.StatusCode = 9999; }
