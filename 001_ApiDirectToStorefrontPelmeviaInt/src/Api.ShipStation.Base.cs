@@ -210,7 +210,7 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
             return add;
         }
         public virtual ShipStationInsuranceOptionsWhateverModel insuranceOptions { get; set; } = null;
-        public virtual ShipStationInternationalOptionsWhateverModel interationalOptions { get; set; } = null;
+        public virtual ShipStationInternationalOptionsWhateverModel internationalOptions { get; set; } = null;
         public virtual ShipStationAdvancedOptionWhateverModel advancedOptions { get; set; }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private bool? _testLabel = default(bool?);
