@@ -5,10 +5,10 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
 
         public BigCommerceProductVariantModel() : base() { }
         /// <summary>
-        /// The passed dictionary is not handed to the base constructor, so this object starts
-        /// without its contents and is only marked for read mode.
+        /// Takes other as a record read from the store: its contents are copied in and it is marked
+        /// for read mode.
         /// </summary>
-        public BigCommerceProductVariantModel(global::Pelmevia.Common.Class.InvariantCultureIgnoreCaseDictionary other) : base()
+        public BigCommerceProductVariantModel(global::Pelmevia.Common.Class.InvariantCultureIgnoreCaseDictionary other) : base(other)
         {
             // 'R' marks the variant as read mode.
             this.crud_mode__ = 'R';
