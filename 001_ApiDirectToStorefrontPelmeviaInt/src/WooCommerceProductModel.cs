@@ -230,9 +230,9 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
 		public virtual decimal? stock_quantity
 		{
 			get => this.GetNullableScalarValue<decimal>("stock_quantity");
-			// Assigning null throws because value.Value is read; fractions are truncated toward
-			// zero, e.g. 4.9 is stored as 4.
-			set => this["stock_quantity"] = (long)value.Value;
+			// Assigning null stores null (no quantity); fractions are truncated toward zero, e.g.
+			// 4.9 is stored as 4.
+			set => this["stock_quantity"] = (long?)value;
 		}
 
 

@@ -63,9 +63,9 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
         public virtual decimal? stock_quantity
         {
             get => this.GetNullableScalarValue<decimal>("stock_quantity");
-            // Assigning null throws because value.Value is read; fractional quantities are
-            // truncated, e.g. 2.7 is stored as 2.
-            set => this["stock_quantity"] = (long)value.Value;
+            // Assigning null stores null (no quantity); fractional quantities are truncated,
+            // e.g. 2.7 is stored as 2.
+            set => this["stock_quantity"] = (long?)value;
         }
 
 
