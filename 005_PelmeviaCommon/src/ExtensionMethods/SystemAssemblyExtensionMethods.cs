@@ -356,12 +356,11 @@ namespace Pelmevia.Common.ExtensionMethods
                 if (!startInfo.UseShellExecute)
                 {
                     process.EnableRaisingEvents = true;
-                    // These handlers fire only after BeginOutputReadLine or BeginErrorReadLine.
-                    // Nothing here calls them, so the builders stay empty unless the
-                    // initialization callback starts asynchronous reading. The lines are also
-                    // joined without newlines.
-                    process.OutputDataReceived += (sender, e) => stdoutDataReceived.Append(e.Data);
-                    process.ErrorDataReceived += (sender, e) => stdErrorDataReceived.Append(e.Data);
+                    // These handlers fire after BeginOutputReadLine or BeginErrorReadLine, which
+                    // are called once the first started callback returns. Each line is appended
+                    // with a newline.
+                    process.OutputDataReceived += (sender, e) => { if (e.Data != null) stdoutDataReceived.AppendLine(e.Data); };
+                    process.ErrorDataReceived += (sender, e) => { if (e.Data != null) stdErrorDataReceived.AppendLine(e.Data); };
                 }
                 if (processInitializedCallback != null)
                 {
@@ -371,6 +370,17 @@ namespace Pelmevia.Common.ExtensionMethods
                 int? exitCode = null;
                 // processStartedCallback must not be null; it is invoked unconditionally here.
                 processStartedCallback(process, null, null, null);
+                if (!startInfo.UseShellExecute)
+                {
+                    // The pipes are drained while the child runs (unless that first call already
+                    // reads them) and its input is closed after that call, so a child that writes
+                    // more than a pipe holds, or reads its input, can still exit.
+                    try { process.BeginOutputReadLine(); }
+                    catch (InvalidOperationException) { }
+                    try { process.BeginErrorReadLine(); }
+                    catch (InvalidOperationException) { }
+                    process.StandardInput.Close();
+                }
                 while (exitCode == null)
                 {
                     // Polls every 512 ms. The callback decides whether to keep waiting, and
@@ -385,11 +395,10 @@ namespace Pelmevia.Common.ExtensionMethods
                         // not redirected, which is the case under shell execute.
                         if (process.StartInfo.RedirectStandardOutput && process.StartInfo.RedirectStandardError)
                         {
-                            // The whole stream is read only when no event data arrived, to avoid
-                            // appending output twice. Output large enough to fill the pipe can
-                            // block the child before it exits. A stream that the callback already
-                            // reads asynchronously cannot be read so; its remaining events are
-                            // awaited instead.
+                            // The remaining events of the asynchronous readers are awaited. A
+                            // stream with no event data is then read directly, which succeeds only
+                            // for one the first started callback read synchronously; one read
+                            // asynchronously cannot be read so.
                             process.WaitForExit();
                             try { if (stdoutDataReceived.Length <= 0) stdoutDataReceived.Append(process.StandardOutput.ReadToEnd()); }
                             catch (InvalidOperationException) { }

@@ -302,10 +302,11 @@ namespace Pelmevia.Common.ExtensionMethods
         if ( !startInfo.UseShellExecute )
         {
           prc.EnableRaisingEvents =  true;
-          // These handlers run only after BeginOutputReadLine or BeginErrorReadLine, which the
-          // started callback may call. Lines are joined without separators.
-          prc.OutputDataReceived  += ( sender, e ) => { stdoutDataReceived.Append( e.Data ); };
-          prc.ErrorDataReceived   += ( sender, e ) => { stdErrorDataReceived.Append( e.Data ); };
+          // These handlers run after BeginOutputReadLine or BeginErrorReadLine, which the first
+          // started callback may call, or else are called once it returns. Each line is appended
+          // with a newline.
+          prc.OutputDataReceived  += ( sender, e ) => { if ( e.Data != null ) stdoutDataReceived.AppendLine( e.Data ); };
+          prc.ErrorDataReceived   += ( sender, e ) => { if ( e.Data != null ) stdErrorDataReceived.AppendLine( e.Data ); };
         }
 
         if ( processInitializedCallback != null )
@@ -320,6 +321,16 @@ namespace Pelmevia.Common.ExtensionMethods
         // allow to poll the process before asynchronous callbacks return
         _ = processStartedCallback( prc, null, null, null );
 
+        if ( !startInfo.UseShellExecute )
+        {
+          // The pipes are drained while the child runs (unless that first call already reads
+          // them) and its input is closed after that call, so a child that writes more than a
+          // pipe holds, or reads its input, can still exit.
+          try { prc.BeginOutputReadLine(); } catch ( InvalidOperationException ) { }
+          try { prc.BeginErrorReadLine(); } catch ( InvalidOperationException ) { }
+          prc.StandardInput.Close();
+        }
+
         while ( result == default )
         {
           prc.WaitForExit( 512 );
@@ -333,9 +344,9 @@ namespace Pelmevia.Common.ExtensionMethods
 
             if ( !startInfo.UseShellExecute )
             {
-              // Waits until any asynchronous readers have delivered all remaining output. The
-              // streams are read directly only if no event captured data; a stream that the
-              // callback already reads asynchronously cannot be read so, and is left to its events.
+              // Waits until the asynchronous readers have delivered all remaining output. A stream
+              // with no event data is then read directly, which succeeds only for one the first
+              // started callback read synchronously; one read asynchronously is left to its events.
               prc.WaitForExit();
               try { if ( stdoutDataReceived.Length <= 0 ) stdoutDataReceived.Append( prc.StandardOutput.ReadToEnd() ); } catch ( InvalidOperationException ) { }
               try { if ( stdErrorDataReceived.Length <= 0 ) stdErrorDataReceived.Append( prc.StandardError.ReadToEnd() ); } catch ( InvalidOperationException ) { }
