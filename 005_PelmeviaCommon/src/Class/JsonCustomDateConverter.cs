@@ -24,7 +24,7 @@ namespace Pelmevia.Common.Class
         }
 
         /// <summary>
-        /// When null, ReadJson returns the existing value unchanged.
+        /// When null, ReadJson returns the value read unchanged.
         /// </summary>
         public TimeZoneInfoId DeserializerClientUtcOffset { get; set; }
 
@@ -74,7 +74,7 @@ namespace Pelmevia.Common.Class
         }
 
         /// <summary>
-        /// Converts the existing UTC value to local time using the deserializer client offset.
+        /// Reads the UTC value and converts it to local time using the deserializer client offset.
         /// </summary>
         /// <param name="reader">the reader</param>
         /// <param name="objectType">the interchange value type</param>
@@ -84,8 +84,10 @@ namespace Pelmevia.Common.Class
         public override Object ReadJson(JsonReader reader,
             Type objectType, Object existingValue, Newtonsoft.Json.JsonSerializer serializer)
         {
-            // ReadJson never reads from the reader. It only shifts existingValue, so a null
-            // existingValue comes back as null.
+            // The value comes from the reader (a null token gives null) and is then shifted.
+            existingValue = (reader.TokenType == JsonToken.Null) ? null
+                : (reader.Value is DateTimeOffset) ? ((DateTimeOffset)reader.Value).UtcDateTime
+                : (object)Convert.ToDateTime(reader.Value, System.Globalization.CultureInfo.InvariantCulture);
             var cuO = DeserializerClientUtcOffset;
             if (!TimeZoneInfoId.IsNull(cuO) && existingValue != null)
             {
