@@ -45,8 +45,7 @@ namespace Pelmevia.Common.Class
 
     }
     /// <summary>
-    /// Keeps the byte-array API of the JSON serializer but reads and writes XML. The Type-based
-    /// string Deserialize still parses JSON.
+    /// Keeps the byte-array API of the JSON serializer but reads and writes XML.
     /// </summary>
     public class XMLSerializer : JsonSerializer, IMessagingSerializer
     {
@@ -111,6 +110,11 @@ namespace Pelmevia.Common.Class
                 }
             }
             return retVal;
+        }
+
+        public override object Deserialize(String str, Type targetType)
+        {
+            return DeserializeFromBinary(JsonSerializer.Encoding.GetBytes(str), targetType);
         }
 
         public override object DeserializeFromBinary(byte[] buffer, Type targetType)
