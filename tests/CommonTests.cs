@@ -288,6 +288,60 @@ namespace Pelmevia.Tests
 
             Assert.Equal(new[] { 1 }, filtered.Select(r => r.Id).ToArray());
         }
+
+        [Fact]
+        public void XmlSerializer_TypeOverloadReadsTheXmlItWrote()
+        {
+            var serializer = new XMLSerializer();
+            var xml = serializer.SerializeToString(new FilterRow { Id = 4, Code = "B-2" });
+
+            var back = (FilterRow)serializer.Deserialize(xml, typeof(FilterRow));
+
+            Assert.Equal(4, back.Id);
+            Assert.Equal("B-2", back.Code);
+        }
+
+        public class DatedRow
+        {
+            public DateTime Due { get; set; }
+            public DateTime? Shipped { get; set; }
+        }
+
+        [Fact]
+        public void JsonCustomDateConverter_ReadsBackTheDatesItWrote()
+        {
+            var settings = JsonCustomDateConverter.NewJsonSerializerSettings<JsonCustomDateConverter>(null);
+            var row = new DatedRow { Due = new DateTime(2021, 3, 4, 5, 6, 7, DateTimeKind.Utc), Shipped = new DateTime(2021, 3, 5, 8, 0, 0, DateTimeKind.Utc) };
+
+            var back = JsonCustomDateConverter.Deserialize<DatedRow>(JsonCustomDateConverter.Serialize(row, false, settings), settings);
+
+            Assert.Equal(row.Due, back.Due);
+            Assert.Equal(row.Shipped, back.Shipped);
+        }
+
+        [Fact]
+        public void EntropyCryptographer_ReloadFromConfigSuffix_UsesTheSuffixedSaltsAndVectors()
+        {
+            string encrypted;
+            using (var alt = new EntropyCryptographer("a passphrase for the test").ReloadCryptographicSaltsAndInitVectorsFromConfigSuffix("alt"))
+                encrypted = alt.Encrypt("Secret text");
+            using (var root = new EntropyCryptographer("a passphrase for the test"))
+                Assert.NotEqual("Secret text", root.Decrypt(encrypted, true));
+            using (var alt = new EntropyCryptographer("a passphrase for the test").ReloadCryptographicSaltsAndInitVectorsFromConfigSuffix("alt"))
+                Assert.Equal("Secret text", alt.Decrypt(encrypted));
+        }
+
+        [Fact]
+        public void CreateAndRunProcess_ChildReadingInputAndWritingMoreThanAPipeHolds_Exits()
+        {
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            var result = new System.Diagnostics.ProcessStartInfo("/bin/sh").CreateAndRunProcess(
+                new[] { "-c", "cat >/dev/null; yes x | head -n 50000" }, null,
+                (process, exitCode, stdout, stderr) => watch.Elapsed < TimeSpan.FromSeconds(20), false);
+
+            Assert.Equal(0, result.ExitCode);
+            Assert.Equal(string.Concat(Enumerable.Repeat("x" + Environment.NewLine, 50000)), result.StandardOutputText.ToString());
+        }
     }
 }
 
