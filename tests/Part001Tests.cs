@@ -200,6 +200,22 @@ namespace Pelmevia.Tests
         }
 
         [Fact]
+        public async Task ShipStation_LabelAbroad_SendsAndReadsBackItsCustomsOptions()
+        {
+            var ship = ShipStation();
+            var label = new ShippingLabelCreateForOrderRequestModel { carrierCode = "fedex", serviceCode = "fedex_international_economy",
+                internationalOptions = new ShipStationInternationalOptionsWhateverModel { contents = "merchandise", nonDelivery = "return_to_sender" } };
+            label.SetShipFrom("Pelmevia Warehouse", "1 Congress Ave", null, "Austin", "TX", "78701");
+            label.SetShipToDestination("Maple Books", "2 King St W", null, "Toronto", "ON", "M5H 1A1", "CA");
+
+            var created = (await ship.ShippingLabelCreateForOrderShipmentAsync(label)).ObjectFromDeserializedContentString;
+
+            var shipment = Assert.Single((await ship.ShippingOrderShipmentListAsync()).ObjectFromDeserializedContentString);
+            Assert.Equal("merchandise", (string)JObject.FromObject(shipment["internationalOptions", new object()])["contents"]);
+            Assert.Equal("return_to_sender", created.internationalOptions?.nonDelivery);
+        }
+
+        [Fact]
         public async Task ShipStation_WarehouseCreatedThenUpdated_IsReadBack()
         {
             var ship = ShipStation();
