@@ -272,12 +272,12 @@ namespace Pelmevia.Common.Class
 
 						int start_token_end_index = (foundAtIndex + startTokenLen);
 						// A start token at the very end cannot be followed by an end token; if
-						// nothing has been written yet the original string is returned below.
+						// no placeholder has been replaced yet the original string is returned below.
 						if (start_token_end_index > maxIndex)
 						{
 							// Nothing more to look for or proceed for any token
 							// as we don't even have enough characters to find an end-token.
-							if (prevMatchIndex > 0 && sb.Length > 0)
+							if (prevMatchIndex > 0)
 							{
 								sb.Append(sourceString.Substring(prevMatchIndex));
 							}
@@ -415,7 +415,7 @@ namespace Pelmevia.Common.Class
 						// Nothing more to look for or proceed for any token.
 						//
 
-						if (prevMatchIndex > 0 && sb.Length > 0)
+						if (prevMatchIndex > 0)
 						{
 							// prevMatchIndex is above zero here, so this test always holds; the
 							// one below skips the append when the last placeholder ended the
@@ -440,7 +440,7 @@ namespace Pelmevia.Common.Class
 
 				// Output is rebuilt only when at least one placeholder pair was found; otherwise
 				// the untouched source is returned.
-				if (matchCount > 0 && sb.Length > 0)
+				if (matchCount > 0)
 				{
 					sourceString = sb.ToString();
 				}
