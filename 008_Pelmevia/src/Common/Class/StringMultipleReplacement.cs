@@ -157,7 +157,7 @@ namespace Pelmevia.Common.Class
 				}
 
 				// With no match the original reference is returned rather than a rebuilt copy.
-				if (matchCount > 0 && sb.Length > 0)
+				if (matchCount > 0)
 				{
 					sourceString = sb.ToString();
 				}
