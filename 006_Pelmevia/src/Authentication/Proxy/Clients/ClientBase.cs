@@ -160,10 +160,10 @@ namespace Pelmevia.Authentication.Proxy.Clients
 
             public Task<HttpResponseMessage> PutAsync(string functionUrl, object model)
             {
-                // This issues a POST, not a PUT, with the same body rules as PostAsync.
+                // The same body rules as PostAsync.
                 return (model is AuthenticationProperties authPropsModel)
-                    ? Client.PostAsync(functionUrl, new FormUrlEncodedContent(authPropsModel.Dictionary))
-                    : Client.PostAsync(functionUrl, model, SecureWebClient.JsonFormatter.Value, CancelToken);
+                    ? Client.PutAsync(functionUrl, new FormUrlEncodedContent(authPropsModel.Dictionary))
+                    : Client.PutAsync(functionUrl, model, SecureWebClient.JsonFormatter.Value, CancelToken);
             }
 
             public async Task<HttpResponseMessage> DeleteAsync(string functionUrl)
