@@ -58,7 +58,7 @@ namespace Pelmevia.Authentication.Proxy {
         
         public ProxyClient LoadFromSecureWebClient(Pelmevia.Common.Class.SecureWebClient secureClient) {
             this.Timeout = secureClient.StsClientTimeout;
-            this.BaseAddress = secureClient.ApiServerUrlBaseAddress;
+            this.BaseAddress = secureClient.AuthenticationServerUrlBaseAddress;
             this.ClientSecret = secureClient.ClientSecret;
             return this;
         }
