@@ -232,12 +232,12 @@ namespace Pelmevia.Common.Class
 		/// <summary>
 		/// Terzo elemento della tupla
 		/// </summary>
-        [IgnoreDataMember]
         public T3 Item3 { get; set; }
 
 		/// <summary>
 		/// Terzo elemento della tupla
 		/// </summary>
+		[IgnoreDataMember]
 		public T3 C3
 		{
 			// C3 is an alias for Item3 and keeps no separate storage.
