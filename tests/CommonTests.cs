@@ -342,6 +342,26 @@ namespace Pelmevia.Tests
             Assert.Equal(0, result.ExitCode);
             Assert.Equal(string.Concat(Enumerable.Repeat("x" + Environment.NewLine, 50000)), result.StandardOutputText.ToString());
         }
+
+        [Fact]
+        public void StringMultipleReplacement_EveryMatchReplacedByEmpty_LeavesOnlyTheRestOfTheText()
+        {
+            Func<string, string> fill = template => new StringMultipleReplacement().RegisterPlaceHolderValue("a", "").LoadTemplateFromText(template).ToString();
+
+            Assert.Equal("tail", fill("${a}tail"));
+            Assert.Equal("", fill("${a}"));
+            Assert.Equal("x${", fill("${a}x${"));
+            Assert.Equal("", StringMultipleReplacement.Replace("ab", "ab", "", StringComparison.Ordinal));
+        }
+
+        [Fact]
+        public void Tupl_OfThreeItems_SerializesItem3NotItsAliasC3()
+        {
+            var json = Newtonsoft.Json.Linq.JObject.FromObject(new Tupl<int, int, int>(1, 2, 3));
+
+            Assert.Equal(new[] { "Item1", "Item2", "Item3" }, json.Properties().Select(p => p.Name).OrderBy(n => n).ToArray());
+            Assert.Equal(3, json.ToObject<Tupl<int, int, int>>().Item3);
+        }
     }
 }
 
