@@ -44,9 +44,8 @@ namespace Pelmevia.MobileAsset.DTO
             orderSubtype.OrderSubtypeName = model.OrderSubtypeName;
             orderSubtype.OrderSubtypeDescription = model.OrderSubtypeDescription;
             orderSubtype.OrderSubtypeId = model.OrderSubtypeId;
-            // OrderTypeId is filled from OrderSubtypeId, because the source record offers no
-            // separate type field in this mapping.
-            orderSubtype.OrderTypeId = model.OrderSubtypeId;
+            // A subtype with no order type gets 0.
+            orderSubtype.OrderTypeId = model.OrderTypeId ?? 0;
             orderSubtype.RecordStatus = model.OrderSubtypeRecordStatus;
             orderSubtype.IsDeafult = model.OrderSubtypeIsDefault;
 
