@@ -141,15 +141,14 @@ namespace Pelmevia.MobileAsset.DTO.WT
             try
             {
                 // Only XmlSchema is checked, not DefaultXmlSchema. A null or malformed layout
-                // makes Parse throw, and the exception reaches the caller instead of producing
-                // false.
+                // makes Parse throw, and the method returns false.
                 XDocument xDoc = XDocument.Parse(this.XmlSchema);
                 if (xDoc != null)
                     isValid = true;
             }
             catch (Exception)
             {
-                throw;
+                isValid = false;
             }
             
             return isValid;
