@@ -1,5 +1,6 @@
 namespace Pelmevia.MobileAsset.DTO.WT
 {
+    [System.Serializable]
     public class TimeEmployeeClockModel
     {
         public int EmployeeId { get; set; }
