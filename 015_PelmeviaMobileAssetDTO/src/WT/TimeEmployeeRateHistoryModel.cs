@@ -3,6 +3,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace Pelmevia.MobileAsset.DTO.WT
 {
+    [Serializable]
     public class TimeEmployeeRateHistoryModel
     {
         public int RateId { get; set; }
