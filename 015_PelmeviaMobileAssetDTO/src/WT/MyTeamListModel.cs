@@ -36,6 +36,7 @@ namespace Pelmevia.MobileAsset.DTO.WT
     /// Per-employee clock settings. Passcode and EncryptedPasscode are separate fields with nothing
     /// here keeping them in step.
     /// </summary>
+    [Serializable]
     public class TimeEmployeeClockDetailsModel
     {
         public int EmployeeId { get; set;}
