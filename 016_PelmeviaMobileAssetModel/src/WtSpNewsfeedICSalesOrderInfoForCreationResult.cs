@@ -45,8 +45,8 @@ namespace Pelmevia.MobileAsset.Model
             }
         }
 
-        private DateTime _fldDateComplete;
-        public DateTime DateComplete
+        private DateTime? _fldDateComplete;
+        public DateTime? DateComplete
         {
             get
             {
@@ -54,9 +54,9 @@ namespace Pelmevia.MobileAsset.Model
             }
             set
             {
-                // DateComplete is a non-nullable DateTime, so an order with no completion date
-                // cannot show null here; an unset value stays DateTime.MinValue.
-                _fldDateComplete = ((DateTime)value).Kind == DateTimeKind.Unspecified
+                // An order not yet completed has no completion date and stays null; a date
+                // follows the same rule as DateStarted.
+                _fldDateComplete = value == null ? value : ((DateTime)value).Kind == DateTimeKind.Unspecified
                     ? System.DateTime.SpecifyKind((DateTime)value, DateTimeKind.Utc)
                     : ((DateTime)value).ToUniversalTime();
             }
