@@ -44,8 +44,8 @@ namespace Pelmevia.MobileAsset.Model
             }
         }
 
-        private DateTime _fldDateComplete;
-        public DateTime DateComplete
+        private DateTime? _fldDateComplete;
+        public DateTime? DateComplete
         {
             get
             {
@@ -53,9 +53,9 @@ namespace Pelmevia.MobileAsset.Model
             }
             set
             {
-                // Non-nullable, so a missing completion date cannot be null here; an unset value
-                // stays DateTime.MinValue.
-                _fldDateComplete = ((DateTime)value).Kind == DateTimeKind.Unspecified
+                // An order not yet completed has no completion date and stays null; a date
+                // follows the same rule as DateStarted.
+                _fldDateComplete = value == null ? value : ((DateTime)value).Kind == DateTimeKind.Unspecified
                     ? System.DateTime.SpecifyKind((DateTime)value, DateTimeKind.Utc)
                     : ((DateTime)value).ToUniversalTime();
             }
