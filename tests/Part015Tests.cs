@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using Kendo.DynamicLinq;
 using Pelmevia.Common.Class;
 using Pelmevia.Common.Class.Classes;
 using Pelmevia.MobileAsset.DTO;
 using Pelmevia.MobileAsset.DTO.Transactions;
+using Pelmevia.MobileAsset.DTO.WT;
 using Pelmevia.MobileAsset.DTO.WorkOrder;
 using Xunit;
 
@@ -102,6 +105,47 @@ namespace Pelmevia.Tests
             Assert.Contains(OrderStatusEnum.Completed, next);
             Assert.Contains(OrderStatusEnum.Deleted, next);
             Assert.DoesNotContain(OrderStatusEnum.Open, next);
+        }
+
+        [Fact]
+        public void EmployeeRecord_WithClocksRateHistoryAndClockDetails_BinarySerializesWhole()
+        {
+            var employee = new TimeEmployeeVirtualDtoModel
+            {
+                EmployeeNumber = "E-1",
+                TimeEmployeeClocks = new List<TimeEmployeeClockModel> { new TimeEmployeeClockModel { SN = "C-9" } },
+                TimeEmployeeRateHistories = new List<TimeEmployeeRateHistoryModel> { new TimeEmployeeRateHistoryModel { RateDecrypted = "12.50" } },
+                TimeEmployeeClockDetails = new TimeEmployeeClockDetailsModel { DisplayName = "Ann" },
+            };
+
+            var formatter = new BinaryFormatter();
+            using (var stream = new MemoryStream())
+            {
+                formatter.Serialize(stream, employee);
+                stream.Position = 0;
+                var copy = (TimeEmployeeVirtualDtoModel)formatter.Deserialize(stream);
+
+                Assert.Equal("C-9", copy.TimeEmployeeClocks[0].SN);
+                Assert.Equal("12.50", copy.TimeEmployeeRateHistories[0].RateDecrypted);
+                Assert.Equal("Ann", copy.TimeEmployeeClockDetails.DisplayName);
+            }
+        }
+
+        [Fact]
+        public void PayrollExportTemplate_WithAMissingOrMalformedLayout_IsNotValid()
+        {
+            Assert.True(new PayrollExportTemplateModel { XmlSchema = "<export><column name=\"Hours\" /></export>" }.IsValid());
+            Assert.False(new PayrollExportTemplateModel { XmlSchema = "<export><column>" }.IsValid());
+            Assert.False(new PayrollExportTemplateModel().IsValid());
+        }
+
+        [Fact]
+        public void OrderSubtype_FromItsRecord_KeepsItsOrderTypeId()
+        {
+            var dto = OrderSubtypeModel.NewModel(new Pelmevia.MobileAsset.Model.WtOrderSubtype { OrderSubtypeId = 7, OrderTypeId = 3, OrderSubtypeName = "Repair" });
+
+            Assert.Equal(7, dto.OrderSubtypeId);
+            Assert.Equal(3, dto.OrderTypeId);
         }
     }
 }
