@@ -300,16 +300,17 @@ namespace Pelmevia.MobileAsset.DTO
 
         public static implicit operator TopLevelFilterType(Kendo.DynamicLinq.Filter filter)
         {
-            TopLevelFilterType resultFilter = filter == null ? null : new TopLevelFilterType { Field = filter.Field, Operator = filter.Operator, Value = filter.Value };
-            // Children and grandchildren are copied into one flat Filters list, and each child's
-            // own logic is not kept. Levels deeper than the grandchildren are not copied.
+            TopLevelFilterType resultFilter = filter == null ? null : new TopLevelFilterType { Field = filter.Field, Operator = filter.Operator, Value = filter.Value, Logic = filter.Logic };
+            // Children and all their descendants are copied into one flat Filters list. A group that
+            // is the only child gives its logic to the list; the logic of any other nested group has
+            // no place in the flat list and is not kept.
             if (resultFilter != null && filter.Filters != null) {
                 foreach (var kendoFilterListItem in filter.Filters) {
                     resultFilter.Filters.Add((FilterModel)kendoFilterListItem);
                     if (kendoFilterListItem?.Filters != null) {
-                        foreach (var kendoFilterListSubItem in kendoFilterListItem.Filters) {
-                            resultFilter.Filters.Add((FilterModel)kendoFilterListSubItem);
-                        }
+                        TopLevelFilterType subFilter = kendoFilterListItem;
+                        resultFilter.Filters.AddRange(subFilter.Filters);
+                        if (filter.Filters.Count() == 1) resultFilter.Logic = subFilter.Logic ?? resultFilter.Logic;
                     }
                 }
             }
