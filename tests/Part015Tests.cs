@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using Kendo.DynamicLinq;
 using Pelmevia.Common.Class;
@@ -38,6 +39,18 @@ namespace Pelmevia.Tests
             var mapped = list.ConvertAll(f => GridRequestModel.DefaultUserInterfaceCentricDateTimeConversionIntercept(day, f.Operator, null).MappedFromOperator);
 
             Assert.Equal(new[] { "==", "!=" }, mapped);
+        }
+
+        [Fact]
+        public void KendoFilter_WithAnOrGroupAsItsOnlyChild_KeepsTheOrLogicAndEveryLevel()
+        {
+            var inner = new Filter { Logic = "or", Filters = new[] { new Filter { Field = "B", Operator = "eq", Value = 2 } } };
+            var or = new Filter { Logic = "or", Filters = new[] { new Filter { Field = "A", Operator = "eq", Value = 1 }, inner } };
+            TopLevelFilterType top = new Filter { Logic = "and", Filters = new[] { or } };
+
+            Assert.Equal("or", top.Logic);
+            Assert.Equal(new[] { "A", "B" }, top.Filters.Where(f => f.Field != null).Select(f => f.Field));
+            Assert.Equal("or", ((TopLevelFilterType)or).Logic);
         }
 
         [Fact]
