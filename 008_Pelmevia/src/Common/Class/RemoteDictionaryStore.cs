@@ -610,10 +610,12 @@ namespace Pelmevia.Common.Class
 				try
 				{
 					var options = this.GetCashedConnection();
+					// Each database is asked for its size; the first one the server lacks throws,
+					// which ends the loop.
 					for (int iDBNum = 0; iDBNum < short.MaxValue; iDBNum++)
 					{
 						var db = options.GetDatabase(db: iDBNum);
-						iDBsCount = (db.Database >= 0) ? iDBNum + 1 : iDBsCount;
+						iDBsCount = (this.CurrentServer.DatabaseSize(database: db.Database) >= 0) ? iDBNum + 1 : iDBsCount;
 					}//FOR-NEXT
 				}
 				catch
@@ -952,7 +954,9 @@ namespace Pelmevia.Common.Class
 		{
 			if (_redisConnMux != null)
 			{
+				_redisConnMux.Dispose();
 				_redisConnMux = null;
+				_redisDatabase = null;
 			}
 		}//Dispose()
 
@@ -1035,16 +1039,19 @@ namespace Pelmevia.Common.Class
 
 			string sVersionReturn = (string)db.StringGet(key: sKeyVersion);
 			// A missing version, or one that differs ignoring case, flushes the default database
-			// on every endpoint before the new version is written. The previous value is returned,
-			// which is null on first use.
+			// on every endpoint before the new version is written; when the flush fails, no version
+			// is written, so the next call flushes again. The previous value is returned, which is
+			// null on first use.
 			if (sVersionReturn == null || 0 != string.Compare(sVersionReturn, sVersion, StringComparison.InvariantCultureIgnoreCase))
 			{
 				//BEING THAT WE HAVE A NEW OR CHANGED VERSION, WE WILL WIPE THE DATABASE AND RESET
 				//THESE VALUES...
+				bool isCleared = false;
 				ContingencyRetry(() =>
 				{
-					this.Clear();
+					isCleared = this.Clear();
 				});
+				if (!isCleared) return sVersionReturn;
 
 				db.StringSet(key: sKeyVersion, value: sVersion, expiry: this.ExpirationInterval);
 
