@@ -12,6 +12,7 @@ namespace Pelmevia.Common.ExtensionMethods
     using System.Runtime.CompilerServices;
     using System.Linq.Expressions;
     using System.Text;
+    using System.Text.RegularExpressions;
 
     using Pelmevia.Common.Class;
 
@@ -321,9 +322,9 @@ namespace Pelmevia.Common.ExtensionMethods
             Func<Process, int?, StringBuilder, StringBuilder, bool> processStartedCallback,
             bool? useShellExecute = null)
         {
-            // Each non-empty argument is wrapped in double quotes unless it already starts or ends
-            // with one. Embedded quotes are not escaped, and the existing Arguments value is
-            // replaced only when the list has entries.
+            // Each non-empty argument is wrapped in double quotes, its quotes and the backslashes
+            // before a quote or at its end escaped, so the process reads it back as one argument.
+            // The existing Arguments value is replaced only when the list has entries.
             int i, cntItems = commandLineArgs?.Count ?? 0;
             if (cntItems > 0)
             {
@@ -335,11 +336,8 @@ namespace Pelmevia.Common.ExtensionMethods
                     {
                         if (builder.Length > 0)
                             builder.Append(" ");
-                        if (!sArg.StartsWith("\""))
-                            builder.Append("\"");
-                        builder.Append(sArg);
-                        if (!sArg.EndsWith("\""))
-                            builder.Append("\"");
+                        sArg = Regex.Replace(sArg, @"(\\*)""", @"$1$1\""");
+                        builder.Append("\"").Append(Regex.Replace(sArg, @"(\\+)$", "$1$1")).Append("\"");
                     }
                 }
                 startInfo.Arguments = builder.ToString();
