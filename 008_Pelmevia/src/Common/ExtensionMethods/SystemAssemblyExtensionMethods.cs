@@ -12,6 +12,7 @@ using global::System.Net.Sockets;
 using global::System.Reflection;
 using global::System.Runtime.CompilerServices;
 using global::System.Text;
+using global::System.Text.RegularExpressions;
 
 #endregion
 
@@ -270,13 +271,10 @@ namespace Pelmevia.Common.ExtensionMethods
           {
             if ( sb.Length > 0 )
               sb.Append( " " );
-            // Each argument is quoted unless it already starts or ends with a quote; inner quotes
-            // are not escaped.
-            if ( !arg.StartsWith( "\"" ) )
-              sb.Append( "\"" );
-            sb.Append( arg );
-            if ( !arg.EndsWith( "\"" ) )
-              sb.Append( "\"" );
+            // Each argument is quoted, its quotes and the backslashes before a quote or at its end
+            // escaped, so the process reads it back as one argument.
+            arg = Regex.Replace( arg, @"(\\*)""", @"$1$1\""" );
+            sb.Append( "\"" ).Append( Regex.Replace( arg, @"(\\+)$", "$1$1" ) ).Append( "\"" );
           }
         }
 
