@@ -215,6 +215,24 @@ namespace Pelmevia.Tests
         }
 
         [Fact]
+        public void RemoteDictionaryStore_CountsTheServersDatabases_WritesNoVersionWhenTheWipeFails_AndClosesItsConnectionOnDispose()
+        {
+            using (new RedisServer())
+            {
+                var store = new RemoteDictionaryStore();
+                Assert.Equal(16, store.CurrentServerDatabasesCount);
+
+                // Without AllowAdmin the server's flush is refused, so the new version is not recorded.
+                Assert.Null(store.GetAndUpdateVersionInfoForDatabase("test", "v2"));
+                Assert.Null(store.GetAndUpdateVersionInfoForDatabase("test", "v2"));
+
+                var connection = store.GetCashedConnection();
+                store.Dispose();
+                Assert.False(connection.IsConnected);
+            }
+        }
+
+        [Fact]
         public void PelmeviaLicense_RefusesEveryKey()
         {
             Assert.False(new PelmeviaLicense().Decode("AAAA-BBBB-CCCC", "schema", out var value));
@@ -341,6 +359,16 @@ namespace Pelmevia.Tests
 
             Assert.Equal(0, result.ExitCode);
             Assert.Equal(string.Concat(Enumerable.Repeat("x" + Environment.NewLine, 50000)), result.StandardOutputText.ToString());
+        }
+
+        [Fact]
+        public void CreateAndRunProcess_ArgumentsWithQuotesOrATrailingBackslash_ReachTheChildAsGiven()
+        {
+            var result = new System.Diagnostics.ProcessStartInfo("/usr/bin/printf").CreateAndRunProcess(
+                new[] { "[%s]", "say \"hi\"", @"C:\temp\", "\"quoted" }, null, (process, exitCode, stdout, stderr) => true, false);
+
+            Assert.Equal(0, result.ExitCode);
+            Assert.Equal(@"[say ""hi""][C:\temp\][""quoted]", result.StandardOutputText.ToString().Trim());
         }
 
         [Fact]
