@@ -67,6 +67,9 @@ namespace Pelmevia.Common.Class {
 			fileExensionOrFilePath = fileExensionOrFilePath.FallbackIfNullEmptyWhitespacesStringEx();
 
 			if (fileExensionOrFilePath != null) {
+				// A file path is checked by its extension.
+				if (System.IO.Path.HasExtension(fileExensionOrFilePath))
+					fileExensionOrFilePath = System.IO.Path.GetExtension(fileExensionOrFilePath);
 				if (fileExensionOrFilePath.IsEqualToAny(StringComparison.InvariantCultureIgnoreCase, AllowedFileExtensionsForCommaSeparatedFiles))
 					return true;
 				if (fileExensionOrFilePath.IsEqualToAny(StringComparison.InvariantCultureIgnoreCase, AllowedFileExtensionsForTabDelimitedFiles))
@@ -86,9 +89,8 @@ namespace Pelmevia.Common.Class {
 		public virtual char FieldSeparatorSecondaryAlternate {
 			get { return fieldSepatorAlternate; }
 			set {
-				// A null character is never stored; it falls back to a comma, so the alternate
-				// separator is always active.
-				fieldSepatorAlternate = (value != default(char)) ? value : ',';
+				// A null character turns the alternate separator off.
+				fieldSepatorAlternate = value;
 			}
 		}
 
@@ -116,12 +118,13 @@ namespace Pelmevia.Common.Class {
 					LoadDefaultsForUnitedStatesUnitedKingdomCsv();
 				}
 				else if (tmpBehavior.HasFlag(BehaviorFlag.OverrideForDsvEurope)) {
+					tmpBehavior = tmpBehavior & ~BehaviorFlag.OverrideForDsvEurope;
+
 					LoadDefaultsForEuropeanSemicolonSeparatedDsv();
 				}
 				
-				// The stored value is the original one, override flags included; only the local
-				// copy has them removed.
-				_fldBehavior = value;
+				// The override flags are applied once and not stored.
+				_fldBehavior = tmpBehavior;
 			}
 		}
 
@@ -149,10 +152,7 @@ namespace Pelmevia.Common.Class {
 						currentBehavior = (this.Behavior = (currentBehavior | BehaviorFlag.OverrideForTabNonEscapableDelimittedFields));
 					}
 					else if (withExtension.IsEqualToAny(StringComparison.CurrentCultureIgnoreCase, tmpReader.AllowedFileExtensionsForEuropeanSemicolonDelimitedFiles)) {
-						// Semicolon extensions set the same override flag as the default branch,
-						// so they end up with the United States/United Kingdom defaults rather
-						// than the European ones.
-						currentBehavior = (this.Behavior = (currentBehavior | BehaviorFlag.OverrideForUnitedStatesUnitedKingdom));
+						currentBehavior = (this.Behavior = (currentBehavior | BehaviorFlag.OverrideForDsvEurope));
 					}
 					else {
 						currentBehavior = (this.Behavior = (currentBehavior | BehaviorFlag.OverrideForUnitedStatesUnitedKingdom));
