@@ -470,11 +470,10 @@ namespace Pelmevia.Common.ExtensionMethods
 		{
 			bytes = bytes ?? new byte[0];
 			other = other ?? new byte[0];
-			// Compares the hex text of both arrays, not their bytes; len is not used. Leading
-			// zeros and dashes are trimmed, so arrays differing only in leading zero bytes can
-			// compare equal.
-			string bytesStr = BitConverter.ToString(bytes).TrimStart(new char[] { '0', 'x', 'X', '-' });
-			string otherStr = BitConverter.ToString(other).TrimStart(new char[] { '0', 'x', 'X', '-' });
+			// Compares the hex text of the first len bytes of both arrays, which orders as the
+			// bytes do.
+			string bytesStr = BitConverter.ToString(bytes, 0, Math.Min(len, bytes.Length));
+			string otherStr = BitConverter.ToString(other, 0, Math.Min(len, other.Length));
 			int result = String.Compare(bytesStr, otherStr, System.StringComparison.OrdinalIgnoreCase);
 			return result;
 		}

@@ -664,16 +664,15 @@ namespace Pelmevia.Common.ExtensionMethods
         }
 
         /// <summary>
-        /// Compares the hexadecimal text of the two arrays, ignoring case. Leading '0', 'x' and '-'
-        /// characters are trimmed first, so {0x00, 0x1A} is compared as "1A". Null arrays are
-        /// treated as empty.
+        /// Compares the hexadecimal text of the first len bytes of the two arrays, ignoring case,
+        /// which orders as the bytes do. Null arrays are treated as empty.
         /// </summary>
         public static int CompareToEx(this byte[] bytes, byte[] other, int len)
         {
             bytes = bytes ?? new byte[] { };
             other = other ?? new byte[] { };
-            var bytesX = BitConverter.ToString(bytes).TrimStart('0', 'x', 'X', '-');
-            var otherX = BitConverter.ToString(other).TrimStart('0', 'x', 'X', '-');
+            var bytesX = BitConverter.ToString(bytes, 0, Math.Min(len, bytes.Length));
+            var otherX = BitConverter.ToString(other, 0, Math.Min(len, other.Length));
             var result = string.Compare(bytesX, otherX,
                                     StringComparison.OrdinalIgnoreCase);
             return result;
