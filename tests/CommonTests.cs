@@ -51,6 +51,19 @@ namespace Pelmevia.Tests
         }
 
         [Fact]
+        public void CsvReader_SplitsAsTheLastFileNameSays_AndTheAlternateSeparatorCanBeTurnedOff()
+        {
+            var reader = new CsvRfc4180Reader(new MemoryStream(Encoding.UTF8.GetBytes("a;b,c\tx\r\n")));
+            reader.OverrideFieldDelimiterBasedOnFileName("/data/in.tab");
+            reader.OverrideFieldDelimiterBasedOnFileName("/data/in.ssv");
+            reader.FieldSeparatorSecondaryAlternate = '\t';
+            reader.FieldSeparatorSecondaryAlternate = '\0';
+
+            Assert.Equal(new object[] { "a", "b,c\tx" }, reader.Read().ToArray());
+            Assert.True(reader.CheckIfFileExtensionIsAllowed("/data/in.ssv"));
+        }
+
+        [Fact]
         public void Xlsx_WrittenRowsReadBackByHeaderName()
         {
             var file = Path.Combine(Path.GetTempPath(), "common-" + Guid.NewGuid().ToString("n") + ".xlsx");
@@ -275,6 +288,14 @@ namespace Pelmevia.Tests
             Assert.Equal(2, dict.Count);
             Assert.Equal("Ann", dict["first_name"]);
             Assert.Equal(3, dict["qty"]);
+        }
+
+        [Fact]
+        public void CompareToEx_OrdersByTheFirstLenBytes()
+        {
+            Assert.True(new byte[] { 0x0A }.CompareToEx(new byte[] { 0x10 }, 1) < 0);
+            Assert.NotEqual(0, new byte[] { 0x00, 0x01 }.CompareToEx(new byte[] { 0x01 }, 2));
+            Assert.Equal(0, new byte[] { 1, 2 }.CompareToEx(new byte[] { 1, 3 }, 1));
         }
 
         [Fact]
