@@ -419,7 +419,7 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
             var r1 = await BaseInvokeAsync("POST", url, dict, null);
             var ret = new InvocationResult<DataModelWebhookEnumeratedInfo>();
             r1?.CopyInto(ret);
-            ret.ObjectFromDeserializedContentString = new DataModelWebhookEnumeratedInfo(JsonSerializer.TryParseDeserialize<DataModelWebhookEnumeratedInfo>(r1?.ContentString));
+            ret.ObjectFromDeserializedContentString = new DataModelWebhookEnumeratedInfo(JsonSerializer.TryParseDeserialize<DataModelWebhookEnumeratedInfo>(r1?.ContentString) ?? new DataModelWebhookEnumeratedInfo());
             var oo = ret.ObjectFromDeserializedContentString;
             int errCode = oo.TryGetValueOrDefaultEx("return_code")?.ToString()?.TryParseValueOrNullable<int>() ?? 9999;
             if (113 == errCode)
@@ -437,7 +437,7 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
                     r1 = await BaseInvokeAsync("POST", url, dict, null);
                     ret = ret ?? new InvocationResult<DataModelWebhookEnumeratedInfo>();
                     r1?.CopyInto(ret);
-                    ret.ObjectFromDeserializedContentString = new DataModelWebhookEnumeratedInfo(JsonSerializer.TryParseDeserialize<InvariantCultureIgnoreCaseDictionary>(r1?.ContentString));
+                    ret.ObjectFromDeserializedContentString = new DataModelWebhookEnumeratedInfo(JsonSerializer.TryParseDeserialize<InvariantCultureIgnoreCaseDictionary>(r1?.ContentString) ?? new InvariantCultureIgnoreCaseDictionary());
                     oo = ret.ObjectFromDeserializedContentString;
                     errCode = oo.TryGetValueOrDefaultEx("return_code")?.ToString()?.TryParseValueOrNullable<int>() ?? 9999;
                 }
@@ -835,7 +835,7 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
                 int oldCount = list.Count;
                 r1.CopyInto(ret);
                 var d1 = InvariantCultureIgnoreCaseDictionary.FromNewtonsoftJObject<InvariantCultureIgnoreCaseDictionary>(r1?.ContentString);
-                var jobj = (d1["result", null] as Newtonsoft.Json.Linq.JObject);
+                var jobj = (d1?["result", null] as Newtonsoft.Json.Linq.JObject);
                 var categories = jobj?.SelectToken("$.category"); //            { "result": { "category": [ /*...*/    {  "category_id": 40657947, "name": "Jewelries & Watches 2", "products_count": 0, "subcategories": []  },
                 var categoryDictList = InvariantCultureIgnoreCaseDictionary.FromNewtonsoftJArrayToListInvariants<IdNameDictionaryModel>(categories);
                 if (categoryDictList == null)
