@@ -256,7 +256,7 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
               else
               {                         // r1 != null
                   r1.CopyInto(ret);
-                  var dictx = InvariantCultureIgnoreCaseDictionary.FromNewtonsoftJObject<InvariantCultureIgnoreCaseDictionary>(r1.ContentString, throwIfError:false);
+                  var dictx = InvariantCultureIgnoreCaseDictionary.FromNewtonsoftJObject<InvariantCultureIgnoreCaseDictionary>(r1.ContentString, throwIfError:false) ?? new InvariantCultureIgnoreCaseDictionary();
                   bool isSuccess = (dictx.TryConvertValue<bool>("success", null)).GetValueOrDefault();
                   // A missing or blank message is shown as "no message".
                   string msg1 = dictx["message", ""]?.ToString().FallbackIfNullEmptyWhitespacesStringEx("no message");
@@ -903,7 +903,7 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
               // The request model is shallow-copied into the response DTO.
               model.MemberwisePropertyShallowCloneEx(dto);
               // Error fields are copied from the raw JSON onto DTO fields ending in "__".
-              InvariantCultureIgnoreCaseDictionary xx = r1.ContentString.TryParseDeserialize<InvariantCultureIgnoreCaseDictionary>();
+              InvariantCultureIgnoreCaseDictionary xx = r1.ContentString.TryParseDeserialize<InvariantCultureIgnoreCaseDictionary>() ?? new InvariantCultureIgnoreCaseDictionary();
               string sss;
               sss = xx["message", ""]?.ToString();
               if (!String.IsNullOrEmpty(sss)) dto.message__ = sss;
@@ -983,7 +983,7 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
                     InvariantCultureIgnoreCaseDictionary dict = InvariantCultureIgnoreCaseDictionary.FromNewtonsoftJObject<InvariantCultureIgnoreCaseDictionary>(r1.ContentString, throwIfError:false);
                     // Success is read from "approved" or "success"; a missing value counts as
                     // failure.
-                    bool isSuccess = (dict.TryConvertValue<bool>("approved", "success")).GetValueOrDefault();
+                    bool isSuccess = (dict?.TryConvertValue<bool>("approved", "success")).GetValueOrDefault();
                     string msg1 = (dict.TryGetValueEx2<string, object>("message", "msg", null)?.ToString());
                     ret.UserDefinedExtraData = dict;
                     // A voided label is returned with its id negated, for example 123 becomes
@@ -1607,7 +1607,7 @@ namespace ApiDirectToStorefront.Pelmevia.Integration
             var dict1 = InvariantCultureIgnoreCaseDictionary.FromNewtonsoftJObject<InvariantCultureIgnoreCaseDictionary>(r1.ContentString, throwIfError:false);
                 ret.ObjectFromDeserializedContentString = product;
                 ret.UserDefinedExtraData = dict1;
-            foreach(var xx in dict1) {
+            foreach(var xx in dict1 ?? new InvariantCultureIgnoreCaseDictionary()) {
                 // Response keys are only added when absent, so the local values win.
                 if (!product.ContainsKey(xx.Key)) product[xx.Key] = xx.Value;            // update included this
             }     // foreach(xx)
