@@ -295,6 +295,21 @@ namespace Pelmevia.Tests
             Assert.Empty((await a2c.Api2cartWebhookListRegisteredCallbacksForStoreAsync()).Item1.ObjectFromDeserializedContentString);
         }
 
+        /// <summary>A service that gives no reply body to parse: each call hands back its failed result, none throws.</summary>
+        [Fact]
+        public async Task NoReply_GivesTheFailedResult()
+        {
+            var (a2c, ship) = (Api2Cart(), ShipStation());
+            _server.Stop();
+
+            Assert.Empty((await a2c.CategoriesFindAllAsync()).ObjectFromDeserializedContentString);
+            Assert.Equal("", (await a2c.Api2cartWebhookCreateNewOrReplaceCallbackForStoreAsync("order", "add", "http://127.0.0.1/order")).ObjectFromDeserializedContentString.extra_info_webhook_id__);
+            Assert.Equal(9999, (await ship.ShippingLabelCreateForOrderShipmentAsync(new ShippingLabelCreateForOrderRequestModel())).ObjectFromDeserializedContentString.payloadErrorCode__);
+            Assert.Equal("FAIL", (await ship.ShippingLabelVoidALabelAsync(7)).ObjectFromDeserializedContentString.message__);
+            Assert.Equal("Failed! no message", (await ship.ShippingOrderAssignUserToOrdersAsync("user", new long[] { 7 })).ObjectFromDeserializedContentString.ToString());
+            Assert.Equal(7, (await ship.ShippingProductUpdateByProductIdAsync(new ShipStationProductModel { productId = 7 })).ObjectFromDeserializedContentString.productId);
+        }
+
         [Fact]
         public async Task A429Answer_IsWaitedOutAndRetried()
         {
