@@ -68,7 +68,7 @@ namespace BulkAttachmentImporter
         /// <summary>
         /// Validate Token
         /// </summary>
-        public async Task OperationWithRetryForPostAsync(string baseurl, string token, TimeSpan delay)
+        public async Task<string> OperationWithRetryForPostAsync(string baseurl, string token, TimeSpan delay)
         {
             int maxRetries = retryCount;
             int currentRetry = 0;
@@ -79,7 +79,7 @@ namespace BulkAttachmentImporter
                 {
                     await Task.Delay(delay).ConfigureAwait(false);
                     var response = await TokenValidation(baseurl, token).ConfigureAwait(false);
-                    break;
+                    return response;
                 }
                 catch (Exception exp)
                 {
@@ -98,6 +98,7 @@ namespace BulkAttachmentImporter
                     currentRetry++;
                 }
             }
+            return string.Empty;
         }
 
 
