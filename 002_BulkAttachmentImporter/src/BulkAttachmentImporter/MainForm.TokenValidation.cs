@@ -50,10 +50,9 @@ namespace BulkAttachmentImporter
 
             try
             {
-                // The client is shared, so its base address and headers are reset on every call.
-                // Setting BaseAddress after the client has sent a request makes HttpClient throw,
-                // and that exception is caught below and shown as an invalid URL.
-                client.BaseAddress = new Uri(baseurl);
+                // The client is shared, so its headers are reset on every call. Its base address is
+                // set once: HttpClient refuses it after a request, as on the throttled retry below.
+                if (client.BaseAddress == null) client.BaseAddress = new Uri(baseurl);
                 client.DefaultRequestHeaders.Clear();
                 client.DefaultRequestHeaders.CacheControl = new System.Net.Http.Headers.CacheControlHeaderValue() { NoCache = true };
                 client.DefaultRequestHeaders.Add("Authorization", bearer);
@@ -81,7 +80,7 @@ namespace BulkAttachmentImporter
                 {
                     var headervalues = response?.Headers?.WwwAuthenticate?.FirstOrDefault()?.Parameter;
                     var fromservertimeoutduration = TimeSpan.FromSeconds(Convert.ToDouble(headervalues));
-                    await OperationWithRetryForPostAsync(baseurl, token, fromservertimeoutduration).ConfigureAwait(continueOnCapturedContext: false);
+                    return await OperationWithRetryForPostAsync(baseurl, token, fromservertimeoutduration).ConfigureAwait(continueOnCapturedContext: false);
                 }
 
                 if (response.StatusCode == HttpStatusCode.OK)
