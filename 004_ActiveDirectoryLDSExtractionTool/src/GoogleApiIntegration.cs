@@ -575,9 +575,9 @@ namespace ActiveDirectoryLDSExtractionTool
                             response = await taskwithmsg.ConfigureAwait(false);
                             responseData = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
                         }).Unwrap().ConfigureAwait(false);
-                        // A page that isn't a success leaves pageToken as it was. If the first
-                        // call fails, the token stays empty and the loop ends; if a later page
-                        // fails, the same page is requested again with no limit.
+                        // A first page that isn't a success leaves the token empty and the loop ends;
+                        // a later one ends the paging: the catch below logs it and the pages read
+                        // before it are returned.
                         if (response.IsSuccessStatusCode)
                         {
                             JObject jolfail = JObject.Parse(responseData);
@@ -586,6 +586,8 @@ namespace ActiveDirectoryLDSExtractionTool
                             var res = GoogleApiIntegration.ConvertJsonModelToList(responseData);
                             mResult.AddRange(res);
                         }
+                        else if (pageToken?.Length > 0)
+                            throw new ApplicationException(string.Format("HTTP response from HttpClient.GetAsync() is not a success. HTTP Status code: {0}", response.StatusCode));
                         responseData = null;
                     }
                     while (pageToken?.Length > 0);
