@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using BulkAttachmentImporter;
@@ -65,6 +66,18 @@ namespace Pelmevia.Tests
         }
 
         [Fact]
+        public void TokenValidation_AfterAThrottledCheck_ChecksAgainAndPasses()
+        {
+            // The first check gets an empty 200 asking for a one-second wait (what the code reads as throttling).
+            using (var server = new ReplyServer((context, n) => { if (n == 1) context.Response.AddHeader("WWW-Authenticate", "Bearer 1"); return n == 1 ? "" : "{\"Data\":\"MobileAsset\"}"; }))
+            {
+                File.WriteAllText("PelmeviaUtilities.txt", $"[AttachmentImport]\r\nPublicApiBaseAddress={server.BaseAddress}\r\n");
+                WithForm(form => Assert.Equal("OK", form.TokenValidation(server.BaseAddress, "good-token").Result));
+                Assert.Equal(2, server.Requests);
+            }
+        }
+
+        [Fact]
         public void ChoosingTheItemForm_SetsTheApplicationToInventoryControl()
         {
             WithForm(form => Assert.Equal(WtExpApplicationId.InventoryControl, On(form, () =>
@@ -105,6 +118,37 @@ namespace Pelmevia.Tests
         }
 
         static T On<T>(Control control, Func<T> action) => (T)control.Invoke(action);
+    }
+
+    // Answers each request on a free port of 127.0.0.1 with reply(context, its number), for answers the stand-in doesn't give.
+    sealed class ReplyServer : IDisposable
+    {
+        readonly HttpListener listener = new HttpListener();
+        public readonly string BaseAddress = $"http://127.0.0.1:{WebApiStandIn.FreePort()}";
+        public int Requests;
+
+        public ReplyServer(Func<HttpListenerContext, int, string> reply)
+        {
+            listener.Prefixes.Add(BaseAddress + "/");
+            listener.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        var context = listener.GetContext();
+                        var bytes = Encoding.UTF8.GetBytes(reply(context, Interlocked.Increment(ref Requests)));
+                        context.Response.ContentLength64 = bytes.Length;
+                        context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                        context.Response.Close();
+                    }
+                }
+                catch (Exception) when (!listener.IsListening) { }
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Dispose() => listener.Close();
     }
 
     // Starts stubs/WebApiStandIn (copied beside the tests) on a free port of 127.0.0.1.

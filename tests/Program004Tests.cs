@@ -258,6 +258,35 @@ namespace Pelmevia.Tests
         }
 
         [Fact]
+        public void J6_AGooglePageThatKeepsFailingEndsThePaging_AndTheRowsReadArePosted()
+        {
+            // The first page names a next page, which answers 503 every time.
+            using (var google = new ReplyServer((context, n) =>
+            {
+                if (context.Request.QueryString["pageToken"] == null)
+                    return "{\"mobiledevices\":[{\"deviceId\":\"p1\",\"serialNumber\":\"SN-P1\",\"model\":\"Pixel 9\",\"status\":\"APPROVED\"}],\"nextPageToken\":\"1\"}";
+                context.Response.StatusCode = 503;
+                return "{\"error\":{\"code\":503}}";
+            }))
+            {
+                var dir = Folder(
+                    "[GoogleImport]",
+                    $"GoogleJsonKeyFilePath={_hosts.GoogleKeyFile}",
+                    "GoogleSuperAdminEmail=admin@stand-in.test",
+                    "GoogleScopes=https://www.googleapis.com/auth/admin.directory.device.mobile.readonly",
+                    $"GoogleApiBaseAddress={google.BaseAddress}/",
+                    "GoogleRequestApi=admin/directory/v1/customer/my_customer/devices/mobile?maxResults=1",
+                    "ImportMappings={AssetTag:deviceId}{Serial:serialNumber}{Description:model}",
+                    "PublicApiUpdateAssetSpecificFields=public-api/assets/GoogleFailingPage",
+                    $"LoggerDirectory={_hosts.Dir}/googlelog");
+
+                _hosts.Run(dir, Tool, "-google devices.csv", () => Posted("/public-api/assets/GoogleFailingPage").Count >= 1);
+
+                Assert.Equal("p1", (string)Posted("/public-api/assets/GoogleFailingPage").Single()["AssetTag"]);
+            }
+        }
+
+        [Fact]
         public void J7_PrintsUsage()
         {
             var output = _hosts.Run(Folder(), Tool, "/?");
